@@ -1,0 +1,780 @@
+namespace Hoot
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Data;
+    using System.Linq;
+
+    internal class Anagrams
+    {
+        public static List<HookSet> get_Stems(HootDataSet hayfield, int size, int type)
+        {
+            string filterExpression = string.Format("Len(Stem) = {0} AND StemType = {1}", size, type);
+            List<HookSet> list = new List<HookSet>();
+            foreach (DataRow row in hayfield.tblStems.Select(filterExpression))
+            {
+                string word = row["Stem"].ToString();
+                int wordID = (int) row["StemID"];
+                // WordID is always set to 0 and the StemID that was read is not used.
+                list.Add(new HookSet { WordID = 0, Word = word });
+            }
+            if (Flags.listLimited)
+            {
+                list = Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_anagrams(string word, HootDataSet hayfield)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    // Letters are indexed by their distance from 'A', so input must be upper-case
+                    // A to Z or '?'. Any other character indexes outside the 26 slots and throws.
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
+            {
+                int num3 = num2;
+                char ch = ' ';
+                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                for (index = 0; index < 0x1a; index++)
+                {
+                    // The word-count array is reused for every row, so it has to be cleared before
+                    // each row is counted.
+                    numArray[index] = 0;
+                }
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    // Lexicon words are indexed the same way, so they must also be upper-case A to
+                    // Z only.
+                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                }
+                for (index = 0; index < 0x1a; index++)
+                {
+                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                }
+                // Requiring the count to equal the input length means every input tile was used,
+                // so together with equal lengths the word is an exact anagram, with blanks
+                // covering the letters that differ.
+                if ((num3 == chArray.Length) && (chArray.Length == chArray2.Length))
+                {
+                    HookSet item = new HookSet();
+                    item = Conversions.DataRowToHookSet(row, hayfield);
+                    // This finds a letter whose count differs between the input and the word,
+                    // which is the letter a blank stands for. When several letters differ, the
+                    // last one in alphabetical order is kept, and ch stays ' ' when there are no
+                    // blanks.
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        if (numArray2[index] != numArray[index])
+                        {
+                            ch = Convert.ToChar((int) (index + 0x41));
+                        }
+                    }
+                    int num5 = item.Special.IndexOf(ch);
+                    // A hit at index 0 is skipped because the test is greater than zero. The
+                    // Special string is left unchanged when no differing letter is found.
+                    if (num5 > 0)
+                    {
+                        // The differing letter is marked in lower case, using the fixed 0x20 gap
+                        // between upper- and lower-case ASCII letters, so 'T' (0x54) becomes 't'
+                        // (0x74).
+                        item.Special = item.Special.Substring(0, num5) + Convert.ToChar(((int) ch) + 0x20).ToString() + item.Special.Substring(num5 + 1);
+                    }
+                    list.Add(item);
+                }
+            }
+            // Results are sorted by length first and then alphabetically, before any cap is
+            // applied, so a limited list keeps the shortest words.
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                list = Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_anagrams(string word, List<HookSet> hayfield)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
+            {
+                int num3 = num2;
+                char[] chArray2 = set.Word.ToCharArray();
+                for (index = 0; index < 0x1a; index++)
+                {
+                    numArray[index] = 0;
+                }
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                }
+                for (index = 0; index < 0x1a; index++)
+                {
+                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                }
+                if ((num3 == chArray.Length) && (chArray.Length == chArray2.Length))
+                {
+                    list.Add(set);
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_CompoundAnagram(string word, HootDataSet hayfield, int size)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            string str = "";
+            int num = 0;
+            // Only words of exactly size letters are used as the combined word, because size is
+            // passed as both the minimum and the maximum length.
+            List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
+            foreach (HookSet set in list2)
+            {
+                str = set.Word;
+                foreach (char ch in chArray)
+                {
+                    // The superanagram contains every input letter, so each one can be found and
+                    // removed once. A '?' in the input is not a letter of the word, so IndexOf
+                    // returns -1 and Remove throws.
+                    num = str.IndexOf(ch);
+                    str = str.Remove(num, 1);
+                }
+                // The letters left after removing the input are anagrammed to find the second
+                // word, so each pair reads "input+second=combined".
+                List<HookSet> list3 = get_anagrams(str, hayfield);
+                foreach (HookSet set2 in list3)
+                {
+                    // A copy of the combined word's entry is made, so setting Special does not
+                    // change the entry returned by the superanagram search.
+                    HookSet item = new HookSet(set) {
+                        Special = word + "+" + set2.Word + "=" + set.Word
+                    };
+                    list.Add(item);
+                }
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_CompoundAnagram(string word, List<HookSet> hayfield, int size)
+        {
+            List<HookSet> list = new List<HookSet>();
+            HookSet item = new HookSet();
+            char[] chArray = word.ToCharArray();
+            string str = "";
+            int num = 0;
+            List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
+            foreach (HookSet set2 in list2)
+            {
+                str = set2.Word;
+                foreach (char ch in chArray)
+                {
+                    num = str.IndexOf(ch);
+                    str = str.Remove(num, 1);
+                }
+                List<HookSet> list3 = get_anagrams(str, hayfield);
+                foreach (HookSet set3 in list3)
+                {
+                    item = new HookSet(set2);
+                    item.Special = word + "+" + set3.Word + "=" + set2.Word;
+                    list.Add(item);
+                }
+            }
+            return list;
+        }
+
+        public static int count_anagrams(string word, HootDataSet hayfield)
+        {
+            int num3 = 0;
+            char[] chArray = word.ToCharArray();
+            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
+            {
+                int num4 = num2;
+                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                for (index = 0; index < 0x1a; index++)
+                {
+                    numArray[index] = 0;
+                }
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                }
+                for (index = 0; index < 0x1a; index++)
+                {
+                    num4 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                }
+                if ((num4 == chArray.Length) && (chArray.Length == chArray2.Length))
+                {
+                    num3++;
+                }
+            }
+            return num3;
+        }
+
+        public static List<HookSet> get_subanagrams(string word, HootDataSet hayfield, int minlength)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            // The lexicon search here is bounded by the global length limit rather than by the
+            // input length, so equal-length and even longer words are considered; a word only
+            // matches if the tiles cover it.
+            string filterExpression = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
+            foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
+            {
+                int num3 = num2;
+                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                for (index = 0; index < 0x1a; index++)
+                {
+                    numArray[index] = 0;
+                }
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                }
+                for (index = 0; index < 0x1a; index++)
+                {
+                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                }
+                // A word matches when all of its letters can be covered by the input tiles and
+                // blanks, and it is at least minlength long. The first test is implied by the
+                // other two whenever the word is long enough.
+                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                {
+                    list.Add(Conversions.DataRowToHookSet(row, hayfield));
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_subanagrams(string word, List<HookSet> hayfield, int minlength)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            // In this overload only words shorter than the input are considered, so full-length
+            // anagrams are left out.
+            foreach (HookSet set in from x in hayfield where x.Word.Length < word.Length select x)
+            {
+                int num3 = num2;
+                char[] chArray2 = set.Word.ToCharArray();
+                for (index = 0; index < 0x1a; index++)
+                {
+                    numArray[index] = 0;
+                }
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                }
+                for (index = 0; index < 0x1a; index++)
+                {
+                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                }
+                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                {
+                    list.Add(set);
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_superanagram(string word, HootDataSet hayfield, int maxlength)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            string filterExpression = string.Format("Len(Word) < {0}", maxlength + 1);
+            foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
+            {
+                int num3 = num2;
+                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                // A word needs at least as many letters as the input to hold all of it. Matching
+                // then requires every input tile to be used.
+                if (chArray2.Length >= word.Length)
+                {
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        numArray[index] = 0;
+                    }
+                    for (index = 0; index < chArray2.Length; index++)
+                    {
+                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    }
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    }
+                    // Equality means every input letter, with blanks counted as used, appears in
+                    // the word, so the word holds the input plus extra letters.
+                    if (num3 == chArray.Length)
+                    {
+                        list.Add(Conversions.DataRowToHookSet(row, hayfield));
+                    }
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_superanagram(string word, List<HookSet> hayfield, int maxlength)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            // Words must be strictly longer than the input here, so exact anagrams are excluded,
+            // unlike the DataSet overload, which allows equal length.
+            foreach (HookSet set in from x in hayfield
+                where  x.Word.Length < (maxlength + 1)
+                select x into x
+                where  x.Word.Length > word.Length
+                select x)
+            {
+                int num3 = num2;
+                char[] chArray2 = set.Word.ToCharArray();
+                if (chArray2.Length >= word.Length)
+                {
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        numArray[index] = 0;
+                    }
+                    for (index = 0; index < chArray2.Length; index++)
+                    {
+                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    }
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    }
+                    if (num3 == chArray.Length)
+                    {
+                        list.Add(set);
+                    }
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_superanagram(string word, HootDataSet hayfield, int minlength, int maxlength)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            // Both bounds are inclusive, written as strict comparisons with the limits shifted by
+            // one; for example, 7 and 8 give "Len(Word) < 9 AND Len(Word) > 6".
+            string filterExpression = string.Format("Len(Word) < {0} AND Len(Word) > {1}", maxlength + 1, minlength - 1);
+            foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
+            {
+                int num3 = num2;
+                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                if (chArray2.Length >= word.Length)
+                {
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        numArray[index] = 0;
+                    }
+                    for (index = 0; index < chArray2.Length; index++)
+                    {
+                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    }
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    }
+                    if (num3 == chArray.Length)
+                    {
+                        list.Add(Conversions.DataRowToHookSet(row, hayfield));
+                    }
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_superanagram(string word, List<HookSet> hayfield, int minlength, int maxlength)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                if (chArray[index] == '?')
+                {
+                    num2++;
+                }
+                else
+                {
+                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                }
+            }
+            foreach (HookSet set in from x in hayfield
+                where  x.Word.Length < (maxlength + 1)
+                select x into x
+                where  x.Word.Length > (minlength - 1)
+                select x)
+            {
+                int num3 = num2;
+                if (set.Word.Length >= word.Length)
+                {
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        numArray[index] = 0;
+                    }
+                    for (index = 0; index < set.Word.Length; index++)
+                    {
+                        numArray[set.Word[index] - 'A'] = (short) (numArray[set.Word[index] - 'A'] + 1);
+                    }
+                    for (index = 0; index < 0x1a; index++)
+                    {
+                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    }
+                    if (num3 == chArray.Length)
+                    {
+                        list.Add(set);
+                    }
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_transpositions(string word, HootDataSet hayfield)
+        {
+            char[] chArray = word.ToCharArray();
+            HookSet item = new HookSet();
+            List<HookSet> list = new List<HookSet>();
+            // Each pair of adjacent letters is swapped, looked up, and then swapped back, so only
+            // one pair is ever out of place at a time. A word of length n gives n-1 swaps.
+            for (int i = 0; i < (chArray.Length - 1); i++)
+            {
+                char ch2 = chArray[i];
+                chArray[i] = chArray[i + 1];
+                chArray[i + 1] = ch2;
+                string str = new string(chArray);
+                // Here findWord is taken to return null when the string is not in the lexicon, and
+                // the swapped string is only added when it is not null.
+                item = HookSet.findWord(str, hayfield);
+                if (item != null)
+                {
+                    // Swapping two equal letters gives back the input word itself, so such hits
+                    // are skipped. The check runs while the pair is still swapped.
+                    if (chArray[i] != chArray[i + 1])
+                    {
+                        list.Add(item);
+                    }
+                }
+                ch2 = chArray[i];
+                chArray[i] = chArray[i + 1];
+                chArray[i + 1] = ch2;
+            }
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_transpositions(string word, List<HookSet> hayfield)
+        {
+            HookSet item = new HookSet();
+            char[] chArray = word.ToCharArray();
+            List<HookSet> list = new List<HookSet>();
+            for (int i = 0; i < (chArray.Length - 1); i++)
+            {
+                char ch2 = chArray[i];
+                chArray[i] = chArray[i + 1];
+                chArray[i + 1] = ch2;
+                string str = new string(chArray);
+                item = Judge.findWord(str, hayfield);
+                if (item != null)
+                {
+                    if (chArray[i] != chArray[i + 1])
+                    {
+                        list.Add(item);
+                    }
+                }
+                ch2 = chArray[i];
+                chArray[i] = chArray[i + 1];
+                chArray[i + 1] = ch2;
+            }
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_misspells(string word, HootDataSet hayfield)
+        {
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
+            int index = 0;
+            int num3 = 0;
+            foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
+            {
+                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                num3 = 0;
+                // Letters are compared position by position, and the row length equals the input
+                // length because of the filter.
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    if (chArray2[index] == chArray[index])
+                    {
+                        num3++;
+                    }
+                }
+                // Exactly one differing position counts as a one-letter misspelling, so the input
+                // word itself, with no differences, is never returned.
+                if ((num3 == (chArray.Length - 1)) && (chArray.Length == chArray2.Length))
+                {
+                    list.Add(Conversions.DataRowToHookSet(row, hayfield));
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+
+        public static List<HookSet> get_misspells(string word, List<HookSet> hayfield)
+        {
+            List<HookSet> source = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
+            int index = 0;
+            int num3 = 0;
+            foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
+            {
+                num3 = 0;
+                for (index = 0; index < set.Word.Length; index++)
+                {
+                    if (set.Word[index] == chArray[index])
+                    {
+                        num3++;
+                    }
+                }
+                if ((num3 == (chArray.Length - 1)) && (chArray.Length == set.Word.Length))
+                {
+                    source.Add(set);
+                }
+            }
+            source = (from item in source.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(source);
+            }
+            return source;
+        }
+
+        public static List<HookSet> rackfilter(string word, List<HookSet> hayfield)
+        {
+            // Single-letter words are never reported as rack matches.
+            int minlength = 2;
+            List<HookSet> list = new List<HookSet>();
+            char[] chArray = word.ToCharArray();
+            short[] numArray2 = new short[0x1a];
+            short[] numArray = new short[0x1a];
+            int index = 0;
+            int num2 = 0;
+            for (index = 0; index < chArray.Length; index++)
+            {
+                // A rack may contain characters other than letters and '?'; these are ignored
+                // instead of throwing, unlike in the other searches.
+                if (chArray[index] != '?')
+                {
+                    if ((chArray[index] >= 'A') && (chArray[index] <= 'Z'))
+                    {
+                        numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    }
+                    continue;
+                }
+                num2++;
+            }
+            // Every entry in the list is checked with no length prefilter, since a rack can match
+            // words of any length up to its tile count.
+            foreach (HookSet set in hayfield)
+            {
+                int num3 = num2;
+                char[] chArray2 = set.Word.ToCharArray();
+                for (index = 0; index < 0x1a; index++)
+                {
+                    numArray[index] = 0;
+                }
+                for (index = 0; index < chArray2.Length; index++)
+                {
+                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                }
+                for (index = 0; index < 0x1a; index++)
+                {
+                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                }
+                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                {
+                    list.Add(set);
+                }
+            }
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            if (Flags.listLimited)
+            {
+                return Limits.get_LimitedResults(list);
+            }
+            return list;
+        }
+    }
+}
