@@ -87,9 +87,8 @@ namespace Hoot
                         }
                     }
                     int num5 = item.Special.IndexOf(ch);
-                    // A hit at index 0 is skipped because the test is greater than zero. The
-                    // Special string is left unchanged when no differing letter is found.
-                    if (num5 > 0)
+                    // The Special string is left unchanged when no differing letter is found.
+                    if (num5 >= 0)
                     {
                         // The differing letter is marked in lower case, using the fixed 0x20 gap
                         // between upper- and lower-case ASCII letters, so 'T' (0x54) becomes 't'

@@ -29,8 +29,8 @@ namespace Hoot
       {
         MessageBox.Show(e.ToString());
       }
-      if (currentDB == 1) dbversion = 1; // no VersionNO table yet, but a database
-      if (currentDB == -1) // no table or database
+      if (dbversion == 1) dbversion = 1; // no VersionNO table yet, but a database
+      if (dbversion == -1) // no table or database
       {
         sqlstring = "CREATE TABLE tblVersions (VersionID AUTOINCREMENT PRIMARY KEY, VersionNumber INT UNIQUE)";
         tableCommand(sqlstring);
