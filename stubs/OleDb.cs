@@ -126,18 +126,23 @@ namespace System.Data.OleDb
             { @"^\s*ALTER\s+TABLE\s+\S+\s+DROP\s+CONSTRAINT\s+(\w+)\s*;?\s*$", "DROP INDEX IF EXISTS $1" },
         };
 
-        static string Replace(string sql, string pattern, MatchEvaluator f) =>
-            Regex.Replace(sql, "'(?:[^']|'')*'|" + pattern, m => m.Value[0] == '\'' ? m.Value : f(m), Opts);
+        static readonly Regex[] Patterns = Enumerable.Range(0, Rules.GetLength(0)).Select(i => Pattern(Rules[i, 0])).ToArray();
+        static readonly Regex TextTable = Pattern(@"\[Text;([^\]]*)\]\.\[([^\]]+)\]");
+
+        /// <summary>Matches pattern, or a '...' literal, which is left as it is.</summary>
+        static Regex Pattern(string pattern) => new Regex("'(?:[^']|'')*'|" + pattern, Opts);
+
+        static string Replace(string sql, Regex pattern, MatchEvaluator f) => pattern.Replace(sql, m => m.Value[0] == '\'' ? m.Value : f(m));
 
         static string Quote(string name) => "\"" + name.Replace("\"", "\"\"") + "\"";
 
         internal static string Translate(string sql, SqliteConnection c)
         {
-            sql = Replace(sql, @"\[Text;([^\]]*)\]\.\[([^\]]+)\]", m => Import(c, m.Groups[1].Value, m.Groups[2].Value));
-            for (int i = 0; i < Rules.GetLength(0); i++)
+            sql = Replace(sql, TextTable, m => Import(c, m.Groups[1].Value, m.Groups[2].Value));
+            for (int i = 0; i < Patterns.Length; i++)
             {
                 string to = Rules[i, 1];
-                sql = Replace(sql, Rules[i, 0], m => m.Result(to));
+                sql = Replace(sql, Patterns[i], m => m.Result(to));
             }
             // UPDATE a INNER JOIN (b INNER JOIN c ON ..) ON .. SET t.x = .. WHERE ..  becomes
             // UPDATE t SET x = .. FROM a, b, c (less t) WHERE (ON conditions) AND (where).
@@ -270,16 +275,6 @@ namespace System.Data.OleDb
     {
         public OleDbParameter() { }
         public OleDbParameter(string name, object value) { ParameterName = name; Value = value; }
-        public OleDbParameter(string name, OleDbType dataType) { ParameterName = name; OleDbType = dataType; }
-        public OleDbParameter(string name, OleDbType dataType, int size, string srcColumn) : this(name, dataType) { Size = size; SourceColumn = srcColumn; }
-        public OleDbParameter(string name, OleDbType dataType, int size, ParameterDirection direction, bool isNullable, byte precision, byte scale,
-            string srcColumn, DataRowVersion srcVersion, object value) : this(name, dataType, size, srcColumn)
-        { Direction = direction; IsNullable = isNullable; Precision = precision; Scale = scale; SourceVersion = srcVersion; Value = value; }
-        public OleDbParameter(string name, OleDbType dataType, int size, ParameterDirection direction, byte precision, byte scale,
-            string srcColumn, DataRowVersion srcVersion, bool sourceColumnNullMapping, object value) : this(name, dataType, size, srcColumn)
-        { Direction = direction; Precision = precision; Scale = scale; SourceVersion = srcVersion; SourceColumnNullMapping = sourceColumnNullMapping; Value = value; }
-
-        public OleDbType OleDbType { get; set; }
         public override DbType DbType { get; set; } = DbType.Object;
         public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
         public override bool IsNullable { get; set; }
@@ -298,7 +293,6 @@ namespace System.Data.OleDb
         readonly List<OleDbParameter> items = new List<OleDbParameter>();
 
         public OleDbParameter Add(OleDbParameter value) { items.Add(value); return value; }
-        public OleDbParameter Add(string name, OleDbType dataType) => Add(new OleDbParameter(name, dataType));
         public OleDbParameter AddWithValue(string name, object value) => Add(new OleDbParameter(name, value));
         public new OleDbParameter this[int index] { get => items[index]; set => items[index] = value; }
         public new OleDbParameter this[string name] { get => items[IndexOf(name)]; set => items[IndexOf(name)] = value; }
@@ -329,7 +323,6 @@ namespace System.Data.OleDb
     {
         public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
-        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection) : this(new OleDbCommand(selectCommandText, selectConnection)) { }
 
         public new OleDbCommand SelectCommand { get => (OleDbCommand)base.SelectCommand; set => base.SelectCommand = value; }
         public new OleDbCommand InsertCommand { get => (OleDbCommand)base.InsertCommand; set => base.InsertCommand = value; }
@@ -359,15 +352,5 @@ namespace System.Data.OleDb
         public bool PersistSecurityInfo { get => Get("Persist Security Info").Equals("True", StringComparison.OrdinalIgnoreCase); set => this["Persist Security Info"] = value; }
 
         string Get(string key) => TryGetValue(key, out object value) ? Convert.ToString(value) : "";
-    }
-
-    /// <summary>OLE DB data types, as the parameters of typed table adapters name them.</summary>
-    public enum OleDbType
-    {
-        Empty = 0, SmallInt = 2, Integer = 3, Single = 4, Double = 5, Currency = 6, Date = 7, BSTR = 8, IDispatch = 9, Error = 10,
-        Boolean = 11, Variant = 12, IUnknown = 13, Decimal = 14, TinyInt = 16, UnsignedTinyInt = 17, UnsignedSmallInt = 18,
-        UnsignedInt = 19, BigInt = 20, UnsignedBigInt = 21, Filetime = 64, Guid = 72, Binary = 128, Char = 129, WChar = 130,
-        Numeric = 131, DBDate = 133, DBTime = 134, DBTimeStamp = 135, PropVariant = 138, VarNumeric = 139, VarChar = 200,
-        LongVarChar = 201, VarWChar = 202, LongVarWChar = 203, VarBinary = 204, LongVarBinary = 205,
     }
 }
