@@ -76,6 +76,7 @@ namespace Hoot
             // 
             this.lstResults.Location = new System.Drawing.Point(7, 124);
             this.lstResults.Size = new System.Drawing.Size(273, 292);
+            this.lstResults.SelectedIndexChanged += new System.EventHandler(this.lstResults_SelectedIndexChanged);
             // 
             // pnlDetail
             // 

@@ -63,6 +63,7 @@ namespace Hoot
             this.lstResults.Margin = new System.Windows.Forms.Padding(5);
             this.lstResults.MinimumSize = new System.Drawing.Size(175, 394);
             this.lstResults.Size = new System.Drawing.Size(505, 532);
+            this.lstResults.SelectedIndexChanged += new System.EventHandler(this.lstResults_SelectedIndexChanged);
             // 
             // pnlDetail
             // 

@@ -314,10 +314,10 @@ namespace Hoot
                                 letterFilter.Add(word);
                         }
                         // A prefix filter re-sorts alphabetically by word.
-                        resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.ToString()).ToList();
+                        resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.Word.ToString()).ToList();
                         primaryTitle += " " + rm.GetString("Begins") + ": " + start.ToString();
                     }
-                    if (cboEnd.Text != "" && cboSearchType.SelectedIndex != 4) // don't filter ends suffix results
+                    if (cboEnd.Text != "" && cboSearchType.SelectedIndex != 6) // don't filter ends suffix results
                     {
                         end = cboEnd.Text.ToUpper();
                         letterFilter = new List<HookSet>();
@@ -326,7 +326,7 @@ namespace Hoot
                             if (word.Word.ToString().EndsWith(end))
                                 letterFilter.Add(word);
                         }
-                        resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.ToString()).ToList();
+                        resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.Word.ToString()).ToList();
                         primaryTitle += " " + rm.GetString("Ends") + ": " + end.ToString();
                     }
 
@@ -345,7 +345,7 @@ namespace Hoot
                         if(chkIncludeSearch.Checked)
                             rackToFilter += txtSearch.Text;
                         bf = Anagrams.rackfilter(rackToFilter, resultSet);
-                        bf = Enumerable.OrderBy(Enumerable.Cast<HookSet>(bf), (HookSet Word) => Word.ToString()).ToList();
+                        bf = Enumerable.OrderBy(Enumerable.Cast<HookSet>(bf), (HookSet Word) => Word.Word.ToString()).ToList();
                         this.Text = primaryTitle + " " + rm.GetString("Filter") + ": " + txtFilter.Text;
                         lstResults.DataSource = bf;
                     }
@@ -465,6 +465,7 @@ namespace Hoot
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Hooks.get_Hooks(srchStr, LexWords.hootData);
+                        primaryTitle = rm.GetString("Hooks") + " " + srchStr.ToString();
                         break;
                     case "AnagramHooks":
                         if (srchStr.Length == 0)
@@ -917,7 +918,7 @@ namespace Hoot
                 cboMin.SelectedIndex = specs.minLen - 1;
                 // Saved lengths are stored as length; the index is length - 1. When the saved max
                 // is beyond the list, it falls back to the last entry.
-                if (cboMax.Items.Count >= specs.maxLen - 1)
+                if (cboMax.Items.Count > specs.maxLen - 1)
                     cboMax.SelectedIndex = specs.maxLen - 1;
                 else
                     cboMax.SelectedIndex = cboMax.Items.Count - 1;
@@ -945,7 +946,7 @@ namespace Hoot
             {
                 txtSearch.Text = specs.letters;
                 cboMin.SelectedIndex = specs.minLen - 1;
-                if (cboMax.Items.Count >= specs.maxLen - 1)
+                if (cboMax.Items.Count > specs.maxLen - 1)
                     cboMax.SelectedIndex = specs.maxLen - 1;
                 else
                     cboMax.SelectedIndex = cboMax.Items.Count - 1;
@@ -1074,7 +1075,7 @@ namespace Hoot
             string srchStr = txtSearch.Text;
             switch (cboSearchType.SelectedValue.ToString())
             {
-                case "By Letter":
+                case "ByLetterCount":
                     primaryTitle = minLen.ToString() + " " + rm.GetString("Letters");
                     break;
                 case "Compounds":

@@ -1667,6 +1667,7 @@ namespace Hoot
             this.Name = "frmComboView";
             this.Text = "Combination ListView";
             this.Load += new System.EventHandler(this.frmComboView_Load);
+            this.lstResults.SelectedIndexChanged += new System.EventHandler(this.lstResults_SelectedIndexChanged);
             this.Controls.SetChildIndex(this.lstResults, 0);
             this.Controls.SetChildIndex(this.lvResults, 0);
             this.Controls.SetChildIndex(this.btnListView, 0);
