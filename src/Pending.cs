@@ -11,8 +11,6 @@ namespace Hoot
     public class Boot : Form { public string progressText { set { } } }
     public class frmProgress : Form { public frmProgress(string c, int x, int y) { } public string progressText { set { } } }
     public class frmHootGold : Form { public Ribbon ribbonMain = new Ribbon(); public void OrbRecent_Click(object sender, EventArgs e) { } }
-    public class frmLexicons : Form { public string progressText { set { } } public TextBox txtProgress = new TextBox(); }
-    public class frmLogin : Form { }
     public class frmSlideShow : Form { }
     public class frmTinyShow : Form { }
     static class Program { [STAThread] static void Main() { } }
@@ -22,9 +20,4 @@ namespace System.Windows.Forms
     public class Ribbon { public RibbonOrb OrbDropDown = new RibbonOrb(); }
     public class RibbonOrb { public List<RibbonOrbRecentItem> RecentItems = new List<RibbonOrbRecentItem>(); }
     public class RibbonOrbRecentItem { public object Tag; public string Text, Value; public event EventHandler Click; }
-}
-namespace Microsoft.Office.Interop.Access
-{
-    public enum AcQuitOption { acQuitSaveAll }
-    public class Application { public bool CompactRepair(string s, string d, bool l) { return false; } public void Quit(AcQuitOption o) { } }
 }
