@@ -126,6 +126,7 @@ namespace Hoot
             this.Controls.Add(this.lblEnterName);
             this.Controls.Add(this.txtUser);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.MaximumSize = new System.Drawing.Size(250, 640);
             this.MinimumSize = new System.Drawing.Size(250, 335);
             this.Name = "frmUserEditor";
