@@ -379,7 +379,7 @@ namespace Hoot
                 if (def != "")
                     def += "\r\n";
                 def += String.Format("{0} - {1}",
-                    word, rdef.Substring(rdef.IndexOf(" ") + 1));
+                    word, rdef.StartsWith(word + " ") ? rdef.Substring(word.Length + 1) : rdef);
                 
             }
             if (def == "")

@@ -369,6 +369,16 @@ namespace Hoot.HootDataSetTableAdapters
         }
     }
 
+    public class tblDefinitionsTableAdapter : HootTableAdapter
+    {
+        /// <summary>Every word's definitions, one row for each word and definition.</summary>
+        public int Fill(HootDataSet.tblDefinitionsDataTable table)
+        {
+            return FillTable(table, "SELECT tblDefinitions.DefinitionID, Words.Word, tblDefinitions.Definition FROM (Words " +
+                "INNER JOIN tblWordDefinitions ON Words.WordID = tblWordDefinitions.WordID) INNER JOIN tblDefinitions ON tblWordDefinitions.DefinitionID = tblDefinitions.DefinitionID");
+        }
+    }
+
     /// <summary>Made by some callers and not otherwise used.</summary>
     public class TableAdapterManager
     {

@@ -128,7 +128,6 @@ namespace Hoot
                     //add the file. 
                     progressText = "Reading input file . . .";
 
-                    txtFile.Text = opener.FileName;
                     string inf = txtFile.Text;
                     // The folder setting must end with a backslash, and the Temp folder must
                     // already exist, because StreamWriter does not create directories.

@@ -110,5 +110,49 @@ namespace Hoot.Tests
                 Assert.True(editor.IsDisposed);
             }
         }
+    
+        /// <summary>Adds the file, typed into the path box, as a new dictionary in the given format.</summary>
+        static void AddDefinitions(frmDefinitions form, string file, string dictionary, string format)
+        {
+            Find<TextBox>(form, "txtFile").Text = file;
+            Find<TextBox>(form, "txtDictionary").Text = dictionary;
+            Find<RadioButton>(form, format).Checked = true;
+            Click(form, "btnDefList");
+        }
+
+        static string LookUp(frmDefinitions form, string word)
+        {
+            Find<TextBox>(form, "txtLookup").Text = word;
+            form.txtProgress.Clear();
+            Click(form, "btnLookup");
+            return form.txtProgress.Text;
+        }
+
+        [Fact]
+        public void DefinitionFilesOfBothFormatsAreLoadedAndLookedUp()
+        {
+            TestDb.Use();
+            string spaced = Settings.Default.usrFolder + "spaced.txt", tabbed = Settings.Default.usrFolder + "tabbed.txt";
+            File.WriteAllLines(spaced, new[] { "CAT a small domesticated feline", "ZYZZYVA a tropical weevil" });
+            File.WriteAllLines(tabbed, new[] { "DOG(S,GED)\ta domesticated canine", "QUOKKA\ta small wallaby" });
+            using (var parent = Parent())
+            {
+                var form = Child<frmDefinitions>(parent);
+                AddDefinitions(form, spaced, "Spaced", "OneWord");
+                Assert.Equal("ChangeLexicon", Find<Label>(parent, "lblTrigger").Text);
+                AddDefinitions(form, tabbed, "Tabbed", "TabAndSpace");
+
+                Assert.Contains("CAT a small domesticated feline\r\n\t\t - Spaced (en)", LookUp(form, "CAT"));
+                Assert.Contains("ZYZZYVA a tropical weevil\r\n\t\t - Spaced (en)", LookUp(form, "ZYZZYVA"));
+                Assert.Contains("a domesticated canine\r\n\t\t - Tabbed (en)", LookUp(form, "DOGGED"));
+                Assert.Contains("a small wallaby\r\n\t\t - Tabbed (en)", LookUp(form, "QUOKKA"));
+                Assert.Contains("No definition for EAR", LookUp(form, "EAR"));
+                Assert.Equal(0, Count("SELECT Count(*) FROM DefinitionFile"));
+
+                new HootDataSetTableAdapters.tblDefinitionsTableAdapter().Fill(LexWords.hootData.tblDefinitions);
+                Assert.Equal("CAT - a small domesticated feline", new HookSet("CAT").Definition);
+                Assert.Equal("DOGS - a domesticated canine", new HookSet("DOGS").Definition);
+            }
+        }
     }
 }
