@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Hoot.Properties;
+using Xunit;
+
+namespace Hoot.Tests
+{
+    /// <summary>
+    /// The jobs of the search windows on the default database, each run through the form's own controls and handlers.
+    /// </summary>
+    public class SearchJobTests
+    {
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        static void Click(Form form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>What the result list of the form shows, one entry per line.</summary>
+        static string[] Shown(Form form)
+        {
+            ListBox list = Find<ListBox>(form, "lstResults");
+            return list.Items.Cast<object>().Select(i => list.GetItemText(i).Trim()).ToArray();
+        }
+
+        static string Status(Form form, string name)
+        {
+            return Find<StatusStrip>(form, "statusStrip2").Items[name].Text;
+        }
+
+        /// <summary>The default database in lexicon 1 (2 with French), its words loaded, and the main window open.</summary>
+        static frmHootGold Main(int lexicon = 1)
+        {
+            TestDb.Use();
+            Settings.Default.Lexicon = lexicon;
+            Program.LoadLexicon();
+            var main = new frmHootGold();
+            main.Show();
+            return main;
+        }
+
+        /// <summary>A search window of the main window, opened by the button of the given search type.</summary>
+        static frmCombo Combo(frmHootGold main, string button)
+        {
+            var menu = new frmMoreSearch();
+            menu.Show(main);
+            Click(menu, button);
+            return (frmCombo)main.ActiveMdiChild;
+        }
+
+        /// <summary>Runs the action while each file dialog it opens is given the path and accepted.</summary>
+        static void AnsweringFile(string path, Action action)
+        {
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        box.Controls.OfType<ComboBox>().First().Text = path;
+                        box.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        [Theory]
+        [InlineData("Pattern", "*U*U*", 0, "QUEUE UNIQUE UNUSUAL")]
+        [InlineData("ByLetterCount", "", 2, "QI ZA")]
+        [InlineData("ContainsLetters", "QZ", 0, "QI ZA QUIZ JAZZ")]
+        [InlineData("ContainsAll", "QZ", 0, "QUIZ")]
+        [InlineData("Begins", "PLAY", 0, "PLAYS PLAYED PLAYER PLAYERS PLAYING PLAYABLE")]
+        [InlineData("Ends", "HER", 0, "BOTHER HIGHER PANTHER TEACHER")]
+        [InlineData("Anagrams", "AELST", 0, "LEAST SLATE STALE STEAL TALES TEALS")]
+        [InlineData("SubAnagrams", "ARST", 0, "AR AS AT TA ART RAT SAT ARTS RATS STAR TARS TSAR")]
+        [InlineData("SuperAnagrams", "ARST", 0, "ARTS STARE STRAW MASTER")]
+        [InlineData("Hooks", "AT", 0, "ATE BAT CAT EAT FAT HAT MAT OAT PAT QAT RAT SAT TAT VAT")]
+        [InlineData("AnagramHooks", "TA", 0, "ATE BAT TAB TAX VAT")]
+        [InlineData("Extensions", "PLAY", 0, "PLAYS PLAYED PLAYER REPLAY PLAYERS PLAYING REPLAYS PLAYABLE REPLAYED")]
+        [InlineData("Subwords", "PANTHER", 0, "AN ER HE PA ANT HER PAN THE")]
+        [InlineData("BlankAnagrams", "AERS", 0, "AREAS ARISE BEARS SPEAR YEARS")]
+        [InlineData("Transpositions", "TRIAL", 0, "TRAIL")]
+        [InlineData("Misspells", "CAT", 0, "BAT CAR CUT VAT")]
+        [InlineData("Compounds", "", 7, "BED∙ROOM CAT∙FISH")]
+        [InlineData("CompoundAnagram", "AT", 7, "AT+NICER=CERTAIN AT+LINES=SALIENT")]
+        [InlineData("Inserts", "T", 0, "PAN∙T∙HER")]
+        [InlineData("Conjugate", "PARLER", 0, "PARLER PARLONS PARLEZ PARLAIT")]
+        public void EachSearchTypeFindsItsWords(string type, string input, int length, string expected)
+        {
+            using (var main = Main(type == "Conjugate" ? 2 : 1))
+            using (var form = new frmCombo { MdiParent = main })
+            {
+                form.Show();
+                Find<ComboBox>(form, "cboSearchType").SelectedValue = type;
+                Find<TextBox>(form, "txtSearch").Text = input;
+                if (length > 0)
+                    Find<ComboBox>(form, "cboMin").SelectedIndex = length - 1;
+                Click(form, "btnSearch");
+                Assert.Subset(Shown(form).ToHashSet(), expected.Split(' ').ToHashSet());
+            }
+        }
+    }
+}
