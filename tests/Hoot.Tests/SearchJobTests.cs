@@ -63,7 +63,7 @@ namespace Hoot.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        box.Controls.OfType<ComboBox>().First().Text = path;
+                        box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                         box.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                     }
                 };
@@ -105,6 +105,96 @@ namespace Hoot.Tests
                     Find<ComboBox>(form, "cboMin").SelectedIndex = length - 1;
                 Click(form, "btnSearch");
                 Assert.Subset(Shown(form).ToHashSet(), expected.Split(' ').ToHashSet());
+            }
+        }
+
+        [Fact]
+        public void EachMoreSearchButtonOpensASearchWindowOfItsType()
+        {
+            string[] pairs = {
+                "btnLetterCount ByLetterCount", "btnContainsLetter ContainsLetters", "btnContainsAll ContainsAll",
+                "btnBegins Begins", "btnEnds Ends", "btnAnagrams Anagrams", "btnSubanagrams SubAnagrams",
+                "btnSuperanagrams SuperAnagrams", "btnConjugate Conjugate", "btnHooks Hooks", "btnAnagramHooks AnagramHooks",
+                "btnExtensions Extensions", "btnSubwords Subwords", "btnBlankAnagrams BlankAnagrams",
+                "btnTranspositions Transpositions", "btnMisspells Misspells", "btnPattern Pattern", "btnCompounds Compounds" };
+            using (var main = Main())
+                foreach (string[] pair in pairs.Select(p => p.Split(' ')))
+                    Assert.Equal(pair[1], Find<ComboBox>(Combo(main, pair[0]), "cboSearchType").SelectedValue);
+        }
+
+        [Fact]
+        public void BeginsEndsAndLengthNarrowTheResults()
+        {
+            using (var main = Main())
+            {
+                frmCombo form = Combo(main, "btnExtensions");
+                Find<TextBox>(form, "txtSearch").Text = "PLAY";
+                Find<ComboBox>(form, "cboBegin").Text = "RE";
+                Click(form, "btnSearch");
+                Assert.Equal(new[] { "REPLAY", "REPLAYS", "REPLAYED" }, Shown(form));
+                Find<ComboBox>(form, "cboEnd").Text = "ED";
+                Click(form, "btnSearch");
+                Assert.Equal(new[] { "REPLAYED" }, Shown(form));
+                Click(form, "btnClearBegin");
+                Click(form, "btnClearEnd");
+                Find<ComboBox>(form, "cboMin").SelectedIndex = 5;
+                Find<ComboBox>(form, "cboMax").SelectedIndex = 5;
+                Click(form, "btnSearch");
+                Assert.Equal(new[] { "PLAYED", "PLAYER", "REPLAY" }, Shown(form));
+            }
+        }
+
+        [Fact]
+        public void RackFilterKeepsTheWordsOfTheRackUntilCleared()
+        {
+            using (var main = Main())
+            {
+                frmCombo form = Combo(main, "btnSubanagrams");
+                Find<TextBox>(form, "txtSearch").Text = "ARST";
+                Click(form, "btnSearch");
+                Assert.Equal(12, Shown(form).Length);
+                Find<TextBox>(form, "txtFilter").Text = "TAR";
+                Find<CheckBox>(form, "chkIncludeSearch").Checked = false;
+                Click(form, "btnFilter");
+                Assert.Equal(new[] { "AR", "AT", "TA", "ART", "RAT" }, Shown(form));
+                Click(form, "btnClearFilter");
+                Assert.Equal(12, Shown(form).Length);
+            }
+        }
+
+        [Fact]
+        public void ASavedSearchLoadsBackAndRuns()
+        {
+            using (var main = Main())
+            {
+                frmCombo form = Combo(main, "btnAnagrams");
+                Find<TextBox>(form, "txtSearch").Text = "ARST";
+                string file = Path.Combine(Settings.Default.usrFolder.TrimEnd('\\'), "anagrams.txt");
+                AnsweringFile(file, () => Find<ListBox>(form, "lstResults").ContextMenuStrip.Items["popSaveSearch"].PerformClick());
+                Assert.Contains("Letters: ARST", File.ReadAllText(file));
+
+                Click(form, "btnNewWindow");
+                frmCombo other = (frmCombo)main.ActiveMdiChild;
+                Assert.NotSame(form, other);
+                AnsweringFile(file, () => Find<ListBox>(other, "lstResults").ContextMenuStrip.Items["popLoadSearch"].PerformClick());
+                Assert.Equal("Anagrams", Find<ComboBox>(other, "cboSearchType").SelectedValue);
+                Assert.Equal(new[] { "ARTS", "RATS", "STAR", "TARS", "TSAR" }, Shown(other));
+            }
+        }
+
+        [Fact]
+        public void StatusBarCountsTheWordsAndGivesTheSelectedWordsStatistics()
+        {
+            using (var main = Main())
+            {
+                frmCombo form = Combo(main, "btnAnagrams");
+                Find<TextBox>(form, "txtSearch").Text = "AELST";
+                Click(form, "btnSearch");
+                Assert.Equal("6 words", Status(form, "statusCount"));
+                Find<ListBox>(form, "lstResults").SelectedIndex = 2;
+                Assert.Equal("3 / 6", Status(form, "statusCount"));
+                Assert.Contains("Score:", Status(form, "statusWordStats"));
+                Assert.Equal("Lexicon: English Common", Status(form, "lblLexicon"));
             }
         }
     }
