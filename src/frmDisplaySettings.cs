@@ -514,11 +514,13 @@ namespace Hoot
             if (btnHookPreview.Text == "Hooks")
             {
                 lstDesign.DisplayMember = "Hooks";
+                lstDesign.Font = HF;
                 btnHookPreview.Text = "Word";
             }
             else
             {
                 lstDesign.DisplayMember = "Word";
+                lstDesign.Font = LF;
                 btnHookPreview.Text = "Hooks";
             }
         }
@@ -1275,6 +1277,7 @@ namespace Hoot
             this.lblTrigger.TabIndex = 67;
             this.lblTrigger.Text = "Trigger";
             this.lblTrigger.Visible = false;
+            this.lblTrigger.TextChanged += new System.EventHandler(this.lblTrigger_TextChanged);
             // 
             // frmDisplaySettings
             // 

@@ -154,5 +154,94 @@ namespace Hoot.Tests
                 Assert.Equal("DOGS - a domesticated canine", new HookSet("DOGS").Definition);
             }
         }
+    
+        /// <summary>Clicks a control that has no PerformClick, as the mouse would.</summary>
+        static void Press(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { System.EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action while any dialog that it opens is answered with its OK (or Open, Save) button,
+        /// which common dialogs under Mono do not make their accept button.
+        /// </summary>
+        static void Choosing(System.Action action)
+        {
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        Buttons(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text))?.PerformClick();
+                };
+                timer.Start();
+                action();
+            }
+        }
+
+        static System.Collections.Generic.IEnumerable<Button> Buttons(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => c is Button ? new[] { (Button)c } : Buttons(c));
+        }
+
+        /// <summary>Gets a field of the form, such as the choice waiting in one of its dialogs.</summary>
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void DisplaySettingsArePreviewedSavedAndSentToOpenWindows()
+        {
+            TestDb.Use();
+            using (var parent = Parent())
+            {
+                var form = Child<frmDisplaySettings>(parent);
+                var panel = Find<Panel>(form, "pnlDisplay");
+                var list = Find<ListBox>(form, "lstDesign");
+                var hooks = Find<Button>(form, "btnHookPreview");
+
+                Press(Find<Label>(form, "tileThree"));
+                Assert.Equal(Find<Panel>(form, "thmThree").BackColor, panel.BackColor);
+                Assert.Equal(Find<Button>(form, "btnThree").BackColor, hooks.BackColor);
+
+                Field<ColorDialog>(form, "palette").Color = System.Drawing.Color.Navy;
+                Choosing(() => Click(form, "btnBgColor"));
+                Assert.Equal(System.Drawing.Color.Navy, panel.BackColor);
+                Choosing(() => Click(form, "btnBtnText"));
+                Assert.Equal(System.Drawing.Color.Navy, hooks.ForeColor);
+
+                var typeset = Field<FontDialog>(form, "typeset");
+                typeset.Font = new System.Drawing.Font("DejaVu Sans", 14);
+                Choosing(() => Click(form, "btnListFont"));
+                Assert.Equal(14, list.Font.Size);
+                typeset.Font = new System.Drawing.Font("DejaVu Sans Mono", 9);
+                Choosing(() => Click(form, "btnHookFont"));
+                Assert.Equal(14, list.Font.Size);
+                hooks.PerformClick();
+                Assert.Equal("Hooks", list.DisplayMember);
+                Assert.Equal(9, list.Font.Size);
+                hooks.PerformClick();
+                Assert.Equal(14, list.Font.Size);
+
+                Click(form, "btnResetSettings");
+                Assert.Equal(System.Drawing.Color.PeachPuff, panel.BackColor);
+                Assert.Equal(System.Drawing.Color.CornflowerBlue, hooks.BackColor);
+                Assert.Equal(12, list.Font.Size);
+
+                Settings.Default.usrBgColor = System.Drawing.Color.Gray;
+                Find<Label>(form, "lblTrigger").Text = "UpdateDisplay";
+                Assert.Equal(System.Drawing.Color.Gray, form.BackColor);
+
+                Press(Find<Panel>(form, "thmThree"));
+                Click(form, "btnSaveDesign");
+                Assert.Equal(Find<Panel>(form, "thmThree").BackColor, Settings.Default.usrBgColor);
+                Assert.Equal(Find<Button>(form, "btnThree").BackColor, Settings.Default.usrBtnColor);
+                Assert.Equal(12, Settings.Default.usrFont.Size);
+                Assert.Equal(Settings.Default.usrBgColor, form.BackColor);
+                Assert.Equal("UpdateDisplay", Find<Label>(parent, "lblTrigger").Text);
+            }
+        }
     }
 }
