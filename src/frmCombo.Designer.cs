@@ -60,6 +60,7 @@ namespace Hoot
             // lstResults
             // 
             this.lstResults.ItemHeight = 22;
+            this.lstResults.Location = new System.Drawing.Point(238, 14);
             this.lstResults.Margin = new System.Windows.Forms.Padding(5);
             this.lstResults.MinimumSize = new System.Drawing.Size(175, 394);
             this.lstResults.Size = new System.Drawing.Size(505, 532);

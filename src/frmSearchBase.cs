@@ -78,14 +78,13 @@ namespace Hoot
             lstResults.Size = new Size(380, 400);
             lstResults.DoubleClick += new EventHandler(lstResults_DoubleClick);
 
-            // The panel lies over the right side of the list; the last one added docks first.
+            // The panel is shown over the right side of the list; the last one added docks first.
             pnlDetail.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
             pnlDetail.BorderStyle = BorderStyle.FixedSingle;
             pnlDetail.Controls.Add(lstBA);
             pnlDetail.Controls.Add(lstExtensions);
             pnlDetail.Controls.Add(lstHooks);
             pnlDetail.Controls.Add(lblDefinition);
-            pnlDetail.Location = new Point(366, 15);
             pnlDetail.Name = "pnlDetail";
             pnlDetail.Size = new Size(189, 400);
             pnlDetail.Visible = false;
@@ -112,7 +111,8 @@ namespace Hoot
             statusWordStats.Spring = true;
             lblLexicon.Name = "lblLexicon";
 
-            AutoScaleDimensions = new SizeF(6F, 13F);
+            // No dimensions here: the derived designer's AutoScaleDimensions scale these controls
+            // together with its own.
             AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(568, 442);
             Controls.Add(pnlDetail);
@@ -175,6 +175,7 @@ namespace Hoot
             lstExtensions.DataSource = Extensions.get_Extensions(word.Word, LexWords.hootData);
             lstBA.DataSource = Anagrams.get_anagrams(word.Word + "?", LexWords.hootData);
             lblDefinition.Text = word.Definition;
+            pnlDetail.Location = new Point(lstResults.Right - pnlDetail.Width, lstResults.Top);
             pnlDetail.Visible = true;
             pnlDetail.BringToFront();
         }
