@@ -13,8 +13,6 @@ namespace Hoot
     public class frmHootGold : Form { public Ribbon ribbonMain = new Ribbon(); public void OrbRecent_Click(object sender, EventArgs e) { } }
     public class frmLexicons : Form { public string progressText { set { } } public TextBox txtProgress = new TextBox(); }
     public class frmLogin : Form { }
-    public class frmSlideShow : Form { }
-    public class frmTinyShow : Form { }
     static class Program { [STAThread] static void Main() { } }
 }
 namespace System.Windows.Forms
