@@ -189,7 +189,6 @@ namespace Hoot
         protected override void lblFormTrigger_TextChanged(object sender, EventArgs e)
         {
             base.lblFormTrigger_TextChanged(sender, e);
-#if SLIDES
             switch (lblTrigger.Text)
             {
                 case "Slides":
@@ -205,7 +204,6 @@ namespace Hoot
                     OpenSibling(new frmSlideShow(Text, resultSet, true));
                     break;
             }
-#endif
         }
     }
 }

@@ -76,7 +76,7 @@ namespace Hoot
             if (quiz)
             {
                 AcceptButton = btnAnswer;
-                ActiveControl = txtGuess;
+                Shown += delegate { txtGuess.Focus(); };
             }
             // The filled label is added first, so the two bottom bars are laid out before it.
             Controls.Add(lblWord);
