@@ -34,26 +34,33 @@ namespace Hoot
             AddCommand("Slides", (s, e) => ShowMenu(new frmMoreSlides(), s));
 #if BASEFORMS
             AddCommand("Predefined", (s, e) => OpenChild(new frmPredefine()));
+#endif
+#if BASEFORMS && SLIDES
             AddCommand("Beginners", (s, e) => OpenChild(new frmBegin()));
             AddCommand("Stems", (s, e) => OpenChild(new frmStemStudy()));
             AddCommand("Subjects", (s, e) => OpenChild(new frmSubjects()));
             AddCommand("Text files", (s, e) => OpenChild(new frmTextfiles()));
-            AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
-#endif
-#if LEXICONS
-            AddCommand("Lexicons", (s, e) => OpenChild(new frmLexicons()));
 #endif
 #if BASEFORMS
-            AddCommand("Add words", (s, e) => OpenChild(new frmAddLexiconEntries()));
+            AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
 #endif
-            AddCommand("Definitions", (s, e) => OpenChild(new frmDefinitions()));
-            AddCommand("Known words", (s, e) => OpenChild(new frmKnownWords()));
-            AddCommand("Users", (s, e) => OpenChild(new frmUserEditor()));
-            AddCommand("Display", (s, e) => OpenChild(new frmDisplaySettings()));
+            ToolStripDropDownButton tools = new ToolStripDropDownButton("Tools");
+            tools.AutoToolTip = false;
+            ribbonMain.Items.Add(tools);
+#if LEXICONS
+            tools.DropDownItems.Add("Lexicons", null, (s, e) => OpenChild(new frmLexicons()));
+#endif
+#if BASEFORMS
+            tools.DropDownItems.Add("Add words", null, (s, e) => OpenChild(new frmAddLexiconEntries()));
+#endif
+            tools.DropDownItems.Add("Definitions", null, (s, e) => OpenChild(new frmDefinitions()));
+            tools.DropDownItems.Add("Known words", null, (s, e) => OpenChild(new frmKnownWords()));
+            tools.DropDownItems.Add("Users", null, (s, e) => OpenChild(new frmUserEditor()));
+            tools.DropDownItems.Add("Display", null, (s, e) => OpenChild(new frmDisplaySettings()));
 #if ACCESS
-            AddCommand("Compact", (s, e) => DBManager.CompactRepair(Settings.Default.Database));
+            tools.DropDownItems.Add("Compact database", null, (s, e) => DBManager.CompactRepair(Settings.Default.Database));
 #endif
-            AddCommand("About", (s, e) => new frmAbout().ShowDialog(this));
+            tools.DropDownItems.Add("About", null, (s, e) => new frmAbout().ShowDialog(this));
 
             lblTrigger = new Label();
             lblTrigger.Name = "lblTrigger";

@@ -6,31 +6,31 @@ namespace Hoot
 {
     /// <summary>
     /// A window that logs one line per write to progressText, repainting at once, since its
-    /// writers keep the UI thread busy (DBManager.updateDatabase).
+    /// writers keep the UI thread busy (DBManager.updateDatabase). The lines show in a label,
+    /// newest at the bottom: a scrolling text box waits on X events that the splash's thread
+    /// can take, and hangs.
     /// </summary>
     public class frmProgress : Form
     {
-        private TextBox txtProgress;
+        private Label lblProgress;
 
         public frmProgress(string caption, int width, int height)
         {
             Text = caption;
             Size = new Size(width, height);
             StartPosition = FormStartPosition.CenterScreen;
-            txtProgress = new TextBox();
-            txtProgress.Multiline = true;
-            txtProgress.ReadOnly = true;
-            txtProgress.ScrollBars = ScrollBars.Vertical;
-            txtProgress.Dock = DockStyle.Fill;
-            Controls.Add(txtProgress);
+            lblProgress = new Label();
+            lblProgress.TextAlign = ContentAlignment.BottomLeft;
+            lblProgress.Dock = DockStyle.Fill;
+            Controls.Add(lblProgress);
         }
 
         public string progressText
         {
             set
             {
-                txtProgress.AppendText(value + Environment.NewLine);
-                txtProgress.Refresh();
+                lblProgress.Text += value + Environment.NewLine;
+                lblProgress.Refresh();
             }
         }
     }

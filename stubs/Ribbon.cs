@@ -19,6 +19,7 @@ namespace System.Windows.Forms
         public Ribbon()
         {
             Orb.DropDown = OrbDropDown;
+            Orb.AutoToolTip = false;
             Items.Add(Orb);
         }
     }
@@ -44,6 +45,11 @@ namespace System.Windows.Forms
     /// </summary>
     public class RibbonButton : ToolStripButton
     {
+        public RibbonButton()
+        {
+            AutoToolTip = false;
+        }
+
         public Image SmallImage { get; set; }
 
         public RibbonElementSizeMode MaxSizeMode { get; set; }
