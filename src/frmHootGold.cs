@@ -47,9 +47,7 @@ namespace Hoot
             ToolStripDropDownButton tools = new ToolStripDropDownButton("Tools");
             tools.AutoToolTip = false;
             ribbonMain.Items.Add(tools);
-#if LEXICONS
             tools.DropDownItems.Add("Lexicons", null, (s, e) => OpenChild(new frmLexicons()));
-#endif
 #if BASEFORMS
             tools.DropDownItems.Add("Add words", null, (s, e) => OpenChild(new frmAddLexiconEntries()));
 #endif
@@ -57,9 +55,7 @@ namespace Hoot
             tools.DropDownItems.Add("Known words", null, (s, e) => OpenChild(new frmKnownWords()));
             tools.DropDownItems.Add("Users", null, (s, e) => OpenChild(new frmUserEditor()));
             tools.DropDownItems.Add("Display", null, (s, e) => OpenChild(new frmDisplaySettings()));
-#if ACCESS
             tools.DropDownItems.Add("Compact database", null, (s, e) => DBManager.CompactRepair(Settings.Default.Database));
-#endif
             tools.DropDownItems.Add("About", null, (s, e) => new frmAbout().ShowDialog(this));
 
             lblTrigger = new Label();
@@ -119,10 +115,8 @@ namespace Hoot
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-#if LOGIN
             if (Settings.Default.User == 0)
                 new frmLogin().ShowDialog(this);
-#endif
             LoadUser();
         }
 
