@@ -28,38 +28,38 @@ namespace Hoot
 
             ribbonMain = new Ribbon();
             ribbonMain.Orb.Text = "Recent";
-#if BASEFORMS
+#if SEARCHES
             AddCommand("Searches", (s, e) => ShowMenu(new frmMoreSearch(), s));
 #endif
             AddCommand("Slides", (s, e) => ShowMenu(new frmMoreSlides(), s));
-#if BASEFORMS
+#if SEARCHES
             AddCommand("Predefined", (s, e) => OpenChild(new frmPredefine()));
 #endif
-#if BASEFORMS && SLIDES
+#if SLIDES
             AddCommand("Beginners", (s, e) => OpenChild(new frmBegin()));
             AddCommand("Stems", (s, e) => OpenChild(new frmStemStudy()));
+#endif
+#if SEARCHES && SLIDES
             AddCommand("Subjects", (s, e) => OpenChild(new frmSubjects()));
+#endif
+#if SLIDES
             AddCommand("Text files", (s, e) => OpenChild(new frmTextfiles()));
 #endif
-#if BASEFORMS
+#if SEARCHES
             AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
 #endif
             ToolStripDropDownButton tools = new ToolStripDropDownButton("Tools");
             tools.AutoToolTip = false;
             ribbonMain.Items.Add(tools);
-#if LEXICONS
             tools.DropDownItems.Add("Lexicons", null, (s, e) => OpenChild(new frmLexicons()));
-#endif
-#if BASEFORMS
+#if SEARCHES
             tools.DropDownItems.Add("Add words", null, (s, e) => OpenChild(new frmAddLexiconEntries()));
 #endif
             tools.DropDownItems.Add("Definitions", null, (s, e) => OpenChild(new frmDefinitions()));
             tools.DropDownItems.Add("Known words", null, (s, e) => OpenChild(new frmKnownWords()));
             tools.DropDownItems.Add("Users", null, (s, e) => OpenChild(new frmUserEditor()));
             tools.DropDownItems.Add("Display", null, (s, e) => OpenChild(new frmDisplaySettings()));
-#if ACCESS
             tools.DropDownItems.Add("Compact database", null, (s, e) => DBManager.CompactRepair(Settings.Default.Database));
-#endif
             tools.DropDownItems.Add("About", null, (s, e) => new frmAbout().ShowDialog(this));
 
             lblTrigger = new Label();
@@ -119,10 +119,8 @@ namespace Hoot
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-#if LOGIN
             if (Settings.Default.User == 0)
                 new frmLogin().ShowDialog(this);
-#endif
             LoadUser();
         }
 
@@ -166,7 +164,7 @@ namespace Hoot
         public void OrbRecent_Click(object sender, EventArgs e)
         {
             RibbonOrbRecentItem item = (RibbonOrbRecentItem)sender;
-#if BASEFORMS
+#if SEARCHES
             if ((string)item.Tag == "SavedSearch")
             {
                 frmCombo combo = new frmCombo();
