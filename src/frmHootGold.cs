@@ -28,31 +28,25 @@ namespace Hoot
 
             ribbonMain = new Ribbon();
             ribbonMain.Orb.Text = "Recent";
-#if SEARCHES
+#if BASEFORMS
             AddCommand("Searches", (s, e) => ShowMenu(new frmMoreSearch(), s));
 #endif
             AddCommand("Slides", (s, e) => ShowMenu(new frmMoreSlides(), s));
-#if SEARCHES
+#if BASEFORMS
             AddCommand("Predefined", (s, e) => OpenChild(new frmPredefine()));
 #endif
-#if SLIDES
             AddCommand("Beginners", (s, e) => OpenChild(new frmBegin()));
             AddCommand("Stems", (s, e) => OpenChild(new frmStemStudy()));
-#endif
-#if SEARCHES && SLIDES
             AddCommand("Subjects", (s, e) => OpenChild(new frmSubjects()));
-#endif
-#if SLIDES
             AddCommand("Text files", (s, e) => OpenChild(new frmTextfiles()));
-#endif
-#if SEARCHES
+#if BASEFORMS
             AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
 #endif
             ToolStripDropDownButton tools = new ToolStripDropDownButton("Tools");
             tools.AutoToolTip = false;
             ribbonMain.Items.Add(tools);
             tools.DropDownItems.Add("Lexicons", null, (s, e) => OpenChild(new frmLexicons()));
-#if SEARCHES
+#if BASEFORMS
             tools.DropDownItems.Add("Add words", null, (s, e) => OpenChild(new frmAddLexiconEntries()));
 #endif
             tools.DropDownItems.Add("Definitions", null, (s, e) => OpenChild(new frmDefinitions()));
@@ -164,7 +158,7 @@ namespace Hoot
         public void OrbRecent_Click(object sender, EventArgs e)
         {
             RibbonOrbRecentItem item = (RibbonOrbRecentItem)sender;
-#if SEARCHES
+#if BASEFORMS
             if ((string)item.Tag == "SavedSearch")
             {
                 frmCombo combo = new frmCombo();
