@@ -35,12 +35,10 @@ namespace Hoot
 #if BASEFORMS
             AddCommand("Predefined", (s, e) => OpenChild(new frmPredefine()));
 #endif
-#if BASEFORMS && SLIDES
             AddCommand("Beginners", (s, e) => OpenChild(new frmBegin()));
             AddCommand("Stems", (s, e) => OpenChild(new frmStemStudy()));
             AddCommand("Subjects", (s, e) => OpenChild(new frmSubjects()));
             AddCommand("Text files", (s, e) => OpenChild(new frmTextfiles()));
-#endif
 #if BASEFORMS
             AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
 #endif
