@@ -28,27 +28,19 @@ namespace Hoot
 
             ribbonMain = new Ribbon();
             ribbonMain.Orb.Text = "Recent";
-#if BASEFORMS
             AddCommand("Searches", (s, e) => ShowMenu(new frmMoreSearch(), s));
-#endif
             AddCommand("Slides", (s, e) => ShowMenu(new frmMoreSlides(), s));
-#if BASEFORMS
             AddCommand("Predefined", (s, e) => OpenChild(new frmPredefine()));
-#endif
             AddCommand("Beginners", (s, e) => OpenChild(new frmBegin()));
             AddCommand("Stems", (s, e) => OpenChild(new frmStemStudy()));
             AddCommand("Subjects", (s, e) => OpenChild(new frmSubjects()));
             AddCommand("Text files", (s, e) => OpenChild(new frmTextfiles()));
-#if BASEFORMS
             AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
-#endif
             ToolStripDropDownButton tools = new ToolStripDropDownButton("Tools");
             tools.AutoToolTip = false;
             ribbonMain.Items.Add(tools);
             tools.DropDownItems.Add("Lexicons", null, (s, e) => OpenChild(new frmLexicons()));
-#if BASEFORMS
             tools.DropDownItems.Add("Add words", null, (s, e) => OpenChild(new frmAddLexiconEntries()));
-#endif
             tools.DropDownItems.Add("Definitions", null, (s, e) => OpenChild(new frmDefinitions()));
             tools.DropDownItems.Add("Known words", null, (s, e) => OpenChild(new frmKnownWords()));
             tools.DropDownItems.Add("Users", null, (s, e) => OpenChild(new frmUserEditor()));
@@ -158,7 +150,6 @@ namespace Hoot
         public void OrbRecent_Click(object sender, EventArgs e)
         {
             RibbonOrbRecentItem item = (RibbonOrbRecentItem)sender;
-#if BASEFORMS
             if ((string)item.Tag == "SavedSearch")
             {
                 frmCombo combo = new frmCombo();
@@ -166,7 +157,6 @@ namespace Hoot
                 MDIUtils.SetParms(item.Text, combo);
                 MDIUtils.SetTrigger("SavedSearch", combo);
             }
-#endif
         }
 
         private void lblTrigger_TextChanged(object sender, EventArgs e)

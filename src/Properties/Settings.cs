@@ -11,6 +11,16 @@ namespace Hoot.Properties
         }
 
         /// <summary>
+        /// Mono writes a setting that was not changed as empty, so each one is set again before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (System.Configuration.SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
+        /// <summary>
         /// The user folder defaults to Hoot\ in the user's documents.
         /// </summary>
         protected override void OnSettingsLoaded(object sender, System.Configuration.SettingsLoadedEventArgs e)
