@@ -105,7 +105,7 @@ namespace Hoot
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-            if (Settings.Default.User == 0)
+            if (LexWords.hootData.tblUsers.Rows.Find(Settings.Default.User) == null)
                 new frmLogin().ShowDialog(this);
             LoadUser();
         }
