@@ -28,32 +28,25 @@ namespace Hoot
 
             ribbonMain = new Ribbon();
             ribbonMain.Orb.Text = "Recent";
-#if BASEFORMS
             AddCommand("Searches", (s, e) => ShowMenu(new frmMoreSearch(), s));
-#endif
             AddCommand("Slides", (s, e) => ShowMenu(new frmMoreSlides(), s));
-#if BASEFORMS
             AddCommand("Predefined", (s, e) => OpenChild(new frmPredefine()));
             AddCommand("Beginners", (s, e) => OpenChild(new frmBegin()));
             AddCommand("Stems", (s, e) => OpenChild(new frmStemStudy()));
             AddCommand("Subjects", (s, e) => OpenChild(new frmSubjects()));
             AddCommand("Text files", (s, e) => OpenChild(new frmTextfiles()));
             AddCommand("Query", (s, e) => OpenChild(new frmQuery()));
-#endif
-#if LEXICONS
-            AddCommand("Lexicons", (s, e) => OpenChild(new frmLexicons()));
-#endif
-#if BASEFORMS
-            AddCommand("Add words", (s, e) => OpenChild(new frmAddLexiconEntries()));
-#endif
-            AddCommand("Definitions", (s, e) => OpenChild(new frmDefinitions()));
-            AddCommand("Known words", (s, e) => OpenChild(new frmKnownWords()));
-            AddCommand("Users", (s, e) => OpenChild(new frmUserEditor()));
-            AddCommand("Display", (s, e) => OpenChild(new frmDisplaySettings()));
-#if ACCESS
-            AddCommand("Compact", (s, e) => DBManager.CompactRepair(Settings.Default.Database));
-#endif
-            AddCommand("About", (s, e) => new frmAbout().ShowDialog(this));
+            ToolStripDropDownButton tools = new ToolStripDropDownButton("Tools");
+            tools.AutoToolTip = false;
+            ribbonMain.Items.Add(tools);
+            tools.DropDownItems.Add("Lexicons", null, (s, e) => OpenChild(new frmLexicons()));
+            tools.DropDownItems.Add("Add words", null, (s, e) => OpenChild(new frmAddLexiconEntries()));
+            tools.DropDownItems.Add("Definitions", null, (s, e) => OpenChild(new frmDefinitions()));
+            tools.DropDownItems.Add("Known words", null, (s, e) => OpenChild(new frmKnownWords()));
+            tools.DropDownItems.Add("Users", null, (s, e) => OpenChild(new frmUserEditor()));
+            tools.DropDownItems.Add("Display", null, (s, e) => OpenChild(new frmDisplaySettings()));
+            tools.DropDownItems.Add("Compact database", null, (s, e) => DBManager.CompactRepair(Settings.Default.Database));
+            tools.DropDownItems.Add("About", null, (s, e) => new frmAbout().ShowDialog(this));
 
             lblTrigger = new Label();
             lblTrigger.Name = "lblTrigger";
@@ -112,10 +105,8 @@ namespace Hoot
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
-#if LOGIN
-            if (Settings.Default.User == 0)
+            if (LexWords.hootData.tblUsers.Rows.Find(Settings.Default.User) == null)
                 new frmLogin().ShowDialog(this);
-#endif
             LoadUser();
         }
 
@@ -159,7 +150,6 @@ namespace Hoot
         public void OrbRecent_Click(object sender, EventArgs e)
         {
             RibbonOrbRecentItem item = (RibbonOrbRecentItem)sender;
-#if BASEFORMS
             if ((string)item.Tag == "SavedSearch")
             {
                 frmCombo combo = new frmCombo();
@@ -167,7 +157,6 @@ namespace Hoot
                 MDIUtils.SetParms(item.Text, combo);
                 MDIUtils.SetTrigger("SavedSearch", combo);
             }
-#endif
         }
 
         private void lblTrigger_TextChanged(object sender, EventArgs e)
