@@ -207,6 +207,7 @@ namespace Hoot
     private void btnSearch_Click(object sender, EventArgs e)
       {
       cboMin.DroppedDown = false;
+      if (resultSet == null && cboSearch.SelectedIndex < 1) return;
       UpdateStatus(cboSearch.SelectedValue.ToString());
       switch (cboSearch.SelectedValue.ToString())
         {
@@ -290,7 +291,6 @@ namespace Hoot
 
         }
 
-      UpdateCounts();
       // Index 1 is "2 Letters", so a selection at index i stands for i+1 letters; minLen keeps its
       // earlier value when the search box is on its "Select" entry.
       if (cboSearch.SelectedIndex > 0) minLen = cboMin.SelectedIndex + 1;
@@ -300,10 +300,8 @@ namespace Hoot
       maxLen = cboMax.SelectedIndex + 1; ;
       if (maxLen == 1) maxLen = Flags.lenLimit;
         
-      // The length filter runs after the status count has been updated, so the count shown is
-      // taken before the min/max limits are applied.
       resultSet = Letters.get_MinMax(minLen, maxLen, resultSet);
-      lstResults.DataSource = resultSet;
+      UpdateCounts();
 
       }
       

@@ -39,6 +39,7 @@ namespace Hoot.Tests
         {
             TestDb.Use();
             Settings.Default.Lexicon = lexicon;
+            DBManager.LoadDatabase();
             Program.LoadLexicon();
             var main = new frmHootGold();
             main.Show();
