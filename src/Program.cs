@@ -43,11 +43,12 @@ namespace Hoot
 
         /// <summary>
         /// Fills LexWords.hootData.tblLexiconWords, which every search reads, with the words of
-        /// the current lexicon.
+        /// the current lexicon, and tblDefinitions, which the search windows show definitions from.
         /// </summary>
         internal static void LoadLexicon()
         {
             new tblLexiconWordsTableAdapter().Fill(LexWords.hootData.tblLexiconWords, Settings.Default.Lexicon);
+            new tblDefinitionsTableAdapter().Fill(LexWords.hootData.tblDefinitions);
         }
     }
 }

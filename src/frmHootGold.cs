@@ -9,7 +9,7 @@ namespace Hoot
     /// <summary>
     /// The main window: an MDI container whose ribbon opens the other windows and whose orb lists
     /// the user's recent items, with the user's checklist at its side. Its hidden lblTrigger takes
-    /// "ChangeLexicon" and "ChangeUser".
+    /// "ChangeLexicon", "ChangeUser" and "UpdateDisplay" (passed on to its windows).
     /// </summary>
     public class frmHootGold : Form
     {
@@ -170,6 +170,10 @@ namespace Hoot
                 case "ChangeUser":
                     Checklist.SaveChecklists(lvChecklist);
                     LoadUser();
+                    break;
+                case "UpdateDisplay":
+                    foreach (Form child in MdiChildren)
+                        MDIUtils.SetTrigger("UpdateDisplay", child);
                     break;
             }
             // Lets the same trigger fire again.

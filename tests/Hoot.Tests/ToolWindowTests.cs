@@ -26,20 +26,22 @@ namespace Hoot.Tests
             return DBManager.tableValue(sql);
         }
 
-        /// <summary>A main window stand-in: an MDI parent with the trigger label that children set.</summary>
-        static Form Parent()
+        /// <summary>Starts the program on a copy of the default database and shows its main window.</summary>
+        static frmHootGold Main()
         {
-            var parent = new Form { IsMdiContainer = true };
-            parent.Controls.Add(new Label { Name = "lblTrigger" });
-            parent.Show();
-            return parent;
+            TestDb.Use();
+            Program.Start();
+            var main = new frmHootGold();
+            main.Show();
+            return main;
         }
 
-        static T Child<T>(Form parent) where T : Form, new()
+        /// <summary>Opens a tool window from the main window's Tools menu.</summary>
+        static T Open<T>(frmHootGold main, string command) where T : Form
         {
-            var child = new T { MdiParent = parent };
-            child.Show();
-            return child;
+            var tools = (ToolStripDropDownButton)main.ribbonMain.Items.Cast<ToolStripItem>().First(i => i.Text == "Tools");
+            tools.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == command).PerformClick();
+            return main.MdiChildren.OfType<T>().Last();
         }
 
         /// <summary>Types the key into the control, as the keyboard would.</summary>
@@ -53,12 +55,11 @@ namespace Hoot.Tests
         [Fact]
         public void KnownWordsAreListedDeletedAndCleared()
         {
-            TestDb.Use();
-            DBManager.tableCommand("INSERT INTO tblUserKnownWords (UserID, WordID) SELECT 1, WordID FROM Words WHERE Word IN ('ZOO', 'CAT', 'DOG');");
-            DBManager.tableCommand("INSERT INTO tblUserKnownWords (UserID, WordID) SELECT 2, WordID FROM Words WHERE Word = 'EAR';");
-            using (var form = new frmKnownWords())
+            using (var main = Main())
             {
-                form.Show();
+                DBManager.tableCommand("INSERT INTO tblUserKnownWords (UserID, WordID) SELECT 1, WordID FROM Words WHERE Word IN ('ZOO', 'CAT', 'DOG');");
+                DBManager.tableCommand("INSERT INTO tblUserKnownWords (UserID, WordID) SELECT 2, WordID FROM Words WHERE Word = 'EAR';");
+                var form = Open<frmKnownWords>(main, "Known words");
                 var list = Find<ListBox>(form, "lstKnownWords");
                 Assert.Equal(new[] { "CAT", "DOG", "ZOO" }, list.Items.Cast<WordSet>().Select(w => w.Word));
 
@@ -79,26 +80,24 @@ namespace Hoot.Tests
                 Assert.Equal(1, Count("SELECT Count(*) FROM tblUserKnownWords WHERE UserID = 2"));
             }
         }
-    
+
         [Fact]
         public void UsersAreAddedSwitchedAndDeletedWithTheirData()
         {
-            TestDb.Use();
-            using (var parent = Parent())
+            using (var main = Main())
             {
-                var editor = Child<frmUserEditor>(parent);
+                var editor = Open<frmUserEditor>(main, "Users");
                 Find<TextBox>(editor, "txtUser").Text = "Tester";
                 Click(editor, "btnAddUser");
-                Click(editor, "btnLogin");
                 int id = Count("SELECT UserID FROM tblUsers WHERE UserName = 'Tester'");
-                Assert.True(id > 1);
-                Assert.Equal(id, Settings.Default.User);
-                Assert.Equal("ChangeUser", Find<Label>(parent, "lblTrigger").Text);
-                Assert.True(editor.IsDisposed);
-
                 DBManager.tableCommand("INSERT INTO tblUserKnownWords (UserID, WordID) VALUES (" + id + ", 1);");
                 DBManager.tableCommand("INSERT INTO tblChecklists (UserID, Task) VALUES (" + id + ", 'Study');");
-                editor = Child<frmUserEditor>(parent);
+                Click(editor, "btnLogin");
+                Assert.Equal(id, Settings.Default.User);
+                Assert.Equal(new[] { "Study" }, All<ListView>(main).Single().Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.True(editor.IsDisposed);
+
+                editor = Open<frmUserEditor>(main, "Users");
                 var users = Find<ListBox>(editor, "lstUsers");
                 users.SetSelected(users.FindStringExact("Tester"), true);
                 TestDb.Answering(() => Click(editor, "btnDelete"));
@@ -110,7 +109,7 @@ namespace Hoot.Tests
                 Assert.True(editor.IsDisposed);
             }
         }
-    
+
         /// <summary>Adds the file, typed into the path box, as a new dictionary in the given format.</summary>
         static void AddDefinitions(frmDefinitions form, string file, string dictionary, string format)
         {
@@ -131,15 +130,14 @@ namespace Hoot.Tests
         [Fact]
         public void DefinitionFilesOfBothFormatsAreLoadedAndLookedUp()
         {
-            TestDb.Use();
+            var main = Main();
             string spaced = Settings.Default.usrFolder + "spaced.txt", tabbed = Settings.Default.usrFolder + "tabbed.txt";
             File.WriteAllLines(spaced, new[] { "CAT a small domesticated feline", "ZYZZYVA a tropical weevil" });
             File.WriteAllLines(tabbed, new[] { "DOG(S,GED)\ta domesticated canine", "QUOKKA\ta small wallaby" });
-            using (var parent = Parent())
+            using (main)
             {
-                var form = Child<frmDefinitions>(parent);
+                var form = Open<frmDefinitions>(main, "Definitions");
                 AddDefinitions(form, spaced, "Spaced", "OneWord");
-                Assert.Equal("ChangeLexicon", Find<Label>(parent, "lblTrigger").Text);
                 AddDefinitions(form, tabbed, "Tabbed", "TabAndSpace");
 
                 Assert.Contains("CAT a small domesticated feline\r\n\t\t - Spaced (en)", LookUp(form, "CAT"));
@@ -149,7 +147,7 @@ namespace Hoot.Tests
                 Assert.Contains("No definition for EAR", LookUp(form, "EAR"));
                 Assert.Equal(0, Count("SELECT Count(*) FROM DefinitionFile"));
 
-                new HootDataSetTableAdapters.tblDefinitionsTableAdapter().Fill(LexWords.hootData.tblDefinitions);
+                // The main window reloaded the lexicon on "ChangeLexicon": the search windows show these.
                 Assert.Equal("CAT - a small domesticated feline", new HookSet("CAT").Definition);
                 Assert.Equal("DOGS - a domesticated canine", new HookSet("DOGS").Definition);
             }
@@ -173,16 +171,16 @@ namespace Hoot.Tests
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        Buttons(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text))?.PerformClick();
+                        All<Button>(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text))?.PerformClick();
                 };
                 timer.Start();
                 action();
             }
         }
 
-        static System.Collections.Generic.IEnumerable<Button> Buttons(Control control)
+        static System.Collections.Generic.IEnumerable<T> All<T>(Control control) where T : Control
         {
-            return control.Controls.Cast<Control>().SelectMany(c => c is Button ? new[] { (Button)c } : Buttons(c));
+            return control.Controls.Cast<Control>().SelectMany(c => c is T ? new[] { (T)c } : All<T>(c));
         }
 
         /// <summary>Gets a field of the form, such as the choice waiting in one of its dialogs.</summary>
@@ -194,10 +192,16 @@ namespace Hoot.Tests
         [Fact]
         public void DisplaySettingsArePreviewedSavedAndSentToOpenWindows()
         {
-            TestDb.Use();
-            using (var parent = Parent())
+            using (var main = Main())
             {
-                var form = Child<frmDisplaySettings>(parent);
+                var search = new frmCombo { MdiParent = main };
+                search.Show();
+                var words = new System.Collections.Generic.List<HookSet> { new HookSet("CAT") };
+                var slides = new frmSlideShow("Slides", words);
+                var tiny = new frmTinyShow("Tiny", words);
+                slides.Show();
+                tiny.Show();
+                var form = Open<frmDisplaySettings>(main, "Display");
                 var panel = Find<Panel>(form, "pnlDisplay");
                 var list = Find<ListBox>(form, "lstDesign");
                 var hooks = Find<Button>(form, "btnHookPreview");
@@ -240,7 +244,10 @@ namespace Hoot.Tests
                 Assert.Equal(Find<Button>(form, "btnThree").BackColor, Settings.Default.usrBtnColor);
                 Assert.Equal(12, Settings.Default.usrFont.Size);
                 Assert.Equal(Settings.Default.usrBgColor, form.BackColor);
-                Assert.Equal("UpdateDisplay", Find<Label>(parent, "lblTrigger").Text);
+                foreach (Form shown in new Form[] { search, slides, tiny })
+                    Assert.Equal(Settings.Default.usrBgColor, shown.BackColor);
+                slides.Close();
+                tiny.Close();
             }
         }
     }
