@@ -161,21 +161,31 @@ namespace Hoot.Tests
         }
 
         /// <summary>
-        /// Runs the action while any dialog that it opens is answered with its OK (or Open, Save) button,
-        /// which common dialogs under Mono do not make their accept button.
+        /// Runs the action while any dialog that it opens is answered with its accept button, or its OK
+        /// (Open, Save) button, which common dialogs under Mono do not make their accept button.
+        /// Returns the text of each message box answered.
         /// </summary>
-        static void Choosing(System.Action action)
+        static System.Collections.Generic.List<string> Choosing(System.Action action)
         {
+            var seen = new System.Collections.Generic.List<Form>();
+            var texts = new System.Collections.Generic.List<string>();
             using (var timer = new Timer { Interval = 300 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        All<Button>(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text))?.PerformClick();
+                    {
+                        var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        if (text != null && !seen.Contains(box))
+                            texts.Add((string)text.GetValue(box));
+                        seen.Add(box);
+                        ((Button)box.AcceptButton ?? All<Button>(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text)))?.PerformClick();
+                    }
                 };
                 timer.Start();
                 action();
             }
+            return texts;
         }
 
         static System.Collections.Generic.IEnumerable<T> All<T>(Control control) where T : Control
@@ -248,6 +258,23 @@ namespace Hoot.Tests
                     Assert.Equal(Settings.Default.usrBgColor, shown.BackColor);
                 slides.Close();
                 tiny.Close();
+            }
+        }
+    
+        /// <summary>
+        /// Mono's shell launch here opens neither a document nor a web address (it never starts
+        /// xdg-open), so both buttons take their failure path.
+        /// </summary>
+        [Fact]
+        public void AboutShowsTheVersionsAndReportsWhatItCannotOpen()
+        {
+            using (var main = Main())
+            using (var about = new frmAbout())
+            {
+                about.Show();
+                Assert.Matches(@"^Version \d+\.\d+\.\d+ \(Revision \d+\) DB:2$", Find<TextBox>(about, "txtVersion").Text);
+                var shown = Choosing(() => { Click(about, "btnChangeLog"); Click(about, "btnWebLink"); });
+                Assert.Equal(new[] { "log.txt not found", "Cannot find the specified file" }, shown);
             }
         }
     }
