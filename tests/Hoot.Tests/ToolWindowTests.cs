@@ -165,7 +165,7 @@ namespace Hoot.Tests
         /// (Open, Save) button, which common dialogs under Mono do not make their accept button.
         /// Returns the text of each message box answered.
         /// </summary>
-        static System.Collections.Generic.List<string> Choosing(System.Action action)
+        internal static System.Collections.Generic.List<string> Choosing(System.Action action)
         {
             var seen = new System.Collections.Generic.List<Form>();
             var texts = new System.Collections.Generic.List<string>();
