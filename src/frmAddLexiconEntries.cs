@@ -152,6 +152,15 @@ namespace Hoot
             lblTrigger.Text = "Trigger";
         }
 
+        /// <summary>
+        /// The base resets the label after this, so the commands are handled here rather than by a
+        /// second TextChanged handler, which would see only "Trigger".
+        /// </summary>
+        protected override void lblFormTrigger_TextChanged(object sender, EventArgs e)
+        {
+            lblTrigger_TextChanged(sender, e);
+        }
+
         private void frmLexicons_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             Helpful.ShowHelp("lexicons.html");
@@ -799,6 +808,7 @@ namespace Hoot
             this.Name = "frmAddLexiconEntries";
             this.Text = "Add Lexicon Entries";
             this.Load += new System.EventHandler(this.frmAddLexiconEntries_Load);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.frmLexicons_HelpRequested);
             this.Controls.SetChildIndex(this.lblTrigger, 0);
             this.Controls.SetChildIndex(this.cboLexicon, 0);
             this.Controls.SetChildIndex(this.lblSelectLexicon, 0);

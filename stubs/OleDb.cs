@@ -112,6 +112,8 @@ namespace System.Data.OleDb
             { @"\[(\w+)\.(\w+)\]", "\"$1\".\"$2\"" },
             { @"\[([^\]]*)\]", "\"$1\"" },
             { @"\bDELETE\s+\*\s+FROM\b", "DELETE FROM" },
+            // Jet's append query adds the rows it can and leaves out those that would break a key.
+            { @"^\s*INSERT\s+INTO\b(?=.*\bSELECT\b)", "INSERT OR IGNORE INTO" },
             { @"\bDISTINCTROW\b", "DISTINCT" },
             { @"\bTRUE\b", "1" },
             { @"\bFALSE\b", "0" },

@@ -277,5 +277,54 @@ namespace Hoot.Tests
                 Assert.Equal(new[] { "log.txt not found", "Cannot find the specified file" }, shown);
             }
         }
+    
+        /// <summary>Adds the words of the file, or the typed words when there is no file, to the current lexicon.</summary>
+        static System.Collections.Generic.List<string> AddWords(frmAddLexiconEntries form, string file, string words, string format)
+        {
+            Find<RadioButton>(form, format).Checked = true;
+            Find<TextBox>(form, "txtImportFile").Text = file;
+            Find<TextBox>(form, "txtMyWord").Text = words;
+            return Choosing(() => Click(form, file == "" ? "btnAddSingle" : "btnAddLexicon"));
+        }
+
+        static bool InLexicon(string word)
+        {
+            return LexWords.hootData.tblLexiconWords.Any(r => (string)r["Word"] == word);
+        }
+
+        [Fact]
+        public void WordFilesAndTypedWordsAreAddedToTheLexicon()
+        {
+            using (var main = Main())
+            {
+                var form = Open<frmAddLexiconEntries>(main, "Add words");
+                string lines = Settings.Default.usrFolder + "lines.txt", all = Settings.Default.usrFolder + "all.txt";
+                File.WriteAllLines(lines, new[] { "QUOKKA a small wallaby", "WOMBAT(S) a burrower", "CAT" });
+                File.WriteAllLines(all, new[] { "NUMBAT BILBY(/IES)", "dingo" });
+
+                Flags.readOnlySet(true);
+                Assert.Single(AddWords(form, lines, "", "OneWord"));
+                Assert.False(InLexicon("QUOKKA"));
+                Flags.readOnlySet(false);
+
+                Assert.Equal(2, AddWords(form, lines, "", "OneWord").Count);
+                Assert.Single(Directory.GetFiles(Settings.Default.usrFolder + "Backups"));
+                AddWords(form, all, "", "AllWord");
+                AddWords(form, "", "EMU\r\nKOALA", "OneWord");
+                foreach (string word in new[] { "QUOKKA", "WOMBAT", "WOMBATS", "CAT", "NUMBAT", "BILBY", "BILBIES", "DINGO", "EMU", "KOALA" })
+                    Assert.True(InLexicon(word), word);
+                Assert.False(InLexicon("SMALL"));
+                Assert.Equal(1, Count("SELECT Count(*) FROM Words WHERE Word = 'CAT'"));
+
+                DBManager.tableCommand("INSERT INTO tblLexicons (LexiconName) VALUES ('Marsupials');");
+                Find<Label>(form, "lblTrigger").Text = "UpdateLexicons";
+                Assert.Equal(3, Find<ComboBox>(form, "cboLexicon").Items.Count);
+
+                // Mono has no help viewer for the help file, and says so.
+                var help = Choosing(() => typeof(Control).GetMethod("OnHelpRequested", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(form, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) }));
+                Assert.StartsWith("The help viewer could not load", help.Single());
+            }
+        }
     }
 }
