@@ -1,5 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Hoot.Properties;
 using Xunit;
@@ -45,11 +49,57 @@ namespace Hoot.Tests
         }
 
         /// <summary>Types the key into the control, as the keyboard would.</summary>
-        static void Type(Control control, char key)
+        static void PressKey(Control control, char key)
         {
-            var msg = Message.Create(control.Handle, 0x0102, (System.IntPtr)key, System.IntPtr.Zero);
-            typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+            var msg = Message.Create(control.Handle, 0x0102, (IntPtr)key, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(control, new object[] { msg });
+        }
+
+        /// <summary>Clicks a control that has no PerformClick, as the mouse would.</summary>
+        static void Press(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs the action while any dialog that it opens is answered with its accept button, or its OK
+        /// (Open, Save) button, which common dialogs under Mono do not make their accept button.
+        /// Returns the text of each message box answered.
+        /// </summary>
+        internal static List<string> Choosing(Action action)
+        {
+            var seen = new List<Form>();
+            var texts = new List<string>();
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null && !seen.Contains(box))
+                            texts.Add((string)text.GetValue(box));
+                        seen.Add(box);
+                        ((Button)box.AcceptButton ?? All<Button>(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text)))?.PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+
+        static IEnumerable<T> All<T>(Control control) where T : Control
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => c is T ? new[] { (T)c } : All<T>(c));
+        }
+
+        /// <summary>Gets a field of the form, such as the choice waiting in one of its dialogs.</summary>
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         [Fact]
@@ -105,7 +155,7 @@ namespace Hoot.Tests
                 Assert.Equal(0, Count("SELECT Count(*) FROM tblUserKnownWords WHERE UserID = " + id)
                     + Count("SELECT Count(*) FROM tblChecklists WHERE UserID = " + id));
 
-                Type(Find<TextBox>(editor, "txtUser"), (char)27);
+                PressKey(Find<TextBox>(editor, "txtUser"), (char)27);
                 Assert.True(editor.IsDisposed);
             }
         }
@@ -153,52 +203,6 @@ namespace Hoot.Tests
             }
         }
     
-        /// <summary>Clicks a control that has no PerformClick, as the mouse would.</summary>
-        static void Press(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(control, new object[] { System.EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Runs the action while any dialog that it opens is answered with its accept button, or its OK
-        /// (Open, Save) button, which common dialogs under Mono do not make their accept button.
-        /// Returns the text of each message box answered.
-        /// </summary>
-        internal static System.Collections.Generic.List<string> Choosing(System.Action action)
-        {
-            var seen = new System.Collections.Generic.List<Form>();
-            var texts = new System.Collections.Generic.List<string>();
-            using (var timer = new Timer { Interval = 300 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        var text = box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                        if (text != null && !seen.Contains(box))
-                            texts.Add((string)text.GetValue(box));
-                        seen.Add(box);
-                        ((Button)box.AcceptButton ?? All<Button>(box).FirstOrDefault(b => new[] { "OK", "&Open", "&Save", "Open", "Save" }.Contains(b.Text)))?.PerformClick();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        static System.Collections.Generic.IEnumerable<T> All<T>(Control control) where T : Control
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => c is T ? new[] { (T)c } : All<T>(c));
-        }
-
-        /// <summary>Gets a field of the form, such as the choice waiting in one of its dialogs.</summary>
-        static T Field<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
-        }
-
         [Fact]
         public void DisplaySettingsArePreviewedSavedAndSentToOpenWindows()
         {
@@ -206,7 +210,7 @@ namespace Hoot.Tests
             {
                 var search = new frmCombo { MdiParent = main };
                 search.Show();
-                var words = new System.Collections.Generic.List<HookSet> { new HookSet("CAT") };
+                var words = new List<HookSet> { new HookSet("CAT") };
                 var slides = new frmSlideShow("Slides", words);
                 var tiny = new frmTinyShow("Tiny", words);
                 slides.Show();
@@ -220,17 +224,17 @@ namespace Hoot.Tests
                 Assert.Equal(Find<Panel>(form, "thmThree").BackColor, panel.BackColor);
                 Assert.Equal(Find<Button>(form, "btnThree").BackColor, hooks.BackColor);
 
-                Field<ColorDialog>(form, "palette").Color = System.Drawing.Color.Navy;
+                Field<ColorDialog>(form, "palette").Color = Color.Navy;
                 Choosing(() => Click(form, "btnBgColor"));
-                Assert.Equal(System.Drawing.Color.Navy, panel.BackColor);
+                Assert.Equal(Color.Navy, panel.BackColor);
                 Choosing(() => Click(form, "btnBtnText"));
-                Assert.Equal(System.Drawing.Color.Navy, hooks.ForeColor);
+                Assert.Equal(Color.Navy, hooks.ForeColor);
 
                 var typeset = Field<FontDialog>(form, "typeset");
-                typeset.Font = new System.Drawing.Font("DejaVu Sans", 14);
+                typeset.Font = new Font("DejaVu Sans", 14);
                 Choosing(() => Click(form, "btnListFont"));
                 Assert.Equal(14, list.Font.Size);
-                typeset.Font = new System.Drawing.Font("DejaVu Sans Mono", 9);
+                typeset.Font = new Font("DejaVu Sans Mono", 9);
                 Choosing(() => Click(form, "btnHookFont"));
                 Assert.Equal(14, list.Font.Size);
                 hooks.PerformClick();
@@ -240,13 +244,13 @@ namespace Hoot.Tests
                 Assert.Equal(14, list.Font.Size);
 
                 Click(form, "btnResetSettings");
-                Assert.Equal(System.Drawing.Color.PeachPuff, panel.BackColor);
-                Assert.Equal(System.Drawing.Color.CornflowerBlue, hooks.BackColor);
+                Assert.Equal(Color.PeachPuff, panel.BackColor);
+                Assert.Equal(Color.CornflowerBlue, hooks.BackColor);
                 Assert.Equal(12, list.Font.Size);
 
-                Settings.Default.usrBgColor = System.Drawing.Color.Gray;
+                Settings.Default.usrBgColor = Color.Gray;
                 Find<Label>(form, "lblTrigger").Text = "UpdateDisplay";
-                Assert.Equal(System.Drawing.Color.Gray, form.BackColor);
+                Assert.Equal(Color.Gray, form.BackColor);
 
                 Press(Find<Panel>(form, "thmThree"));
                 Click(form, "btnSaveDesign");
@@ -279,7 +283,7 @@ namespace Hoot.Tests
         }
     
         /// <summary>Adds the words of the file, or the typed words when there is no file, to the current lexicon.</summary>
-        static System.Collections.Generic.List<string> AddWords(frmAddLexiconEntries form, string file, string words, string format)
+        static List<string> AddWords(frmAddLexiconEntries form, string file, string words, string format)
         {
             Find<RadioButton>(form, format).Checked = true;
             Find<TextBox>(form, "txtImportFile").Text = file;
@@ -321,8 +325,8 @@ namespace Hoot.Tests
                 Assert.Equal(3, Find<ComboBox>(form, "cboLexicon").Items.Count);
 
                 // Mono has no help viewer for the help file, and says so.
-                var help = Choosing(() => typeof(Control).GetMethod("OnHelpRequested", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(form, new object[] { new HelpEventArgs(System.Drawing.Point.Empty) }));
+                var help = Choosing(() => typeof(Control).GetMethod("OnHelpRequested", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { new HelpEventArgs(Point.Empty) }));
                 Assert.StartsWith("The help viewer could not load", help.Single());
             }
         }
