@@ -929,7 +929,9 @@ namespace Hoot
                 
                 // The second pass always starts at 2 letters, whatever sizeStart the first pass
                 // used.
-                return Analyze(LexiconID, 2);
+                if (!Analyze(LexiconID, 2)) return false;
+                pass = 0;
+                return true;
             }
             return false;
         }
@@ -967,9 +969,9 @@ namespace Hoot
                     System.Media.SystemSounds.Asterisk.Play();
                     DialogResult asker = (DialogResult)MessageBoxEx.Show("Continue processing " +
                         (size + 1).ToString() + " letter words, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 60000);
-                    if (asker == DialogResult.No) return false;
+                    if (asker == DialogResult.No) { nextSize = size + 1; return false; }
                 }
-                else return false;
+                else if (studySet.Count > 1) return false;
                 size++;
             }
             return true;
