@@ -477,12 +477,12 @@ namespace Hoot
         // Access is quit and the COM object released on both the error path and the success path,
         // so no Access process is left running.
         obja.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
-        if (obja != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
+        if (obja != null && System.Runtime.InteropServices.Marshal.IsComObject(obja)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
         obja = null;
         return false;
       }
       obja.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
-      if (obja != null) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
+      if (obja != null && System.Runtime.InteropServices.Marshal.IsComObject(obja)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
       obja = null;
       return true;
     }
