@@ -606,7 +606,7 @@ namespace Hoot
 			this.Controls.Add(this.btnAddCriteria);
 			this.Controls.Add(this.lstResults);
 			this.Name = "frmQuery";
-			this.Text = "User Editor";
+			this.Text = "Query";
 			this.Load += new System.EventHandler(this.frmQuery_Load);
 			this.Controls.SetChildIndex(this.lstResults, 0);
 			this.Controls.SetChildIndex(this.btnAddCriteria, 0);

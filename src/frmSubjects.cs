@@ -409,7 +409,6 @@ namespace Hoot
 			this.Name = "frmSubjects";
 			this.Text = "Subject Lists";
 			this.Load += new System.EventHandler(this.frmSubjects_Load);
-			this.Click += new System.EventHandler(this.frmSubjects_Load);
 			this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.frmSubjects_HelpRequested);
 			this.Controls.SetChildIndex(this.lblTrigger, 0);
 			this.Controls.SetChildIndex(this.cboListSelect, 0);

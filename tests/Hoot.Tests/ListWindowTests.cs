@@ -115,5 +115,143 @@ namespace Hoot.Tests
             Assert.DoesNotContain("AT", Shown(form));
             Close(form);
         }
+
+        [Theory]
+        [InlineData("btn2Letter", "QI ZA")]
+        [InlineData("btn2QZJXCV", "ZAP BOX")]
+        [InlineData("btnQNotU", "QI QAT QAID QOPH FAQIR TRANQ")]
+        [InlineData("btn4QZJX", "QUIZ JINX")]
+        [InlineData("btn3Letter", "CAT")]
+        [InlineData("btnVowelHeavy", "AQUA EERIE")]
+        [InlineData("btnConsonantDumps", "MY CRY")]
+        [InlineData("btn4Letter", "ARMY")]
+        public void EachBeginnersListFindsItsWords(string button, string expected)
+        {
+            var form = Open<frmBegin>();
+            Click(form, button);
+            Assert.Subset(Shown(form).ToHashSet(), expected.Split(' ').ToHashSet());
+            Assert.Equal(Shown(form).Length + " words", Count(form));
+            Close(form);
+        }
+
+        [Theory]
+        [InlineData(1, "SATIRE RETAIN SATINE SALTER")]
+        [InlineData(2, "ENDING REGAIN SINGER LEADER")]
+        [InlineData(3, "RETAINS TEARING RELIANT")]
+        [InlineData(4, "CERTAIN READING RESERVE")]
+        public void EachStemSetListsItsStems(int set, string expected)
+        {
+            var form = Open<frmStemStudy>();
+            Find<ComboBox>(form, "cboStemSet").SelectedIndex = set;
+            Click(form, "btnSelect");
+            Assert.Equal(expected.Split(' ').OrderBy(w => w), Shown(form).OrderBy(w => w));
+            Close(form);
+        }
+
+        [Fact]
+        public void StemsShowTheirAlphagramsAndOpenTheirSlidesAndQuiz()
+        {
+            var form = Open<frmStemStudy>();
+            Find<ComboBox>(form, "cboStemSet").SelectedIndex = 1;
+            Click(form, "btnSelect");
+            Click(form, "btnShowAlphagrams");
+            Assert.Contains("AEIRST", Shown(form));
+            Click(form, "btnShowAlphagrams");
+            Assert.Contains("SATIRE", Shown(form));
+            Click(form, "btnSlideShow");
+            Assert.IsType<frmSlideShow>(form.MdiParent.ActiveMdiChild);
+            Click(form, "btnQuiz2");
+            Assert.IsType<frmAnagramQuiz>(form.MdiParent.ActiveMdiChild);
+            Close(form);
+        }
+
+        [Fact]
+        public void SubjectListShowsItsWordsAndItsDetailsAndKeepsThemWhenTheWindowIsClicked()
+        {
+            var form = Open<frmSubjects>();
+            Find<ComboBox>(form, "cboCategory").SelectedValue = 2;
+            Find<ComboBox>(form, "cboListSelect").SelectedIndex = 1;
+            Assert.Equal("Animals", Find<ComboBox>(form, "cboListSelect").Text);
+            Assert.Equal("ANT BEE CAT COW DOG FOX HEN OWL PIG GOAT HORSE SHEEP", string.Join(" ", Shown(form)));
+            Assert.Equal("English Common lexicon", Find<TextBox>(form, "txtListSource").Text);
+            Assert.Equal("", Find<TextBox>(form, "txtListCredits").Text);
+            Assert.Equal("Default", Find<TextBox>(form, "txtListAuthor").Text);
+            Assert.Equal("Farm and wild animals", Find<TextBox>(form, "txtListDescription").Text);
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(form, new object[] { System.EventArgs.Empty });
+            Assert.Equal("Animals", Find<ComboBox>(form, "cboListSelect").Text);
+            Assert.Equal(12, Shown(form).Length);
+            Close(form);
+        }
+
+        [Fact]
+        public void TextFileWordsAreSortedIntoValidAndInvalidAndTheInvalidSavedAndCopied()
+        {
+            var form = Open<frmTextfiles>();
+            string dir = Settings.Default.usrFolder.TrimEnd('\\');
+            string file = System.IO.Path.Combine(dir, "words.txt");
+            System.IO.File.WriteAllText(file, "cat\nxyzzy\ndog house\n");
+            Find<TextBox>(form, "txtImportFile").Text = file;
+            Find<RadioButton>(form, "OneWord").Checked = true;
+            Click(form, "btnGetFile");
+            Assert.Equal(new[] { "CAT", "DOG" }, Shown(form));
+            Assert.Equal(new[] { "XYZZY" }, Shown(form, "lstUnlisted"));
+            Find<RadioButton>(form, "AllWord").Checked = true;
+            Click(form, "btnGetFile");
+            Assert.Equal(new[] { "CAT", "DOG", "HOUSE" }, Shown(form));
+            Find<TextBox>(form, "txtMyWord").Text = "ZOO\nQQQ";
+            Click(form, "btnAddSingle");
+            Assert.Equal(new[] { "CAT", "DOG", "ZOO", "HOUSE" }, Shown(form));
+            Assert.Equal(new[] { "QQQ", "XYZZY" }, Shown(form, "lstUnlisted"));
+
+            var menu = Find<ListBox>(form, "lstUnlisted").ContextMenuStrip.Items;
+            string saved = System.IO.Path.Combine(dir, "invalid.txt");
+            SearchJobTests.AnsweringFile(saved, () => menu["popSaveUnlisted"].PerformClick());
+            Assert.Equal(new[] { "QQQ", "XYZZY" }, System.IO.File.ReadAllLines(saved));
+            SearchJobTests.AnsweringFile(saved, () => menu["popCopyUnlisted"].PerformClick());
+            Assert.Equal("QQQ\r\nXYZZY\r\n", Clipboard.GetText());
+            Close(form);
+        }
+
+        [Fact]
+        public void TextFilesCheckAgainstTheNewLexiconAfterALexiconChange()
+        {
+            var form = Open<frmTextfiles>();
+            Settings.Default.Lexicon = 2;
+            MDIUtils.SetTrigger("ChangeLexicon", form.MdiParent);
+            Find<TextBox>(form, "txtMyWord").Text = "PARLER\nCAT";
+            Click(form, "btnAddSingle");
+            Assert.Equal(new[] { "PARLER" }, Shown(form));
+            Assert.Equal(new[] { "CAT" }, Shown(form, "lstUnlisted"));
+            Close(form);
+        }
+
+        /// <summary>Adds a criteria row to the query: its join (after the first row), search type and parameter.</summary>
+        static void Criteria(Form form, int row, string join, string type, string parameter)
+        {
+            Click(form, "btnAddCriteria");
+            ((ComboBox)form.Controls.Find("JT" + row, true)[0]).SelectedValue = join;
+            ((ComboBox)form.Controls.Find("ST" + row, true)[0]).SelectedValue = type;
+            var table = Find<TableLayoutPanel>(form, "tableLayoutPanel1");
+            table.GetControlFromPosition(3, row).Text = parameter;
+        }
+
+        [Fact]
+        public void QueryRowsJoinByWhereExceptAndPlus()
+        {
+            var form = Open<frmQuery>();
+            Assert.Equal("Query", form.Text);
+            Criteria(form, 0, "Where", "ByLetterCount", "5");
+            Criteria(form, 1, "Where", "ContainsAll", "QU");
+            Criteria(form, 2, "Except", "Ends", "E");
+            Criteria(form, 3, "Plus", "ContainsLetters", "Z");
+            Click(form, "btnListFilter");
+            string[] shown = Shown(form);
+            Assert.Subset(shown.ToHashSet(), new[] { "QUART", "QUICK", "ZA", "JAZZ" }.ToHashSet());
+            Assert.DoesNotContain("QUEUE", shown);
+            Assert.DoesNotContain("QUOTE", shown);
+            Assert.Equal(shown.Length + " words", Find<Label>(form, "lblCount").Text);
+            Close(form);
+        }
     }
 }

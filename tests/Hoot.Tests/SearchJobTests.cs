@@ -55,8 +55,8 @@ namespace Hoot.Tests
             return (frmCombo)main.ActiveMdiChild;
         }
 
-        /// <summary>Runs the action while each file dialog it opens is given the path and accepted.</summary>
-        static void AnsweringFile(string path, Action action)
+        /// <summary>Runs the action while each file dialog it opens is given the path and accepted, and each message box answered.</summary>
+        internal static void AnsweringFile(string path, Action action)
         {
             using (Timer timer = new Timer { Interval = 300 })
             {
@@ -64,7 +64,13 @@ namespace Hoot.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                     {
-                        box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        ComboBox name = box.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                        if (name == null)
+                        {
+                            box.AcceptButton?.PerformClick();
+                            continue;
+                        }
+                        name.Text = path;
                         box.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
                     }
                 };
