@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using Hoot.Properties;
 using Xunit;
 
+using static Hoot.Tests.TestDb;
+
 namespace Hoot.Tests
 {
     /// <summary>
@@ -10,22 +12,6 @@ namespace Hoot.Tests
     /// </summary>
     public class ListWindowTests
     {
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form form, string name)
-        {
-            Find<Button>(form, name).PerformClick();
-        }
-
-        static string[] Shown(Form form, string list = "lstResults")
-        {
-            ListBox box = Find<ListBox>(form, list);
-            return box.Items.Cast<object>().Select(i => box.GetItemText(i).Trim()).ToArray();
-        }
-
         static string Count(Form form)
         {
             return Find<StatusStrip>(form, "statusStrip2").Items["statusCount"].Text;
@@ -34,12 +20,7 @@ namespace Hoot.Tests
         /// <summary>The main window on the default database in the lexicon, with the window of type T open in it.</summary>
         static T Open<T>(int lexicon = 1) where T : Form, new()
         {
-            TestDb.Use();
-            Settings.Default.Lexicon = lexicon;
-            DBManager.LoadDatabase();
-            Program.LoadLexicon();
-            var main = new frmHootGold();
-            main.Show();
+            var main = MainWindow(lexicon);
             var form = new T { MdiParent = main };
             form.Show();
             return form;

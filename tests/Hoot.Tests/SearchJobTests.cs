@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Hoot.Properties;
 using Xunit;
 
+using static Hoot.Tests.TestDb;
+
 namespace Hoot.Tests
 {
     /// <summary>
@@ -12,38 +14,9 @@ namespace Hoot.Tests
     /// </summary>
     public class SearchJobTests
     {
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form form, string name)
-        {
-            Find<Button>(form, name).PerformClick();
-        }
-
-        /// <summary>What the result list of the form shows, one entry per line.</summary>
-        static string[] Shown(Form form)
-        {
-            ListBox list = Find<ListBox>(form, "lstResults");
-            return list.Items.Cast<object>().Select(i => list.GetItemText(i).Trim()).ToArray();
-        }
-
         static string Status(Form form, string name)
         {
             return Find<StatusStrip>(form, "statusStrip2").Items[name].Text;
-        }
-
-        /// <summary>The default database in lexicon 1 (2 with French), its words loaded, and the main window open.</summary>
-        static frmHootGold Main(int lexicon = 1)
-        {
-            TestDb.Use();
-            Settings.Default.Lexicon = lexicon;
-            DBManager.LoadDatabase();
-            Program.LoadLexicon();
-            var main = new frmHootGold();
-            main.Show();
-            return main;
         }
 
         /// <summary>A search window of the main window, opened by the button of the given search type.</summary>
@@ -102,7 +75,7 @@ namespace Hoot.Tests
         [InlineData("Conjugate", "PARLER", 0, "PARLER PARLONS PARLEZ PARLAIT")]
         public void EachSearchTypeFindsItsWords(string type, string input, int length, string expected)
         {
-            using (var main = Main(type == "Conjugate" ? 2 : 1))
+            using (var main = MainWindow(type == "Conjugate" ? 2 : 1))
             using (var form = new frmCombo { MdiParent = main })
             {
                 form.Show();
@@ -124,7 +97,7 @@ namespace Hoot.Tests
                 "btnSuperanagrams SuperAnagrams", "btnConjugate Conjugate", "btnHooks Hooks", "btnAnagramHooks AnagramHooks",
                 "btnExtensions Extensions", "btnSubwords Subwords", "btnBlankAnagrams BlankAnagrams",
                 "btnTranspositions Transpositions", "btnMisspells Misspells", "btnPattern Pattern", "btnCompounds Compounds" };
-            using (var main = Main())
+            using (var main = MainWindow())
                 foreach (string[] pair in pairs.Select(p => p.Split(' ')))
                     Assert.Equal(pair[1], Find<ComboBox>(Combo(main, pair[0]), "cboSearchType").SelectedValue);
         }
@@ -132,7 +105,7 @@ namespace Hoot.Tests
         [Fact]
         public void BeginsEndsAndLengthNarrowTheResults()
         {
-            using (var main = Main())
+            using (var main = MainWindow())
             {
                 frmCombo form = Combo(main, "btnExtensions");
                 Find<TextBox>(form, "txtSearch").Text = "PLAY";
@@ -154,7 +127,7 @@ namespace Hoot.Tests
         [Fact]
         public void RackFilterKeepsTheWordsOfTheRackUntilCleared()
         {
-            using (var main = Main())
+            using (var main = MainWindow())
             {
                 frmCombo form = Combo(main, "btnSubanagrams");
                 Find<TextBox>(form, "txtSearch").Text = "ARST";
@@ -172,7 +145,7 @@ namespace Hoot.Tests
         [Fact]
         public void ASavedSearchLoadsBackAndRuns()
         {
-            using (var main = Main())
+            using (var main = MainWindow())
             {
                 frmCombo form = Combo(main, "btnAnagrams");
                 Find<TextBox>(form, "txtSearch").Text = "ARST";
@@ -192,7 +165,7 @@ namespace Hoot.Tests
         [Fact]
         public void StatusBarCountsTheWordsAndGivesTheSelectedWordsStatistics()
         {
-            using (var main = Main())
+            using (var main = MainWindow())
             {
                 frmCombo form = Combo(main, "btnAnagrams");
                 Find<TextBox>(form, "txtSearch").Text = "AELST";

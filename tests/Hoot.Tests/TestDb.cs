@@ -29,6 +29,37 @@ namespace Hoot.Tests
         }
 
         /// <summary>
+        /// The default database in the lexicon, its words loaded, and the main window open.
+        /// </summary>
+        public static frmHootGold MainWindow(int lexicon = 1)
+        {
+            Use();
+            Settings.Default.Lexicon = lexicon;
+            DBManager.LoadDatabase();
+            Program.LoadLexicon();
+            var main = new frmHootGold();
+            main.Show();
+            return main;
+        }
+
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Form form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>What a list of the form shows, one entry per line.</summary>
+        public static string[] Shown(Form form, string list = "lstResults")
+        {
+            ListBox box = Find<ListBox>(form, list);
+            return box.Items.Cast<object>().Select(i => box.GetItemText(i).Trim()).ToArray();
+        }
+
+        /// <summary>
         /// Runs the action while any message box that it opens is answered with its default button.
         /// </summary>
         public static void Answering(Action action)

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using Hoot.Properties;
 using Xunit;
 
+using static Hoot.Tests.TestDb;
+
 namespace Hoot.Tests
 {
     /// <summary>
@@ -15,16 +17,6 @@ namespace Hoot.Tests
     /// </summary>
     public class ToolWindowTests
     {
-        static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form form, string name)
-        {
-            Find<Button>(form, name).PerformClick();
-        }
-
         static int Count(string sql)
         {
             return DBManager.tableValue(sql);
