@@ -68,8 +68,8 @@ namespace Hoot
         {
             Button button = new Button { Text = text, Width = 120, BackColor = Settings.Default.usrBtnColor, ForeColor = Settings.Default.usrBtnFore };
             button.Click += click;
+            grid.Controls.Add(new Label());
             grid.Controls.Add(button);
-            grid.SetColumn(button, 1);
             return button;
         }
 

@@ -18,8 +18,7 @@ namespace Hoot.Tests
         static frmLexicons Manager()
         {
             TestDb.Use();
-            for (int k = 1; k <= Probability.combs.Length; k++)
-                Probability.combs[k - 1] = Probability.Combination(Tiles.tiles.tilecount, k);
+            Program.Start();
             frmLexicons form = new frmLexicons();
             form.Show();
             form.cboLexicon.SelectedValue = 1;
