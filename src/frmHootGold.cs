@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
+using System.Resources;
 using System.Windows.Forms;
 using Hoot.Properties;
 
@@ -8,12 +10,14 @@ namespace Hoot
 {
     /// <summary>
     /// The main window: an MDI container whose ribbon opens the other windows and whose orb lists
-    /// the user's recent items, with the user's checklist at its side. Its hidden lblTrigger takes
+    /// the user's recent items, with the user's checklist at its side; its drop-down chooses the
+    /// current lexicon. Its hidden lblTrigger takes
     /// "ChangeLexicon", "ChangeUser" and "UpdateDisplay" (passed on to its windows).
     /// </summary>
     public class frmHootGold : Form
     {
         internal Ribbon ribbonMain;
+        internal ToolStripComboBox cboLexicon;
         private Label lblTrigger;
         private ListView lvChecklist;
         private TextBox txtTask;
@@ -47,6 +51,14 @@ namespace Hoot
             tools.DropDownItems.Add("Display", null, (s, e) => OpenChild(new frmDisplaySettings()));
             tools.DropDownItems.Add("Compact database", null, (s, e) => DBManager.CompactRepair(Settings.Default.Database));
             tools.DropDownItems.Add("About", null, (s, e) => new frmAbout().ShowDialog(this));
+            ribbonMain.Items.Add(new ToolStripLabel(new ResourceManager("Hoot.Resources.Strings", typeof(Utilities).Assembly).GetString("SelectLexicon")));
+            cboLexicon = new ToolStripComboBox("cboLexicon");
+            cboLexicon.DropDownStyle = ComboBoxStyle.DropDownList;
+            cboLexicon.Width = 160;
+            // A lexicon made since is listed the next time the list is opened.
+            cboLexicon.DropDown += delegate { ShowLexicons(); };
+            cboLexicon.ComboBox.SelectionChangeCommitted += new EventHandler(cboLexicon_SelectionChangeCommitted);
+            ribbonMain.Items.Add(cboLexicon);
 
             lblTrigger = new Label();
             lblTrigger.Name = "lblTrigger";
@@ -108,6 +120,29 @@ namespace Hoot
             if (LexWords.hootData.tblUsers.Rows.Find(Settings.Default.User) == null)
                 new frmLogin().ShowDialog(this);
             LoadUser();
+            ShowLexicons();
+        }
+
+        /// <summary>
+        /// Lists the lexicons by name, the current one chosen.
+        /// </summary>
+        private void ShowLexicons()
+        {
+            new HootDataSetTableAdapters.tblLexiconsTableAdapter().Fill(LexWords.hootData.tblLexicons);
+            cboLexicon.Items.Clear();
+            foreach (DataRow row in LexWords.hootData.tblLexicons)
+                cboLexicon.Items.Add(row["LexiconName"]);
+            cboLexicon.SelectedIndex = LexWords.hootData.tblLexicons.Rows.IndexOf(LexWords.hootData.tblLexicons.Rows.Find(Settings.Default.Lexicon));
+        }
+
+        /// <summary>
+        /// The lexicon chosen becomes the current one, kept for the next start, and its words are loaded.
+        /// </summary>
+        private void cboLexicon_SelectionChangeCommitted(object sender, EventArgs e)
+        {
+            Settings.Default.Lexicon = (int)LexWords.hootData.tblLexicons[cboLexicon.SelectedIndex]["LexiconID"];
+            Settings.Default.Save();
+            lblTrigger.Text = "ChangeLexicon";
         }
 
         /// <summary>
@@ -168,6 +203,8 @@ namespace Hoot
                     MDIUtils.SetTrigger("LoadLexicon", Application.OpenForms["frmTextfiles"]);
                     break;
                 case "ChangeUser":
+                    // The user chosen is kept for the next start.
+                    Settings.Default.Save();
                     Checklist.SaveChecklists(lvChecklist);
                     LoadUser();
                     break;

@@ -124,10 +124,29 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void TheLexiconChosenInTheRibbonIsLoadedAndKeptForTheNextStart()
+        {
+            using (var main = Main())
+            {
+                Assert.Equal("English Common", main.cboLexicon.Text);
+                DBManager.tableCommand("INSERT INTO tblLexicons (LexiconName) VALUES ('Marsupials');");
+                typeof(ToolStripComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main.cboLexicon, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { "English Common", "French Verbs", "Marsupials" }, main.cboLexicon.Items.Cast<string>());
+                main.cboLexicon.SelectedIndex = 1;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main.cboLexicon.ComboBox, new object[] { EventArgs.Empty });
+                Assert.True(InLexicon("PARLONS"));
+                Settings.Default.Reload();
+                Assert.Equal(2, Settings.Default.Lexicon);
+            }
+        }
+
+        [Fact]
         public void UsersAreAddedSwitchedAndDeletedWithTheirData()
         {
             using (var main = Main())
             {
+                // The user logged in is kept for the next start.
+                Settings.Default.Save();
                 var editor = Open<frmUserEditor>(main, "Users");
                 Find<TextBox>(editor, "txtUser").Text = "Tester";
                 Click(editor, "btnAddUser");
@@ -135,6 +154,7 @@ namespace Hoot.Tests
                 DBManager.tableCommand("INSERT INTO tblUserKnownWords (UserID, WordID) VALUES (" + id + ", 1);");
                 DBManager.tableCommand("INSERT INTO tblChecklists (UserID, Task) VALUES (" + id + ", 'Study');");
                 Click(editor, "btnLogin");
+                Settings.Default.Reload();
                 Assert.Equal(id, Settings.Default.User);
                 Assert.Equal(new[] { "Study" }, All<ListView>(main).Single().Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.True(editor.IsDisposed);
