@@ -444,12 +444,12 @@ namespace Hoot
                     numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
                 }
             }
-            // Words must be strictly longer than the input here, so exact anagrams are excluded,
-            // unlike the DataSet overload, which allows equal length.
+            // Words must be at least as long as the input, so exact anagrams are included, as in
+            // the DataSet overload.
             foreach (HookSet set in from x in hayfield
                 where  x.Word.Length < (maxlength + 1)
                 select x into x
-                where  x.Word.Length > word.Length
+                where  x.Word.Length >= word.Length
                 select x)
             {
                 int num3 = num2;

@@ -517,7 +517,8 @@ namespace Hoot
                         primaryTitle = rm.GetString("Pattern") + " " + srchStr.ToString();
                         break;
                     case "Conjugate":
-                        if (srchStr.Length == 0)
+                        // A verb needs at least its two-letter ending.
+                        if (srchStr.Length < 2)
                             return;
                         resultSet = French.verbConjugation(srchStr, LexWords.hootData);
                         primaryTitle = rm.GetString("Conjugate") + " " + srchStr.ToString();

@@ -33,6 +33,10 @@ namespace Hoot
         protected ToolStripStatusLabel statusWordStats;
         protected ToolStripStatusLabel lblLexicon;
         protected ContextMenuStrip contextMenuStrip1;
+        /// <summary>
+        /// The word just double-clicked, until the next selection event.
+        /// </summary>
+        private HookSet detailWord;
 
         public frmSearchBase()
         {
@@ -126,6 +130,22 @@ namespace Hoot
         }
 
         /// <summary>
+        /// After the derived windows' own handlers, which hide the detail panel on a selection: Mono
+        /// raises SelectedIndexChanged again, for the same word, after a double-click, and the panel
+        /// stays for that word.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            lstResults.SelectedIndexChanged += delegate
+            {
+                if (detailWord != null && lstResults.SelectedItem == detailWord)
+                    pnlDetail.Visible = true;
+                detailWord = null;
+            };
+            base.OnLoad(e);
+        }
+
+        /// <summary>
         /// Opens the form as a window of the main window, 25 pixels below and right of the active one.
         /// </summary>
         protected void OpenSibling(Form child)
@@ -178,6 +198,7 @@ namespace Hoot
             pnlDetail.Location = new Point(lstResults.Right - pnlDetail.Width, lstResults.Top);
             pnlDetail.Visible = true;
             pnlDetail.BringToFront();
+            detailWord = word;
         }
 
         protected override void UpdateDisplay()

@@ -112,6 +112,7 @@ namespace Hoot
                 lblAnswer.Text = string.Format("{0} {1}\n{2}", guess,
                     answer.Contains(guess) ? rm.GetString("OK") : rm.GetString("NotFound"), string.Join("  ", answer));
                 txtGuess.SelectAll();
+                txtGuess.Focus();
             }
             else
                 lblAnswer.Text = Searches.SearchText(searchType, shown.Word) + "\n"

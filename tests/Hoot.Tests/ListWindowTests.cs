@@ -234,5 +234,16 @@ namespace Hoot.Tests
             Assert.Equal(shown.Length + " words", Find<Label>(form, "lblCount").Text);
             Close(form);
         }
+
+        [Fact]
+        public void ContainsAllInALaterRowKeepsTheExactAnagrams()
+        {
+            var form = Open<frmQuery>();
+            Criteria(form, 0, "Where", "ByLetterCount", "5");
+            Criteria(form, 1, "Where", "ContainsAll", "AELST");
+            Click(form, "btnListFilter");
+            Assert.Equal(new[] { "LEAST", "SLATE", "STALE", "STEAL", "TALES", "TEALS" }, Shown(form).OrderBy(w => w));
+            Close(form);
+        }
     }
 }

@@ -89,6 +89,18 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void ConjugateOfAnEntryTooShortForAVerbEndingDoesNothing()
+        {
+            using (var main = MainWindow(2))
+            {
+                frmCombo form = Combo(main, "btnConjugate");
+                Find<TextBox>(form, "txtSearch").Text = "A";
+                Click(form, "btnSearch");
+                Assert.Empty(Shown(form));
+            }
+        }
+
+        [Fact]
         public void EachMoreSearchButtonOpensASearchWindowOfItsType()
         {
             string[] pairs = {

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Hoot.Properties;
 using Xunit;
@@ -43,6 +44,23 @@ namespace Hoot.Tests
             {
                 ((ListBox)combo.Controls["lstResults"]).ContextMenuStrip.Items["popSortLast"].PerformClick();
                 Assert.Equal(new[] { "SLATE", "STALE", "STEAL", "TALES", "TEALS", "LEAST" }, Shown(combo));
+            }
+        }
+
+        [Fact]
+        public void DetailPanelStaysAfterADoubleClickAndHidesForAnotherWord()
+        {
+            using (frmCombo combo = SearchAnagrams("AELST"))
+            {
+                ListBox list = (ListBox)combo.Controls["lstResults"];
+                // Mono's order for a double-click: the selection, the double-click, the same selection again.
+                list.SelectedIndex = 2;
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { System.EventArgs.Empty });
+                typeof(ListBox).GetMethod("OnSelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { System.EventArgs.Empty });
+                Assert.True(combo.Controls["pnlDetail"].Visible);
+                Assert.StartsWith("STALE", combo.Controls["pnlDetail"].Controls["lblDefinition"].Text);
+                list.SelectedIndex = 3;
+                Assert.False(combo.Controls["pnlDetail"].Visible);
             }
         }
     }
