@@ -36,8 +36,8 @@ namespace Hoot
         static	int           nextSize = 0;
         /// <summary>
         /// 0 means the first playability pass, which reads ProbFactor and writes tempPlay. 1 means
-        /// the second pass, which reads tempPlay and writes PlayFactor. Nothing shown sets it back
-        /// to 0.
+        /// the second pass, which reads tempPlay and writes PlayFactor. Each Add Playability starts
+        /// at 0; Continue Playability goes on in the pass that stopped.
         /// </summary>
         static  int           pass = 0;
         public  double  []    combs = new double[21];
@@ -890,23 +890,23 @@ namespace Hoot
         {
             // Starts at 2-letter words when no size has been recorded.
             if (nextSize == 0) nextSize = 2;
-            return addPlayability(LexiconID, nextSize);
+            return addPlayability(LexiconID, nextSize, pass);
         }
 
         /// <summary>
-        /// Setting pass to 1 first makes this run read tempPlay and write PlayFactor.
+        /// Starting at pass 1 makes this run read tempPlay and write PlayFactor.
         /// </summary>
         public static bool    PassTwo(int LexiconID, int sizeStart)
         {
-            pass = 1;
-            return addPlayability(LexiconID, sizeStart);
+            return addPlayability(LexiconID, sizeStart, 1);
         }
         /// <summary>
         /// Two passes. Pass 0 scores words from ProbFactor into tempPlay. Pass 1 rescores every
         /// length from 2 using those tempPlay values and writes PlayFactor.
         /// </summary>
-        public static bool    addPlayability(int LexiconID, int sizeStart)
+        public static bool    addPlayability(int LexiconID, int sizeStart, int startPass = 0)
         {   
+            pass = startPass;
             Assembly    assembly = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", assembly);
             Hoot.frmLexicons sourceForm = (Hoot.frmLexicons)Application.OpenForms["frmLexicons"];

@@ -129,6 +129,7 @@ namespace Hoot
             progressText = "Created " + name;
             txtNewLexicon.Text = "";
             LoadLexicons(Lexicons.getLexID(name));
+            MDIUtils.SetTrigger("UpdateLexicons", Application.OpenForms["frmAddLexiconEntries"]);
         }
     }
 }

@@ -186,7 +186,9 @@ namespace Hoot
 			if ((int)cboListSelect.SelectedValue < 1)
 				return;
 
-			this.OpenSibling(new frmSubjectListEditor((int)cboListSelect.SelectedValue));
+			frmSubjectListEditor editor = new frmSubjectListEditor((int)cboListSelect.SelectedValue);
+			editor.FormClosing += new FormClosingEventHandler(editor_Closing);
+			this.OpenSibling(editor);
 		}
 
 		private void editor_Closing(object sender, FormClosingEventArgs e)
@@ -230,7 +232,14 @@ namespace Hoot
 			switch (lblTrigger.Text)
 			{
 				case "UpdateCategories":
+					// The category and list shown stay chosen across the reload; a deleted list
+					// leaves the prompt.
+					object category = cboCategory.SelectedValue, list = cboListSelect.SelectedValue;
 					LoadCategories();
+					cboCategory.SelectedValue = category;
+					cboListSelect.SelectedValue = list;
+					if (cboListSelect.SelectedIndex == -1)
+						cboListSelect.SelectedIndex = 0;
 					break;
 			}
 			// Resetting to "Trigger" lets the same command text change the label again next time.

@@ -42,16 +42,17 @@ namespace Hoot.Tests
         }
 
         /// <summary>
-        /// Runs the action while every modal box it opens is answered Yes.
+        /// Runs the action while every modal box it opens is answered Yes, or No where its text starts with no.
         /// </summary>
-        static void AnsweringYes(Action action)
+        static void AnsweringYes(Action action, string no = null)
         {
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                        box.DialogResult = DialogResult.Yes;
+                        box.DialogResult = no != null && box.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).Any(c => c.Text.StartsWith(no))
+                            ? DialogResult.No : DialogResult.Yes;
                 };
                 timer.Start();
                 action();
@@ -95,6 +96,21 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void AddPlayabilityAfterAStoppedRunStartsAtTheFirstPassAgain()
+        {
+            using (frmLexicons form = Manager())
+            {
+                form.cboLexicon.SelectedValue = 2;
+                form.btnIndexHooks.PerformClick();
+                form.btnAddProbability.PerformClick();
+                AnsweringYes(() => form.btnAddPlayability.PerformClick(), "Finished 1st Pass");
+                DBManager.tableCommand("UPDATE tblLexiconWords SET tempPlay = 0 WHERE LexiconID = 2;");
+                AnsweringYes(() => form.btnAddPlayability.PerformClick(), "Finished 1st Pass");
+                Assert.Equal(0, Convert.ToInt32(Value("SELECT Count(*) FROM tblLexiconWords WHERE LexiconID = 2 AND (tempPlay = 0 OR PlayFactor <> 0)")));
+            }
+        }
+
+        [Fact]
         public void ExportWritesEveryWord()
         {
             using (frmLexicons form = Manager())
@@ -108,14 +124,17 @@ namespace Hoot.Tests
         }
 
         [Fact]
-        public void NewLexiconIsCreated()
+        public void NewLexiconIsCreatedAndListedInAnOpenAddWordsWindow()
         {
             using (frmLexicons form = Manager())
+            using (frmAddLexiconEntries words = new frmAddLexiconEntries())
             {
+                words.Show();
                 form.txtNewLexicon.Text = "My Words";
                 form.btnNewLexicon.PerformClick();
                 Assert.Equal(Lexicons.getLexID("My Words"), Convert.ToInt32(form.cboLexicon.SelectedValue));
                 Assert.Equal(3, Lexicons.getLexID("My Words"));
+                Assert.Equal(3, TestDb.Find<ComboBox>(words, "cboLexicon").Items.Count);
             }
         }
 

@@ -166,6 +166,23 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void AnEditedSubjectListShowsWhenItsEditorCloses()
+        {
+            var form = Open<frmSubjects>();
+            Find<ComboBox>(form, "cboCategory").SelectedValue = 2;
+            Find<ComboBox>(form, "cboListSelect").SelectedIndex = 1;
+            Click(form, "btnEdit");
+            var editor = form.MdiParent.MdiChildren.OfType<frmSubjectListEditor>().Single();
+            editor.txtWords.Text = "ZEBRA\r\nCAT";
+            editor.btnSave.PerformClick();
+            editor.Close();
+            Assert.Equal("Animals", Find<ComboBox>(form, "cboListSelect").Text);
+            Assert.Equal(new[] { "CAT", "ZEBRA" }, Shown(form));
+            Assert.Equal("2 words", Count(form));
+            Close(form);
+        }
+
+        [Fact]
         public void TextFileWordsAreSortedIntoValidAndInvalidAndTheInvalidSavedAndCopied()
         {
             var form = Open<frmTextfiles>();
