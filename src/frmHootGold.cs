@@ -10,9 +10,9 @@ namespace Hoot
 {
     /// <summary>
     /// The main window: an MDI container whose ribbon opens the other windows and whose orb lists
-    /// the user's recent items, with the user's checklist at its side; its drop-down chooses the
-    /// current lexicon. Its hidden lblTrigger takes
-    /// "ChangeLexicon", "ChangeUser" and "UpdateDisplay" (passed on to its windows).
+    /// the user's recent items, with the user's checklist at its side; a drop-down on the ribbon
+    /// chooses the current lexicon. Its hidden lblTrigger takes "ChangeLexicon", "ChangeUser" and
+    /// "UpdateDisplay" (passed on to its windows).
     /// </summary>
     public class frmHootGold : Form
     {
