@@ -142,11 +142,11 @@ namespace Hoot {
                         // against hayfield.
                         if (Judge.wordGet(altword,global::Hoot.LexWords.hootData) != null)
                         {
-                            // These assignments change the HookSet objects held in the caller's
-                            // list. Calling the method again on the same list appends "(/alt)" a
-                            // second time.
-                            hs.Special = hs.Word + "-" + altword;                            hs.Bhooks = hs.Bhooks + "(/" + alt.ToLower() + ")";
-                            rb.Add(hs);
+                            // A copy is marked, so the HookSet objects held in the caller's list
+                            // keep their own Special and Bhooks.
+                            HookSet hit = new HookSet(hs);
+                            hit.Special = hit.Word + "-" + altword;                            hit.Bhooks = hit.Bhooks + "(/" + alt.ToLower() + ")";
+                            rb.Add(hit);
                         }
                     }
             }

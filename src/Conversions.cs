@@ -67,10 +67,10 @@ namespace Hoot
                     if (!Flags.InnerGet())
                     {
                         string word = dr["Word"].ToString();
-                        // Here the hook check searches the same DataTable being converted, not the
-                        // full dataset used by DataRowToHookSet.
-                        front = Judge.wordJudge(word.Substring(1), hayfield);
-                        back = Judge.wordJudge(word.Substring(0, word.Length - 1), hayfield);
+                        // The inner words are looked up in the whole lexicon, as DataRowToHookSet
+                        // does, since the table converted may hold only some of the words.
+                        front = Judge.wordJudge(word.Substring(1), LexWords.hootData);
+                        back = Judge.wordJudge(word.Substring(0, word.Length - 1), LexWords.hootData);
                     }
                     else
                     {

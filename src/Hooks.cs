@@ -240,7 +240,7 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Only words shorter than 8 letters whose columns 1 and 2 are both empty are kept.
+        /// Only words shorter than 8 letters with something in column 1 or 2 are kept.
         /// </summary>
         public static List<HookSet> hasHooks(HootDataSet hayfield)
         {
@@ -250,7 +250,7 @@ namespace Hoot
             query = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
                 if (row["Word"].ToString().Length < 8)
-                    if (row[1].ToString().Length + row[2].ToString().Length == 0) hasHooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
+                    if (row[1].ToString().Length + row[2].ToString().Length > 0) hasHooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
             hasHooks = hasHooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
 
@@ -491,7 +491,7 @@ namespace Hoot
                 if (thisWord != null)
                 {
                     HookSet nextWord = new HookSet();
-                    nextWord = hs;
+                    nextWord = new HookSet(hs);
                     // The shown front hooks come from the longer word, and the prefix is marked
                     // after them.
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
@@ -520,7 +520,7 @@ namespace Hoot
                 if (thisWord != null)
                 {
                     HookSet nextWord = new HookSet();
-                    nextWord = hs;
+                    nextWord = new HookSet(hs);
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
                 }

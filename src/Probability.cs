@@ -27,11 +27,13 @@ namespace Hoot
 
         /// <summary>
         /// This computes the binomial coefficient C(set, draws) through factorials. For example,
-        /// C(9, 2) = 362880 / (2 × 5040) = 36.
+        /// C(9, 2) = 362880 / (2 × 5040) = 36. More draws than the set holds gives 0.
         /// </summary>
         public static double Combination(int set, int draws)
         {
             double answer = 0.0;
+            if (draws > set)
+                return answer;
             answer = Factorial(set) / (Factorial(draws) * Factorial(set - draws));
             return answer;
 
@@ -64,8 +66,8 @@ namespace Hoot
                 if (adjustedDist[i] > 0)
                 {
                     totalTiles += adjustedDist[i];
-                    // If a letter appears more times than the bag holds, set - draws goes below
-                    // zero. Factorial returns 1 for that, so the result is not zero.
+                    // A letter used more times than the bag holds gives 0, so the draw has no
+                    // chance.
                     combDenom *= Combination(Tiles.tiles.chardist[i], adjustedDist[i]);
                 }
             // An empty word makes totalTiles 0, so combs[-1] throws.
