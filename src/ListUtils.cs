@@ -61,9 +61,7 @@ namespace Hoot {
           outStream = new System.IO.StreamWriter(saveFileName);
 
           foreach (HookSet dss in saving) {
-            // A write failure closes the stream and shows a message but does not leave the loop,
-            // so the next WriteLine goes to a closed writer and the final Close runs a second
-            // time.
+            // A write failure closes the stream, shows a message and stops the save.
             try {
               if (saveType == "Word")
                 outStream.WriteLine(dss.Word);
@@ -74,6 +72,7 @@ namespace Hoot {
             catch (Exception whyNot) {
               outStream.Close();
               System.Windows.Forms.MessageBox.Show(string.Format("{0} {1} ({2})", rm.GetString("ErrorCopying"), saveFileName, whyNot));
+              return;
             }
           }
 
@@ -123,8 +122,7 @@ namespace Hoot {
           outStream = new System.IO.StreamWriter(saveFileName);
 
 
-          // Same loop shape as the HookSet overload: a failure closes the stream without leaving
-          // the loop.
+          // Same loop shape as the HookSet overload: a failure closes the stream and stops.
           foreach (WordSet dss in saving) {
             try {
               outStream.WriteLine(dss.Word);
@@ -132,6 +130,7 @@ namespace Hoot {
             catch (Exception whyNot) {
               outStream.Close();
               System.Windows.Forms.MessageBox.Show(string.Format("{0} {1} ({2})", rm.GetString("ErrorSaving"), saveFileName, whyNot));
+              return;
             }
           }
 
@@ -205,7 +204,7 @@ namespace Hoot {
             catch (Exception whyNot) {
               outStream.Close();
               System.Windows.Forms.MessageBox.Show(string.Format("{0} {1} ({2})", rm.GetString("ErrorSaving"), saveFileName, whyNot));
-              // This overload stops at the first failure, unlike the list overloads.
+              // This overload stops at the first failure, as the list overloads do.
               return;
             }
           }
@@ -264,8 +263,8 @@ namespace Hoot {
         try {
           using (inWordList) {
             do {
-              //line assignment for a straight dump
-              string line = inWordList.ReadLine();
+              //line assignment for a straight dump; an empty file gives null, read as an empty line
+              string line = inWordList.ReadLine() ?? "";
               //typical trim and loop-protect	   
               line = line.Trim();
               if (line.Length == 0) {
@@ -324,13 +323,12 @@ namespace Hoot {
           outList.Add(wordSet1);
         //parse shortcuts
         string Pshortcuts = phrase.Split('(', ')')[1];
-        string[] shortcuts = Pshortcuts.Split(',');
+        // An empty item, as from "(S,)", is skipped; a lone "/" only removes the last letter.
+        string[] shortcuts = Pshortcuts.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         foreach (string shortcut in shortcuts) {
-          // An empty item, as from "(S,)", makes shortcut[0] throw; a lone "/" makes shortcut[1]
-          // throw.
           if (shortcut[0] == '/') { //shortcut with root-shift
             int i = 1;
-            if (shortcut[1] == '/') //two bash-marks
+            if (shortcut.Length > 1 && shortcut[1] == '/') //two bash-marks
               i += 1;
             // A base shorter than the number of slashes makes Substring throw.
             string dw = word1.Substring(0, word1.Length - i);
@@ -357,11 +355,11 @@ namespace Hoot {
           outList.Add(wordSet1);
         //parse shortcuts
         string Pshortcuts = phrase.Split('(', ')')[1];
-        string[] shortcuts = Pshortcuts.Split(',');
+        string[] shortcuts = Pshortcuts.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         foreach (string shortcut in shortcuts) {
           if (shortcut[0] == '/') { //shortcut with root-shift
             int i = 1;
-            if (shortcut[1] == '/') //two bash-marks
+            if (shortcut.Length > 1 && shortcut[1] == '/') //two bash-marks
               i += 1;
             string dw = word1.Substring(0, word1.Length - i);
             string wordSegment = shortcut.Substring(i, shortcut.Length - i);
@@ -456,8 +454,8 @@ namespace Hoot {
         try {
           using (inWordList) {
             do {
-              //line assignment for a straight dump
-              string line = inWordList.ReadLine();
+              //line assignment for a straight dump; an empty file gives null, read as an empty line
+              string line = inWordList.ReadLine() ?? "";
               //typical trim and loop-protect
               line = line.Trim();
               if (line.Length == 0) {
@@ -598,7 +596,7 @@ namespace Hoot {
             char c = (char)inWordList.Peek();
             if (c == '/') {
               string line= inWordList.ReadLine();
-              line = line.Substring(3, line.Length - 3);
+              line = line.Substring(Math.Min(3, line.Length));
             }
             do {
               //line assignment for a straight dump
