@@ -404,11 +404,9 @@ namespace Hoot
                         if (Judge.wordJudge(part1, hayfield))
                             if (Judge.wordJudge(part2, hayfield))
                             {
-                                // Special is overwritten on the shared item. If the letter splits
-                                // the word validly at two positions, the same item is added twice
-                                // and both entries show the last split.
-                                dr.Special = part1 + "∙" + letter + "∙" + part2;
-                                resultList.Add(dr);
+                                // Each valid split adds its own copy, so a word that splits at
+                                // two positions shows both splits.
+                                resultList.Add(new HookSet(dr) { Special = part1 + "∙" + letter + "∙" + part2 });
                             }
                     }
                 }
@@ -462,8 +460,7 @@ namespace Hoot
                         if (Judge.wordJudge(part1, hayfield))
                             if (Judge.wordJudge(part2, hayfield))
                             {
-                                dr.Special = part1 + "∙" + letters + "∙" + part2;
-                                resultList.Add(dr);
+                                resultList.Add(new HookSet(dr) { Special = part1 + "∙" + letters + "∙" + part2 });
                             }
                     }
                 }
@@ -511,8 +508,7 @@ namespace Hoot
                         if (Judge.wordJudge(part1, hayfield))
                             if (Judge.wordJudge(part2, hayfield))
                             {
-                                dr.Special = part1 + "∙" + letters + "∙" + part2;
-                                resultList.Add(dr);
+                                resultList.Add(new HookSet(dr) { Special = part1 + "∙" + letters + "∙" + part2 });
                             }
                     }
                 }

@@ -13,6 +13,10 @@ namespace Hoot {
         public static List<HookSet> get_pattern(string word, int maxlength, HootDataSet hayfield) {
             List<HookSet> rb = new List<HookSet>();
             String p = "^" + word.Replace('?', '.') + "$"; // ? is ANY letter
+            // A count in braces, such as {2,10}, is set aside as "{}" so that none of its digits
+            // becomes a letter class, and is put back once the classes are built.
+            MatchCollection counts = Regex.Matches(p, @"\{[0-9,]*\}");
+            p = Regex.Replace(p, @"\{[0-9,]*\}", "{}");
             p = p.Replace("v", "[AEIOU]");                 // v is vowel
             p = p.Replace("c", "[^AEIOU]");                // c is consonant
             // Must run after '?' became '.' above, so that only the regex '?' made here means
@@ -22,8 +26,8 @@ namespace Hoot {
             // that the later step deletes.
             p = p.Replace("10", "[QZ]");                   // 10 is Q or Z... has meaning only amongst 1-8
             p = p.Replace("1", "[AEIOULNRST]");            // 1 is 250+ Pt. letter
-            // Restores a digit that followed "{" so that counts such as {1,3} stay counts and are
-            // not turned into a letter class.
+            // Restores a digit that followed "{". Counts were set aside above, so this matters only
+            // for a brace that holds more than digits and commas.
             p = p.Replace("{[AEIOULNRST]", "{1");
             // Restores a digit that followed a backslash so that it stays a backreference (\1)
             // rather than a letter class.
@@ -44,6 +48,8 @@ namespace Hoot {
             p = p.Replace("{[JX]", "{8");
             p = p.Replace("\\[JX]", "\\8");
             p = p.Replace("0", ""); // 0 was [_], hook char is elsewhere.       // No longer Hook indicators
+            int count = 0;
+            p = Regex.Replace(p, @"\{\}", m => counts[count++].Value);
             // Runs after every class is built, so a '*' never picks up a bracket or a digit.
             p = p.Replace("*", ".*");                      // just syntax
             // Upper-casing comes last: the lowercase v and c were already used as wildcards, and
@@ -77,6 +83,10 @@ namespace Hoot {
         public static List<HookSet> get_pattern(string word, int maxlength, List<HookSet> hayfield) {
             List<HookSet> rb = new List<HookSet>();
             String p = "^" + word.Replace('?', '.') + "$"; // ? is ANY letter
+            // A count in braces, such as {2,10}, is set aside as "{}" so that none of its digits
+            // becomes a letter class, and is put back once the classes are built.
+            MatchCollection counts = Regex.Matches(p, @"\{[0-9,]*\}");
+            p = Regex.Replace(p, @"\{[0-9,]*\}", "{}");
             p = p.Replace("v", "[AEIOU]");                 // v is vowel
             p = p.Replace("c", "[^AEIOU]");                // c is consonant
             p = p.Replace("~", "?");                       // ~ is OPTIONAL next letter
@@ -100,6 +110,8 @@ namespace Hoot {
             p = p.Replace("{[JX]", "{8");
             p = p.Replace("\\[JX]", "\\8");
             p = p.Replace("0", ""); // 0 was [_], hook char is elsewhere.       // No longer Hook indicators
+            int count = 0;
+            p = Regex.Replace(p, @"\{\}", m => counts[count++].Value);
             p = p.Replace("*", ".*");                      // just syntax
             p = p.ToUpper();
             String s = p;

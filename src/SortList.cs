@@ -255,7 +255,7 @@ namespace Hoot
             else
                 sortdirection = 1;
 
-    // Types outside 1 to 5 return the list unsorted, even though the direction flag was toggled
+    // Types outside 1 to 6 return the list unsorted, even though the direction flag was toggled
     // above.
     switch (sorttype)
             {
@@ -288,6 +288,12 @@ namespace Hoot
                         resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
                     else
                         resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Alphagram.ToString()).ToList();
+                    break;
+                case 6:
+                    if (sortdirection == 0)
+                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word[item.Word.Length-1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                    else
+                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word[item.Word.Length-1].ToString()).ThenByDescending(item => item.Word.ToString()).ToList();
                     break;
             }
             return resultSet;

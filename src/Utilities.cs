@@ -108,7 +108,7 @@ namespace Hoot
                     if (aChar == '/')
                     {
                         string firstline = SearchD.ReadLine();
-                        firstline = firstline.Substring(3, firstline.Length - 3);
+                        firstline = firstline.Substring(Math.Min(3, firstline.Length));
                     }
                     do
                     {
