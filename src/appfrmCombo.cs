@@ -101,7 +101,7 @@ namespace Hoot
                 }
             // Each type sets a sensible starting length range. Index n stands for n+1 letters, and
             // index 1 (2 letters) is the lowest real minimum.
-            switch (cboSearchType.SelectedValue.ToString())
+            switch (cboSearchType.SelectedValue?.ToString())
                 {
                 case "ByLetterCount":
                     txtSearch.Text = "";
@@ -219,7 +219,8 @@ namespace Hoot
                     cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
                     break;
                 default:
-                    // An unknown value falls back to index 0, the heading entry.
+                    // An unknown value, or none (index -1), falls back to index 0, the heading
+                    // entry.
                     cboSearchType.SelectedIndex = 0;
                     break;
                 }
@@ -258,7 +259,7 @@ namespace Hoot
                 {
 
                 // begin/end filters
-                if (!cboBegin.Text.Equals("") && cboSearchType.SelectedIndex != 4)
+                if (!cboBegin.Text.Equals("") && cboSearchType.SelectedIndex != 5)
                     {
                     prefix = cboBegin.Text.ToUpper();
                     letterFilter = new System.Collections.Generic.List<HookSet>();
@@ -278,10 +279,9 @@ namespace Hoot
                     // previous title in place and this text is added to it again.
                     primaryTitle = primaryTitle + " " + rm.GetString("Begins") + ": " + prefix.ToString();
                     }
-                // Index 5 in the filter list is Begins, not Ends; for an Ends search doSearch has
-                // already moved cboEnd into txtSearch and cleared it, so the box is normally empty
-                // here.
-                if (!cboEnd.Text.Equals("") && cboSearchType.SelectedIndex != 5)
+                // Indexes 5 and 6 are Begins and Ends; those searches have already used the prefix
+                // or suffix as their search text, so it is not filtered on again.
+                if (!cboEnd.Text.Equals("") && cboSearchType.SelectedIndex != 6)
                     {
                     suffix = cboEnd.Text.ToUpper();
                     letterFilter = new System.Collections.Generic.List<HookSet>();
@@ -409,7 +409,7 @@ namespace Hoot
                 case "AnagramHooks":
                     if (searchText.Length == 0) return;
                     resultSet = Hooks.get_AnagramHooks(searchText, LexWords.hootData);
-                    primaryTitle = rm.GetString("Hooks") + " " + searchText;
+                    primaryTitle = rm.GetString("AnagramHooks") + " " + searchText;
                     break;
                 case "Extensions":
                     if (searchText.Length == 0) return;
@@ -745,11 +745,11 @@ namespace Hoot
             if (specs == null) return;
             // Array.IndexOf looks up the saved English name in english, which follows the same
             // order as the combo list, so the position found is also the combo index; a name it
-            // can't find gives -1, which clears the selection and skips restoring the other
-            // fields.
+            // can't find gives -1, which the change handler turns into the heading, and the other
+            // fields are not restored.
             cboSearchType.SelectedIndex =
                 Array.IndexOf(english, specs.searchtype);
-            if (cboSearchType.SelectedIndex != -1)
+            if (cboSearchType.SelectedIndex > 0)
                 {
                 txtSearch.Text = specs.letters;
                 cboMin.SelectedIndex = specs.minLen - 1;
@@ -859,7 +859,7 @@ namespace Hoot
             if (specs == null) return;
             cboSearchType.SelectedIndex =
                 Array.IndexOf(english, specs.searchtype);
-            if (cboSearchType.SelectedIndex != -1)
+            if (cboSearchType.SelectedIndex > 0)
                 {
                 txtSearch.Text = specs.letters;
                 cboMin.SelectedIndex = specs.minLen - 1;

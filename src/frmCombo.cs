@@ -471,7 +471,7 @@ namespace Hoot
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Hooks.get_AnagramHooks(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Hooks") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("AnagramHooks") + " " + srchStr.ToString();
                         break;
                     case "Extensions":
                         if (srchStr.Length == 0)

@@ -45,9 +45,9 @@ namespace Hoot
         private List<HookSet> filterSet;
         /// <summary>
         /// The rows drawn by btnListView_Click. This is either the filtered or the unfiltered
-        /// result list from the last search.
+        /// result list from the last search, and empty before any search or after an empty one.
         /// </summary>
-        private List<HookSet> lvSet;
+        private List<HookSet> lvSet = new List<HookSet>();
         private string searchedLexicon;
         private string primaryTitle = "";
         /// <summary>
@@ -160,7 +160,7 @@ namespace Hoot
 
             // SelectedValue is the English "name" from the mode array, so these cases do not
             // depend on the interface language.
-            switch (cboSearchType.SelectedValue.ToString())
+            switch (cboSearchType.SelectedValue?.ToString())
             {
                 case "ByLetterCount":
                     txtSearch.Text = "";
@@ -275,8 +275,8 @@ namespace Hoot
                     cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 default:
-                    // Any unknown value, including the "SearchType" placeholder, falls back to
-                    // index 0.
+                    // Any unknown value, including the "SearchType" placeholder and no selection
+                    // (index -1), falls back to index 0.
                     cboSearchType.SelectedIndex = 0;
                     break;
             }                
@@ -314,6 +314,8 @@ namespace Hoot
                 lstResults.Refresh();
                 statusCount.Text = rm.GetString("ListEmpty");
                 this.Text = primaryTitle;
+                lvSet = new List<HookSet>();
+                btnListView_Click(sender, e);
             }
             else
             {
@@ -491,11 +493,12 @@ namespace Hoot
                 case "Hooks":
                     if (srchTxt.Length == 0) return;
                     resultSet = Hooks.get_Hooks(srchTxt, LexWords.hootData);
+                    primaryTitle = rm.GetString("Hooks") + " " + srchTxt.ToString();
                     break;
                 case "AnagramHooks":
                     if (srchTxt.Length == 0) return;
                     resultSet = Hooks.get_AnagramHooks(srchTxt, LexWords.hootData);
-                    primaryTitle = rm.GetString("Hooks") + " " + srchTxt.ToString();
+                    primaryTitle = rm.GetString("AnagramHooks") + " " + srchTxt.ToString();
                     break;
                 case "Extensions":
                     if (srchTxt.Length == 0) return;
@@ -999,14 +1002,14 @@ namespace Hoot
         /// <summary>
         /// The search type is set first because its change handler rewrites the text and length
         /// combos. The saved values then overwrite those defaults. An unknown type gives index -1,
-        /// and the fields are left alone.
+        /// which the change handler turns into the placeholder, and the fields are left alone.
         /// </summary>
         private void popLoadSearch_Click(object sender, EventArgs e)
         {
             specs = Utilities.LoadSearch();
             if (specs == null) return;
             cboSearchType.SelectedIndex = Array.IndexOf(english, specs.searchtype);
-            if (!(cboSearchType.SelectedIndex == -1))
+            if (cboSearchType.SelectedIndex > 0)
             {
                 txtSearch.Text = specs.letters;
                 // Lengths are stored in letters, so 1 is subtracted to get the combo index back.
@@ -1144,7 +1147,7 @@ namespace Hoot
             specs = Utilities.LoadSearch(lblParameters.Text);
             if (specs == null) return;
             cboSearchType.SelectedIndex = Array.IndexOf(english, specs.searchtype);
-            if (!(cboSearchType.SelectedIndex == -1))
+            if (cboSearchType.SelectedIndex > 0)
             {
                 txtSearch.Text = specs.letters;
                 cboMin.SelectedIndex = specs.minLen - 1;

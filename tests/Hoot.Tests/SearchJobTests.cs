@@ -175,6 +175,87 @@ namespace Hoot.Tests
         }
 
         [Fact]
+        public void ASavedSearchBeyondTheLengthListLoadsWithTheLongestLength()
+        {
+            using (var main = MainWindow())
+            {
+                frmCombo form = Combo(main, "btnAnagrams");
+                string file = Path.Combine(Settings.Default.usrFolder.TrimEnd('\\'), "long.txt");
+                File.WriteAllText(file, "SearchType: Anagrams\nLetters: AELST\nMinLen: 2\nMaxLen: 22\n");
+                AnsweringFile(file, () => Find<ListBox>(form, "lstResults").ContextMenuStrip.Items["popLoadSearch"].PerformClick());
+                Assert.Equal(20, Find<ComboBox>(form, "cboMax").SelectedIndex);
+                Assert.Equal(6, Shown(form).Length);
+            }
+        }
+
+        /// <summary>A window of type T of the main window, its search type chosen and its letters typed.</summary>
+        static T Other<T>(frmHootGold main, string type, string letters) where T : Form, new()
+        {
+            var form = new T { MdiParent = main };
+            form.Show();
+            Find<ComboBox>(form, "cboSearchType").SelectedValue = type;
+            Find<TextBox>(form, "txtSearch").Text = letters;
+            return form;
+        }
+
+        [Fact]
+        public void TheOtherCombinationWindowFiltersContainsAllByPrefixAndBeginsBySuffix()
+        {
+            using (var main = MainWindow())
+            {
+                var form = Other<appfrmCombo>(main, "ContainsAll", "QU");
+                Find<ComboBox>(form, "cboBegin").Text = "Q";
+                Click(form, "btnSearch");
+                Assert.NotEmpty(Shown(form));
+                Assert.All(Shown(form), w => Assert.StartsWith("Q", w));
+                Click(form, "btnClearBegin");
+                Find<ComboBox>(form, "cboSearchType").SelectedValue = "Begins";
+                Find<TextBox>(form, "txtSearch").Text = "PLAY";
+                Find<ComboBox>(form, "cboEnd").Text = "ED";
+                Click(form, "btnSearch");
+                Assert.Equal(new[] { "PLAYED" }, Shown(form));
+            }
+        }
+
+        [Fact]
+        public void AFileThatIsNoSavedSearchLeavesTheOtherCombinationWindowsOnTheirHeading()
+        {
+            using (var main = MainWindow())
+            {
+                string file = Path.Combine(Settings.Default.usrFolder.TrimEnd('\\'), "words.txt");
+                File.WriteAllText(file, "CAT\nDOG\n");
+                foreach (Form form in new Form[] { new appfrmCombo { MdiParent = main }, new frmComboView { MdiParent = main } })
+                {
+                    form.Show();
+                    AnsweringFile(file, () => Find<ListBox>(form, "lstResults").ContextMenuStrip.Items["popLoadSearch"].PerformClick());
+                    Assert.Equal(0, Find<ComboBox>(form, "cboSearchType").SelectedIndex);
+                    MDIUtils.SetParms(file, form);
+                    MDIUtils.SetTrigger("SavedSearch", form);
+                    Assert.Equal(0, Find<ComboBox>(form, "cboSearchType").SelectedIndex);
+                    Assert.Empty(Shown(form));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheListViewWindowShowsTheRowsOfTheLastSearchOnly()
+        {
+            using (var main = MainWindow())
+            {
+                var view = Other<frmComboView>(main, "Anagrams", "AELST");
+                ListView rows = Find<ListView>(view, "lvResults");
+                Click(view, "btnListView");
+                Assert.Empty(rows.Items);
+                Click(view, "btnSearch");
+                Assert.Equal(6, rows.Items.Count);
+                Find<TextBox>(view, "txtSearch").Text = "QQQ";
+                Click(view, "btnSearch");
+                Assert.Empty(Shown(view));
+                Assert.Empty(rows.Items);
+            }
+        }
+
+        [Fact]
         public void StatusBarCountsTheWordsAndGivesTheSelectedWordsStatistics()
         {
             using (var main = MainWindow())
