@@ -142,11 +142,16 @@ namespace Hoot
         private void btnListView_Click(object sender, EventArgs e)
         {
             resultSet = Letters.get_containsLetters("JQXZCV", LexWords.hootData, 3, 3);
+            lvResults.Items.Clear();
             lvResults.BringToFront();
             // These two columns follow the four designer columns, so RP is column 4 and Score is
-            // column 5; ListViewItemComparer compares columns above 3 as integers.
-            lvResults.Columns.Add("RP");
-            lvResults.Columns.Add("Score");
+            // column 5; ListViewItemComparer compares columns above 3 as integers. They are added
+            // on the first click only.
+            if (lvResults.Columns.Count < 6)
+            {
+                lvResults.Columns.Add("RP");
+                lvResults.Columns.Add("Score");
+            }
             // The list font is 90% of the hook font, so a 10pt hook font gives 9pt.
             lvResults.Font = new System.Drawing.Font(Properties.Settings.Default.usrHookFont.FontFamily, (float)(Properties.Settings.Default.usrHookFont.Size * 0.9));
             foreach (HookSet set in resultSet)

@@ -79,8 +79,8 @@ namespace Hoot
       cboSearch.DisplayMember = "display";
       cboSearch.DataSource = searchOptions;
       cboSearch.DroppedDown = false;
-      // Index 0 is not stored, so grp keeps the last group above the first one chosen and
-      // PopulateResources can restore it.
+      // Index 0 is not stored here, because rebinding the groups in PopulateResources passes
+      // through it; PopulateResources reads the group shown before it rebinds.
       if (cboGroup.SelectedIndex > 0) grp = cboGroup.SelectedIndex;
       }
 
@@ -161,6 +161,7 @@ namespace Hoot
       foreach (string group in groups)
         combolist.Add(new CultureCombo() { name = group, display = rm.GetString(group) });
 
+      if (cboGroup.Items.Count > 0) grp = cboGroup.SelectedIndex;
       cboGroup.ValueMember = "name";
       cboGroup.DisplayMember = "display";
       cboGroup.DataSource = combolist;

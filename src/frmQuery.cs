@@ -146,9 +146,10 @@ namespace Hoot
 			TableLayoutPanelCellPosition current = tableLayoutPanel1.GetCellPosition(newCombo);
 
 			// The label and parameter cells are cleared first, so choosing another search type
-			// replaces them instead of stacking controls in the same cell.
-			tableLayoutPanel1.Controls.Remove(tableLayoutPanel1.GetControlFromPosition(2, current.Row));
-			tableLayoutPanel1.Controls.Remove(tableLayoutPanel1.GetControlFromPosition(3, current.Row));
+			// replaces them instead of stacking controls in the same cell. Disposing a control
+			// also takes it out of the table.
+			tableLayoutPanel1.GetControlFromPosition(2, current.Row)?.Dispose();
+			tableLayoutPanel1.GetControlFromPosition(3, current.Row)?.Dispose();
 			Label newLabel = new Label();
 			copyControl(lblParameter, newLabel);
 			newLabel.Visible = true;
@@ -333,8 +334,8 @@ namespace Hoot
 			lblCount.Text = String.Format("{0} words", coll.Count);
 			timeElapse.Stop();
 			TimeSpan tt = timeElapse.Elapsed;
-			// Milliseconds are padded to four digits, so 1.234 s shows as 00:00:01.0234.
-			lblTime.Text = String.Format("{0:00}:{1:00}:{2:00}.{3:0000}",tt.Hours,tt.Minutes,tt.Seconds,tt.Milliseconds);
+			// Milliseconds are padded to three digits, so 1.234 s shows as 00:00:01.234.
+			lblTime.Text = String.Format("{0:00}:{1:00}:{2:00}.{3:000}",tt.Hours,tt.Minutes,tt.Seconds,tt.Milliseconds);
 		}
 
 		private void txtParameter_KeyPress(object sender, KeyPressEventArgs e)
@@ -360,7 +361,7 @@ namespace Hoot
 			Button deleter = (Button)sender;
 			TableLayoutPanelCellPosition upper = tableLayoutPanel1.GetCellPosition(deleter);
 			for (Int32 curr = 0; curr < 7; curr++)
-				tableLayoutPanel1.Controls.Remove(tableLayoutPanel1.GetControlFromPosition(curr, upper.Row));
+				tableLayoutPanel1.GetControlFromPosition(curr, upper.Row)?.Dispose();
 			// The row is emptied and kept with a zero height rather than removed, so other rows
 			// keep their indices and stay in step with rowCounter.
 			tableLayoutPanel1.RowStyles[upper.Row].Height = 0f;

@@ -276,7 +276,8 @@ namespace Hoot
         private void lstUnlisted_MouseDown(object sender, MouseEventArgs e)
         {
             // Any mouse button pressed on the list starts a drag of the whole unlisted list, not
-            // only the clicked item.
+            // only the clicked item. Before the first load or clear there is no list to drag.
+            if (newWords == null) return;
             lstUnlisted.DoDragDrop(newWords, DragDropEffects.Copy | DragDropEffects.Move);
 
         }
