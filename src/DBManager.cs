@@ -177,7 +177,7 @@ namespace Hoot
           string mess = "Hoot was unable to backup the database.\r\nPress OK to continue without a backup, Cancel to quit";
           // Cancel is the default button here, so pressing Enter does not go on without a backup.
           DialogResult dr = MessageBox.Show(mess, "Backup Failure", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
-          if (dr == DialogResult.Cancel) Application.Exit();
+          if (dr == DialogResult.Cancel) { Application.Exit(); Environment.Exit(0); }
         }
         // Show progress form
         var frm = new frmProgress("Database Update", 300, 300);
@@ -222,7 +222,7 @@ namespace Hoot
 
         frm.progressText = "Adding language setting to prefixes and suffixes";
         tableCommand("ALTER TABLE tblPrefixes ADD COLUMN PrefixLanguage NCHAR VARYING (8) WITH COMPRESSION DEFAULT '' NOT NULL;");
-        tableCommand("UPDATE tblPrefixes SET PrefixLanguage = 'en' WHERE PrefixLanguage IS NULL;");
+        tableCommand("UPDATE tblPrefixes SET PrefixLanguage = 'en' WHERE PrefixLanguage = '';");
         // The single-column unique rule on Prefix is dropped and replaced by one on (Prefix,
         // PrefixLanguage), so the same prefix can appear once per language. The language column
         // must be added and filled first.
@@ -508,18 +508,17 @@ namespace Hoot
       	DialogResult result = MessageBox.Show(text, title,
                                  MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
       	// Yes offers to copy the database somewhere writable and switch to that copy. Any other
-      	// choice keeps the read-only database and shows a tip.
+      	// choice, or a copy that fails, keeps the read-only database and shows a tip.
       	if (result == DialogResult.Yes)
       	{
         	SaveFileDialog dlg = new SaveFileDialog();
 					dlg.DefaultExt = Path.GetExtension(Hoot.Properties.Settings.Default.Database);
 					dlg.InitialDirectory = Hoot.Properties.Settings.Default.usrFolder;
 					dlg.FileName = "Hoot." + dlg.DefaultExt;
-					if (dlg.ShowDialog() == DialogResult.OK)
+					if (dlg.ShowDialog() == DialogResult.OK && CopyDatabase(dlg.FileName))
 					{
 						// Copy the database to the new location and change
 						// settings to the copied database
-						CopyDatabase(dlg.FileName);
 						ConnectionStringBuilder.ResetConnection(dlg.FileName);
 						Flags.readOnlySet(false);
 					} else MessageBox.Show(rm.GetString("DBCopyTip"));
@@ -595,16 +594,15 @@ namespace Hoot
       }
       // Still here, start hunting the parents!
       // we're going to check it's containing directories, as well
-      do
+      while(d.Parent != null)
       {
         // Walks up one folder per pass until the folder above the one just checked has no parent,
-        // which is the root.
+        // which is the root. A file in the root folder has no parent folders to check.
         DirectoryInfo p = new DirectoryInfo(Path.GetDirectoryName(d.FullName));
         if(((System.Enum)p.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly))
           if(p.FullName != myDocuments && p.FullName != @"C:\Users") return true;
         d = p;
       }
-      while(d.Parent != null);
       return false;
     }
     /// <summary>

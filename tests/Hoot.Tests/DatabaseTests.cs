@@ -48,12 +48,26 @@ namespace Hoot.Tests
         {
             string db = TestDb.Use();
             Sql(db, "DROP TABLE tblVersions; DROP TABLE tblPatches; DROP TABLE tblDefinitions; DROP TABLE tblDictionaries;"
-                + " ALTER TABLE tblLexiconWords DROP COLUMN Anagrams; ALTER TABLE tblLexicons DROP COLUMN LexLanguage;");
+                + " ALTER TABLE tblLexiconWords DROP COLUMN Anagrams; ALTER TABLE tblLexicons DROP COLUMN LexLanguage;"
+                + " DROP TABLE tblPrefixes; CREATE TABLE tblPrefixes (PrefixID INTEGER PRIMARY KEY AUTOINCREMENT, Prefix TEXT UNIQUE);"
+                + " INSERT INTO tblPrefixes (Prefix) VALUES ('RE'), ('UN');");
             TestDb.Answering(() => DBManager.LoadDatabase());
             Assert.Equal(2, DBManager.tableValue("SELECT Max(VersionNumber) from tblVersions"));
             Assert.Equal(0, DBManager.tableValue("SELECT Count(*) from tblDictionaries"));
+            Assert.Equal(2, DBManager.tableValue("SELECT Count(*) from tblPrefixes WHERE PrefixLanguage = 'en'"));
             DBManager.setDBVersion();
             Assert.Equal(2, DBManager.dbversion);
+        }
+
+        [Fact]
+        public void ChecklistAndRecentItemsShowAnErrorReadingThem()
+        {
+            string db = TestDb.Use();
+            DBManager.LoadDatabase();
+            Sql(db, "ALTER TABLE tblChecklists DROP COLUMN Completion; ALTER TABLE tblRecentItems DROP COLUMN RecentTag;");
+            var shown = ToolWindowTests.Choosing(() => { Checklist.LoadChecklists(); RecentItems.LoadRecentItems(); });
+            Assert.Contains(shown, t => t.StartsWith("Error reading tblChecklists"));
+            Assert.Contains(shown, t => t.StartsWith("Error reading tblRecentItems"));
         }
     }
 }
