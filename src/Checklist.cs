@@ -35,7 +35,8 @@ namespace Hoot
 
         /// <summary>
         /// Loads every checklist row for the current user. On the missing-table error code the
-        /// table is created when the database is writable, and an empty list is returned.
+        /// table is created when the database is writable, and an empty list is returned. Any other
+        /// database error is shown, and the rows read before it are returned.
         /// </summary>
         public static List<UserCheckItem> LoadChecklists()
         {
@@ -84,6 +85,7 @@ namespace Hoot
                         DBManager.tableCommand("ALTER TABLE tblChecklists ADD CONSTRAINT UniqueCheck UNIQUE (UserID, Task);");
                     }
                 }
+                else MessageBox.Show(String.Format("Error reading tblChecklists\r\n{0}", oleEx.Message));
                 conn.Close();
             }
 
@@ -109,18 +111,23 @@ namespace Hoot
             // its fields before the next pass.
             UserCheckItem thisItem = new UserCheckItem();
 
-            for (int i = 0; i < listView.Items.Count; i++)
+            try
             {
-                thisItem.Task = listView.Items[i].Text;
-                thisItem.ItemID = Int32.Parse(listView.Items[i].SubItems[1].Text);
-                thisItem.UserID = Hoot.Properties.Settings.Default.User;
-                thisItem.Completion = listView.Items[i].Checked;
-                // Each call opens its own connection, so the connection opened above is never used
-                // by the updates.
-                Checklist.SaveCheckItem(thisItem);
+                for (int i = 0; i < listView.Items.Count; i++)
+                {
+                    thisItem.Task = listView.Items[i].Text;
+                    thisItem.ItemID = Int32.Parse(listView.Items[i].SubItems[1].Text);
+                    thisItem.UserID = Hoot.Properties.Settings.Default.User;
+                    thisItem.Completion = listView.Items[i].Checked;
+                    // Each call opens its own connection, so the connection opened above is never used
+                    // by the updates.
+                    Checklist.SaveCheckItem(thisItem);
+                }
             }
-
-            conn.Close();
+            finally
+            {
+                conn.Close();
+            }
         }
 
 
@@ -264,11 +271,16 @@ namespace Hoot
                 ", Completion = " + checkitem.Completion.ToString() +
                 " WHERE CheckListID = " + checkitem.ItemID + ";";
 
-            OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
-            cmd.Parameters.AddWithValue("?", checkitem.Task.ToString());
-            cmd.ExecuteNonQuery();
-
-            conn.Close();
+            try
+            {
+                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                cmd.Parameters.AddWithValue("?", checkitem.Task.ToString());
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
 

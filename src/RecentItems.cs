@@ -54,7 +54,7 @@ namespace Hoot
             catch (OleDbException oleEx)
             {
                 // This error code is the one treated as a missing table; any other OleDbException
-                // is swallowed and the method still returns whatever was read.
+                // is shown and the method still returns whatever was read.
                 if (oleEx.ErrorCode.Equals(-2147217865))
                 {
                     Console.WriteLine("Missing table: error {0}", oleEx);
@@ -67,6 +67,7 @@ namespace Hoot
                         DBManager.tableCommand("ALTER TABLE tblRecentItems ADD CONSTRAINT UserLink FOREIGN KEY (UserID) REFERENCES tblUsers (UserID);");
                     }
                 }
+                else MessageBox.Show(String.Format("Error reading tblRecentItems\r\n{0}", oleEx.Message));
                 // The connection is closed again after the catch; a second Close on a closed
                 // connection does nothing.
                 conn.Close();
@@ -117,8 +118,8 @@ namespace Hoot
 
             conn.Close();
 
-            // The new ID is found again by user, tag and text. With duplicate rows the scalar is
-            // the first match, which may not be the row just inserted.
+            // The new ID is found again by user, tag and text. With duplicate rows the newest match,
+            // the row just inserted, is taken.
             recentItem.ItemID = RecentItems.GetRecentID(recentItem.ItemTag, recentItem.ItemText);
 
             return true; // We successfully saved the database
@@ -127,7 +128,8 @@ namespace Hoot
 
 
         /// <summary>
-        /// Returns 0 when no row matches, because Convert.ToInt32 turns the null scalar into 0.
+        /// Returns the newest matching row's ID, or 0 when no row matches, because Convert.ToInt32
+        /// turns the null scalar into 0.
         /// </summary>
         public static int GetRecentID(string tag, string text)
         {
@@ -136,7 +138,7 @@ namespace Hoot
             OleDbConnection conn = new OleDbConnection(provider);
             conn.Open();
 
-            string sqlProvider = "SELECT RecentID from tblRecentItems WHERE tblRecentItems.UserID = ? AND RecentTag = ? AND RecentText = ?;";
+            string sqlProvider = "SELECT RecentID from tblRecentItems WHERE tblRecentItems.UserID = ? AND RecentTag = ? AND RecentText = ? ORDER BY RecentID DESC;";
 
             OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
             cmd.Parameters.AddWithValue("?", Hoot.Properties.Settings.Default.User);
