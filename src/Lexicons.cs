@@ -45,7 +45,8 @@ namespace Hoot
 
         /// <summary>
         /// Builds front and back hooks for every word of the lexicon and stores them in
-        /// tblLexiconWords. Returns the number of rows the final UPDATE changed.
+        /// tblLexiconWords. Returns the number of rows the final UPDATE changed, or 0 when the
+        /// temp file cannot be written.
         /// </summary>
         public static int     index_Hooks(int Lexicon)
         {
@@ -107,6 +108,7 @@ namespace Hoot
                     {
                         Dummy.Close();
                         System.Windows.Forms.MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorSaving"), Ex));
+                        return 0;
                     } 
                 }
             }
@@ -123,6 +125,7 @@ namespace Hoot
                 {
                     Dummy.Close();
                     System.Windows.Forms.MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorSaving"), Ex));
+                    return 0;
                 } 
             }
             Dummy.Close();
@@ -387,6 +390,7 @@ namespace Hoot
                     {
                         wordList.Close();
                         System.Windows.Forms.MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorWriting"), Ex));
+                        return false;
                     } 
                 }
                 wordList.Close();
@@ -413,6 +417,7 @@ namespace Hoot
                     System.IO.File.Delete(TempName);
                     System.IO.File.Delete(SchemaName);
                     wordConn.Close();
+                    return false;
                 }
                 wordConn.Close();
                 DBManager.tableCommand("DELETE * FROM Prob;"); // Empties the table
@@ -655,8 +660,9 @@ namespace Hoot
             saveDialog.InitialDirectory = initialname;
             saveDialog.DefaultExt = "txt";
             saveDialog.FileName = filename;
-            // On Cancel the default name LexiconName.txt is kept, without the Lexicons folder.
-            if (saveDialog.ShowDialog() != DialogResult.Cancel) filename = saveDialog.FileName;
+            // On Cancel nothing is written.
+            if (saveDialog.ShowDialog() == DialogResult.Cancel) return false;
+            filename = saveDialog.FileName;
 
             if (File.Exists(filename))
             {
@@ -719,7 +725,8 @@ namespace Hoot
             saveDialog.InitialDirectory = initialname;
             saveDialog.DefaultExt = "txt";
             saveDialog.FileName = filename;
-            if (saveDialog.ShowDialog() != DialogResult.Cancel) filename = saveDialog.FileName;
+            if (saveDialog.ShowDialog() == DialogResult.Cancel) return false;
+            filename = saveDialog.FileName;
             
             if (File.Exists(filename))
             {
@@ -925,7 +932,7 @@ namespace Hoot
                 DialogResult asker = (DialogResult)MessageBoxEx.Show("Finished 1st Pass..\r\n" +
                     "Continue processing, Yes or No?",
                      "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 60000);
-                if (asker == DialogResult.No) return false;
+                if (asker == DialogResult.No) { nextSize = 2; return false; }
                 
                 // The second pass always starts at 2 letters, whatever sizeStart the first pass
                 // used.
@@ -1040,10 +1047,11 @@ namespace Hoot
             else return false;
             foreach (Playability word in studySet)
             {   // weighting
-                // Example: hRating 5 with maxh 10 gives (int)49.5 + 1 = 50.
-                int hvalue = (int)(word.hRating * 99 / maxh) + 1;
-                int pvalue = (int)(word.pRating * 99 / maxp) + 1;
-                int xvalue = (int)(word.eRating * 99 / maxx) + 1;
+                // Example: hRating 5 with maxh 10 gives (int)49.5 + 1 = 50. A largest rating of
+                // 0 means every word has 0 there, and each gets 1.
+                int hvalue = maxh == 0 ? 1 : (int)(word.hRating * 99 / maxh) + 1;
+                int pvalue = maxp == 0 ? 1 : (int)(word.pRating * 99 / maxp) + 1;
+                int xvalue = maxx == 0 ? 1 : (int)(word.eRating * 99 / maxx) + 1;
                 word.Rank = (hvalue + pvalue + xvalue) / 3;
             }
 

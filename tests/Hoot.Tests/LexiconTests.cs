@@ -42,9 +42,9 @@ namespace Hoot.Tests
         }
 
         /// <summary>
-        /// Runs the action while every modal box it opens is answered Yes, or No where its text starts with no.
+        /// Runs the action while every modal box it opens is answered Yes (or yes), or No where its text starts with no.
         /// </summary>
-        static void AnsweringYes(Action action, string no = null)
+        static void AnsweringYes(Action action, string no = null, DialogResult yes = DialogResult.Yes)
         {
             using (Timer timer = new Timer { Interval = 100 })
             {
@@ -52,7 +52,7 @@ namespace Hoot.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                         box.DialogResult = no != null && box.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()).Any(c => c.Text.StartsWith(no))
-                            ? DialogResult.No : DialogResult.Yes;
+                            ? DialogResult.No : yes;
                 };
                 timer.Start();
                 action();
@@ -96,7 +96,7 @@ namespace Hoot.Tests
         }
 
         [Fact]
-        public void AddPlayabilityAfterAStoppedRunStartsAtTheFirstPassAgain()
+        public void StoppedPlayabilityStartsAgainAtTheRightPassAndLength()
         {
             using (frmLexicons form = Manager())
             {
@@ -107,6 +107,26 @@ namespace Hoot.Tests
                 DBManager.tableCommand("UPDATE tblLexiconWords SET tempPlay = 0 WHERE LexiconID = 2;");
                 AnsweringYes(() => form.btnAddPlayability.PerformClick(), "Finished 1st Pass");
                 Assert.Equal(0, Convert.ToInt32(Value("SELECT Count(*) FROM tblLexiconWords WHERE LexiconID = 2 AND (tempPlay = 0 OR PlayFactor <> 0)")));
+                // Stopped after 4 letters, then between the passes: the second pass starts at 2 letters.
+                AnsweringYes(() => form.btnAddPlayability.PerformClick(), "Continue processing 5");
+                AnsweringYes(() => form.btnContinuePlay.PerformClick(), "Finished 1st Pass");
+                AnsweringYes(() => form.btnContinuePlay.PerformClick(), "Finished 1st Pass");
+                Assert.Equal(0, Convert.ToInt32(Value("SELECT Count(*) FROM tblLexiconWords WHERE LexiconID = 2 AND PlayFactor = 0")));
+            }
+        }
+
+        [Fact]
+        public void CancelledExportsWriteNothing()
+        {
+            using (frmLexicons form = Manager())
+            {
+                AnsweringYes(() => form.btnExport.PerformClick(), null, DialogResult.Cancel);
+                AnsweringYes(() => form.btnExportHooks.PerformClick(), null, DialogResult.Cancel);
+                string stray = new tblLexiconsTableAdapter().LexiconName(1) + ".txt";
+                bool written = File.Exists(stray);
+                File.Delete(stray);
+                Assert.False(written);
+                Assert.Empty(Directory.GetFiles(Settings.Default.usrFolder.Replace('\\', '/') + "Lexicons"));
             }
         }
 
