@@ -62,9 +62,10 @@ namespace Hoot
                             if (line.Length == 0)
                                 continue;
 
-                            // A line with no space gives sep = -1, so Substring throws and the
-                            // catch ends the whole parse with the entries read so far.
+                            // A line with no space holds no definition and is skipped.
                             int sep = line.IndexOf(' ');
+                            if (sep < 0)
+                                continue;
                             // The definition keeps the whole line, word included; AltLookup and
                             // TALookup later strip everything up to the first space.
                             definition = line;
@@ -127,9 +128,10 @@ namespace Hoot
                             if (line.Length == 0)
                                 continue;
 
-                            // With no tab, sep is -1, so the definition becomes the whole line and
-                            // Substring(0, -1) then throws into the catch.
+                            // A line with no tab holds no definition and is skipped.
                             int sep = line.IndexOf('\t');
+                            if (sep < 0)
+                                continue;
                             definition = line.Substring(sep + 1, line.Length - (sep + 1));
                             // Apostrophes become periods, so stored definitions never contain a
                             // single quote.
@@ -184,10 +186,10 @@ namespace Hoot
 
             string[] parts = phrase.Split(new char[] { '(', ')' });
             // Only the first parenthesised group is read; text after ')' is ignored.
-            string[] endings = parts[1].Split(new char[] { ',' });
+            // An empty ending, as from "(S,)", is dropped.
+            string[] endings = parts[1].Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string end in endings)
             {
-                // An empty ending, as from "(S,)", makes end[0] throw IndexOutOfRangeException.
                 if (end[0] == '/')
                 {
                     int mod = 1;
@@ -411,12 +413,13 @@ namespace Hoot
             sqlSelect += "FROM (Words INNER JOIN (tblDefinitions ";
             sqlSelect += "INNER JOIN tblWordDefinitions ON tblDefinitions.DefinitionID = tblWordDefinitions.DefinitionID) ON Words.WordID = tblWordDefinitions.WordID) ";
             sqlSelect += "INNER JOIN tblDictionaries ON tblWordDefinitions.DictionaryID = tblDictionaries.DictionaryID ";
-            sqlSelect += "WHERE (((Words.Word)=?))";
+            sqlSelect += "WHERE (((Words.Word)=?) AND ((tblDictionaries.Lang)=?))";
 
             try
             {
                 System.Data.OleDb.OleDbCommand oSelCmd = new System.Data.OleDb.OleDbCommand(sqlSelect, oConn);
                 oSelCmd.Parameters.AddWithValue("@word", word);
+                oSelCmd.Parameters.AddWithValue("@language", language);
                 System.Data.OleDb.OleDbDataReader oRs = oSelCmd.ExecuteReader();
                 if (oRs.HasRows)
                 {
@@ -451,6 +454,8 @@ namespace Hoot
         /// </summary>
         public static List<string> noDefinitions()
         {
+            Assembly thisExe = typeof(Utilities).Assembly;
+            ResourceManager rm = new ResourceManager("Hoot.Resources.Strings", thisExe);
             List<string> baddefs = new List<string>();
             if (!tryDictionary())
                 return null;
@@ -485,8 +490,7 @@ namespace Hoot
             catch (System.Data.OleDb.OleDbException err)
             {
                 oConn.Close();
-                // This message uses the literal text "ErrorReading" and not the resource string.
-                MessageBox.Show(String.Format("{0} ({1})", "ErrorReading", err));
+                MessageBox.Show(String.Format("{0} ({1})", rm.GetString("ErrorReading"), err));
             }
 
             oConn.Close();
