@@ -18,6 +18,9 @@ namespace Hoot
         //The form used to display messages
         private static frmMessage message = null;
 
+        // Set once the message thread has shown its form.
+        private static readonly ManualResetEvent messageShown = new ManualResetEvent(false);
+
         /// <summary>
         /// Show the splash screen in a new thread.
         /// </summary>
@@ -48,8 +51,10 @@ namespace Hoot
         /// Close the splash screen.
         /// </summary>
         public static void CloseForm(){
-            // Invoke runs the close on the splash thread that owns the form; frmsplash is null if
-            // the splash was never shown, and Visible then throws.
+            // It must follow ShowSplashScreen: it waits until the splash thread has drawn the
+            // form, so a call soon after still closes it. Invoke runs the close on the splash
+            // thread that owns the form.
+            frmSplash.shown.WaitOne();
             if (frmsplash.Visible)
                 frmsplash.Invoke(new CloseDelegate(SplashForm.CloseFormInternal));
         }
@@ -67,12 +72,10 @@ namespace Hoot
         /// </summary>
         public static void ShowMessageScreen(frmMessage custom)
         {
-            // Make sure it is only launched once.
-            message = custom;
-            // message was assigned just above, so any non-null form returns here and the thread
-            // below starts only when custom is null.
-            if (message != null)
+            // Make sure it is only launched once, and only with a form.
+            if (message != null || custom == null)
                 return;
+            message = custom;
             Thread thread = new Thread(new ThreadStart(SplashForm.ShowMessage));
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -84,6 +87,7 @@ namespace Hoot
         /// </summary>        
         private static void ShowMessage()
         {
+            message.Shown += delegate { messageShown.Set(); };
             Application.Run(message);
         }
 
@@ -92,7 +96,10 @@ namespace Hoot
         /// </summary>
         public static void CloseMessage()
         {
-            // Throws if no message form has been set.
+            // Throws if no message form has been set. A form not shown yet is waited for, so a
+            // call soon after ShowMessageScreen still closes it.
+            if (!message.Visible)
+                messageShown.WaitOne();
             if (message.Visible)
                 message.Invoke(new CloseDelegate(SplashForm.CloseMessageInternal));
         }
