@@ -73,6 +73,8 @@ namespace Hoot
 			// Load base list box
 
 			WordListsTableAdapter.FillByCategoryID(LexWords.hootData.WordLists, (int)cboCategory.SelectedValue);
+			// The remembered position belongs to the previous category's lists.
+			subj = 0;
 
 			List<ListItem> listItems = new List<ListItem>();
 			// Entry 0 is the prompt with ListID 0. Real lists follow in the order the adapter
@@ -182,8 +184,9 @@ namespace Hoot
 
 		private void btnEdit_Click(object sender, EventArgs e)
 		{
-			// ListID 0 is the prompt, so only a real list can be edited.
-			if ((int)cboListSelect.SelectedValue < 1)
+			// Index 0 is the prompt and -1 a typed name that is no list, so only a real list can be
+			// edited.
+			if (cboListSelect.SelectedIndex < 1)
 				return;
 
 			frmSubjectListEditor editor = new frmSubjectListEditor((int)cboListSelect.SelectedValue);

@@ -73,6 +73,9 @@ namespace Hoot
                     DBManager.tableCommand(query);
                     query = string.Format("DELETE * FROM tblUsers WHERE UserID = {0};", iID);
                     DBManager.tableCommand(query);
+                    // Deleting the logged-in user logs them out, so closing the editor asks for a login.
+                    if (iID == Settings.Default.User)
+                        Settings.Default.User = 0;
                 }
             }
             // The list is rebuilt from the database after every click, including No and Cancel.

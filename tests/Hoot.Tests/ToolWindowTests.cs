@@ -167,8 +167,42 @@ namespace Hoot.Tests
                 Assert.Equal(0, Count("SELECT Count(*) FROM tblUserKnownWords WHERE UserID = " + id)
                     + Count("SELECT Count(*) FROM tblChecklists WHERE UserID = " + id));
 
-                PressKey(Find<TextBox>(editor, "txtUser"), (char)27);
+                // Tester, who was logged in, is gone, so closing the editor asks for a login.
+                using (var timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var login in Application.OpenForms.OfType<frmLogin>().ToList())
+                        {
+                            login.lstUsers.SelectedIndex = 0;
+                            login.btnLogin.PerformClick();
+                        }
+                    };
+                    timer.Start();
+                    PressKey(Find<TextBox>(editor, "txtUser"), (char)27);
+                }
                 Assert.True(editor.IsDisposed);
+                Assert.Equal(1, Settings.Default.User);
+            }
+        }
+
+        [Fact]
+        public void SubjectsReloadAfterAShorterCategoryAndEditIgnoresATypedName()
+        {
+            using (var main = Main())
+            {
+                main.ribbonMain.Items.Cast<ToolStripItem>().First(i => i.Text == "Subjects").PerformClick();
+                var form = main.MdiChildren.OfType<frmSubjects>().Single();
+                var lists = Find<ComboBox>(form, "cboListSelect");
+                Find<ComboBox>(form, "cboCategory").SelectedValue = 2;
+                lists.SelectedIndex = 1;
+                Find<ComboBox>(form, "cboCategory").SelectedValue = 1;
+                Find<Label>(form, "lblTrigger").Text = "ChangeLanguage";
+                Assert.Equal(0, lists.SelectedIndex);
+
+                PressKey(lists, 'Z');
+                Click(form, "btnEdit");
+                Assert.Empty(main.MdiChildren.OfType<frmSubjectListEditor>());
             }
         }
 
