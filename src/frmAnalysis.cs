@@ -182,10 +182,11 @@ namespace Hoot
                 {
                     // Each of the three ratings is scaled to 1..100 against the largest in this
                     // length, then the three are averaged. With hRating 2.5 and hMax 5, (int)(2.5
-                    // * 99 / 5) is 49, so rpb is 50.
-                    int rpb = (int)(play.hRating * 99 / hMax) + 1;
-                    int rp = (int)(play.pRating * 99 / pMax) + 1;
-                    int re = (int)(play.eRating * 99 / eMax) + 1;
+                    // * 99 / 5) is 49, so rpb is 50. A rating that is 0 for every word, such as
+                    // before the probabilities are stored, scales to 1.
+                    int rpb = hMax == 0 ? 1 : (int)(play.hRating * 99 / hMax) + 1;
+                    int rp = pMax == 0 ? 1 : (int)(play.pRating * 99 / pMax) + 1;
+                    int re = eMax == 0 ? 1 : (int)(play.eRating * 99 / eMax) + 1;
                     play.Rank = (rpb + rp + re) / 3;
                 }
 
@@ -230,6 +231,7 @@ namespace Hoot
                     catch (OleDbException ex)
                     {
                         System.Windows.Forms.MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", playCommand, ex));
+                        lvAnalysis.EndUpdate();
                         con.Close();
                         return (false);
                     }
@@ -293,6 +295,8 @@ namespace Hoot
         private void valueHooks()
         {
             float tilecount = Tiles.tiles.tilecount;
+            letterProb.Clear();
+            hookCount.Clear();
             for (int i = 0; i < 26; i++)
             {
                 int num = 0;
@@ -306,8 +310,7 @@ namespace Hoot
                     if (back.Contains(lower)) { num++; }
                 }
                 float chardist = Tiles.tiles.chardist[lower - 97];
-                // These lists are appended on every call and never cleared here, while readers
-                // index them from 0 to 25.
+                // The lists are cleared above, so readers find this call's weights at 0 to 25.
                 letterProb.Add(num * (chardist / tilecount));
                 hookCount.Add(num);
             }
@@ -410,12 +413,12 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Resumes at the saved length with the current pass. If that finishes, it switches to pass
-        /// 1 and restarts from length 2.
+        /// Resumes at the saved length with the current pass. If that finishes pass 0, it switches
+        /// to pass 1 and restarts from length 2; a finished pass 1 ends there.
         /// </summary>
         private void btnContinueAnalysis_Click(object sender, EventArgs e)
         {
-            if (Analyze(nextSize))
+            if (Analyze(nextSize) && pass == 0)
             {
                 pass = 1;
                 DialogResult result = MessageBoxEx.Show("Continue processing " + nextSize.ToString() + " letter words, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 5000);
@@ -516,11 +519,13 @@ namespace Hoot
         }
 
         /// <summary>
-        /// This is n choose k. With set 9 and draws 2, it gives 36.
+        /// This is n choose k. With set 9 and draws 2, it gives 36, and with more draws than the set
+        /// holds, 0.
         /// </summary>
         private double Combination(int set, int draws)
         {
             double combresult = 0;
+            if (draws > set) { return 0; }
             combresult = Factorial(set) / (Factorial(draws) * Factorial(set - draws));
             return combresult;
         }
