@@ -514,8 +514,9 @@ namespace Hoot
             // the dictionary are linked to this lexicon too.
             sql2 += "FROM Words INNER JOIN " + LexTable + " ON Words.Word = " + LexTable + ".Word ";
             // Single-letter words are never linked to the lexicon, even though they may have been
-            // added to Words.
+            // added to Words, and words already linked to it are left out.
             sql2 += "WHERE (((Len([Words.Word]))>1)) ";
+            sql2 += "AND Words.WordID NOT IN (SELECT WordID FROM tblLexiconWords WHERE LexiconID = " + LexID + ") ";
             sql2 += "ORDER BY Words.WordID;";
 
             int result = DBManager.tableCommand(sql2);
