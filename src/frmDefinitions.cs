@@ -95,6 +95,12 @@ namespace Hoot
                 else
                 {
                     txtDictionary.BackColor = Color.White;
+                    // Without a file format nothing is imported, so no dictionary row is added.
+                    if (!TabAndSpace.Checked && !OneWord.Checked)
+                    {
+                        MessageBox.Show(rm.GetString("SelectFormat"), rm.GetString("FileFormat"));
+                        return;
+                    }
 
                     progressText = "Loading word list . . .";
                     HootDataSet hds = new HootDataSet();
@@ -116,7 +122,8 @@ namespace Hoot
                     conn.Open();
                     addCommand.ExecuteNonQuery();
                     conn.Close();
-                    sql = "SELECT DictionaryID from tblDictionaries WHERE Dictionary = ? ";
+                    // The newest row of that name is the one just added.
+                    sql = "SELECT Max(DictionaryID) from tblDictionaries WHERE Dictionary = ? ";
                     OleDbCommand cmdSQL = new OleDbCommand(sql, conn);
                     cmdSQL.Parameters.AddWithValue("@Dictionary", txtDictionary.Text);
                     conn.Open();
@@ -324,6 +331,7 @@ namespace Hoot
                             conn.Close();
                             return;
                         }
+                        conn.Close();
 
                         progressText = "Finished . . .";
 
