@@ -113,7 +113,7 @@ namespace Hoot
             txtVersion.ForeColor = Settings.Default.usrTextColor;
             txtVersion.BackColor = Settings.Default.usrBgColor;
             
-			txtCredits.SelectedText = "";
+			txtCredits.SelectionLength = 0;
         }
 
         /// <summary>

@@ -509,9 +509,9 @@ namespace Hoot
         /// </summary>
         private void btnHookPreview_Click_1(object sender, EventArgs e)
         {
-            // The caption names the view the next click switches to. It is checked against the
-            // literal "Hooks", so it must match the text set by PopulateResources.
-            if (btnHookPreview.Text == "Hooks")
+            // The caption names the view the next click switches to. The view shown is read from
+            // the list, so a translated caption does not matter.
+            if (lstDesign.DisplayMember == "Word")
             {
                 lstDesign.DisplayMember = "Hooks";
                 lstDesign.Font = HF;
