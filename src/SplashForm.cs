@@ -96,10 +96,9 @@ namespace Hoot
         /// </summary>
         public static void CloseMessage()
         {
-            // Throws if no message form has been set. A form not shown yet is waited for, so a
-            // call soon after ShowMessageScreen still closes it.
-            if (!message.Visible)
-                messageShown.WaitOne();
+            // It must follow ShowMessageScreen: it waits until the message thread has shown the
+            // form, so a call soon after still closes it.
+            messageShown.WaitOne();
             if (message.Visible)
                 message.Invoke(new CloseDelegate(SplashForm.CloseMessageInternal));
         }
