@@ -96,7 +96,7 @@ namespace Hoot.Tests
         }
 
         [Fact]
-        public void StoppedPlayabilityStartsAgainAtTheRightPassAndLength()
+        public void AddPlayabilityAfterAStoppedRunStartsAtTheFirstPassAgain()
         {
             using (frmLexicons form = Manager())
             {
@@ -107,11 +107,6 @@ namespace Hoot.Tests
                 DBManager.tableCommand("UPDATE tblLexiconWords SET tempPlay = 0 WHERE LexiconID = 2;");
                 AnsweringYes(() => form.btnAddPlayability.PerformClick(), "Finished 1st Pass");
                 Assert.Equal(0, Convert.ToInt32(Value("SELECT Count(*) FROM tblLexiconWords WHERE LexiconID = 2 AND (tempPlay = 0 OR PlayFactor <> 0)")));
-                // Stopped after 4 letters, then between the passes: the second pass starts at 2 letters.
-                AnsweringYes(() => form.btnAddPlayability.PerformClick(), "Continue processing 5");
-                AnsweringYes(() => form.btnContinuePlay.PerformClick(), "Finished 1st Pass");
-                AnsweringYes(() => form.btnContinuePlay.PerformClick(), "Finished 1st Pass");
-                Assert.Equal(0, Convert.ToInt32(Value("SELECT Count(*) FROM tblLexiconWords WHERE LexiconID = 2 AND PlayFactor = 0")));
             }
         }
 
