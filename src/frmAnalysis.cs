@@ -137,8 +137,8 @@ namespace Hoot
                         // The tile count left for a hook letter subtracts every time that letter
                         // appears among the hooks. Only the last letter's value survives in the
                         // local pCount.
-                        int num = Tiles.tiles.chardist[letter - 65] - InHooks.Count(x => x == letter);
-                        pCount = num;
+                        int tilesLeft = Tiles.tiles.chardist[letter - 65] - InHooks.Count(x => x == letter);
+                        pCount = tilesLeft;
                         hbCount += hookCount[letter - 65];
                         hRating += letterProb[letter - 65];
                     }
@@ -299,20 +299,20 @@ namespace Hoot
             hookCount.Clear();
             for (int i = 0; i < 26; i++)
             {
-                int num = 0;
+                int hooks = 0;
                 char lower = (char)(i + 97);
                 char upper = (char)(i + 65);
                 foreach (DataRow r in LexWords.hootData.tblLexiconWords)
                 {
                     string front = r["FrontHooks"].ToString();
-                    if (front.Contains(lower)) { num++; }
+                    if (front.Contains(lower)) { hooks++; }
                     string back = r["BackHooks"].ToString();
-                    if (back.Contains(lower)) { num++; }
+                    if (back.Contains(lower)) { hooks++; }
                 }
                 float chardist = Tiles.tiles.chardist[lower - 97];
                 // The lists are cleared above, so readers find this call's weights at 0 to 25.
-                letterProb.Add(num * (chardist / tilecount));
-                hookCount.Add(num);
+                letterProb.Add(hooks * (chardist / tilecount));
+                hookCount.Add(hooks);
             }
         }
 
@@ -322,7 +322,7 @@ namespace Hoot
         /// </summary>
         private float valueParallels(string word)
         {
-            float num = 0;
+            float rating = 0;
             pCount = 0;  //Class variable; must be filled
             int len = 4;
             if (word.Length > 3)
@@ -330,15 +330,15 @@ namespace Hoot
                 len = word.Length + 1;
             }
             string s = Pattern.get_backparallel(word, LexWords.hootData);
-            num += valueWord(s, len, LexWords.hootData);
+            rating += valueWord(s, len, LexWords.hootData);
 
             // valueWord overwrites the pCount field, so the back-pattern count has to be saved
             // before the front-pattern call and added back afterwards.
             int ppcount = pCount;
             s = Pattern.get_frontparallel(word, LexWords.hootData);
-            num += valueWord(s, len, LexWords.hootData);
+            rating += valueWord(s, len, LexWords.hootData);
             pCount += ppcount;
-            return num;
+            return rating;
         }
 
 
@@ -351,7 +351,7 @@ namespace Hoot
         /// </summary>
         private float valueExtensions(string word, HootDataSet hayfield)
         {
-            float num = 0;
+            float rating = 0;
             eCount = 0;
             int len = word.Length + 7;
             string back_filter = string.Format("Word LIKE '*{0}'", word);
@@ -364,19 +364,19 @@ namespace Hoot
                 string w = r["Word"].ToString();
                 // Pass 0 weights neighbours by their drawing probability, and pass 1 weights them
                 // by the first-pass playability.
-                if (pass == 0) num += System.Convert.ToSingle(r["ProbFactor"]) / 100;
-                if (pass == 1) num += System.Convert.ToSingle(r["tempPlay"]) / 100;
+                if (pass == 0) rating += System.Convert.ToSingle(r["ProbFactor"]) / 100;
+                if (pass == 1) rating += System.Convert.ToSingle(r["tempPlay"]) / 100;
             }
             foreach (DataRow r in hayfield.tblLexiconWords.Select(front_filter))
             {
                 eCount += 1;
                 string w = r["Word"].ToString();
-                if (pass == 0) num += System.Convert.ToSingle(r["ProbFactor"]) / 100;
-                if (pass == 1) num += System.Convert.ToSingle(r["tempPlay"]) / 100;
+                if (pass == 0) rating += System.Convert.ToSingle(r["ProbFactor"]) / 100;
+                if (pass == 1) rating += System.Convert.ToSingle(r["tempPlay"]) / 100;
 
             }
 
-            return num;
+            return rating;
         }
 
         /// <summary>
@@ -386,7 +386,7 @@ namespace Hoot
         private float valueWord(string word, int maxlength, HootDataSet hayfield)
         {
             string filter = string.Format("Len(Word) < {0}", maxlength + 1);
-            float num = 0;
+            float rating = 0;
             int pCount = 0;
             string p_word = "^" + word.Replace('?', '.') + "$";
             p_word = p_word.Replace("*", ".*");
@@ -402,14 +402,14 @@ namespace Hoot
                 if (objMatchCollection.Count == 1)
                 {
                     pCount += 1;
-                    if (pass == 0) num += System.Convert.ToSingle(r["ProbFactor"]) / 100;
-                    if (pass == 1) num += System.Convert.ToSingle(r["tempPlay"]) / 100;
+                    if (pass == 0) rating += System.Convert.ToSingle(r["ProbFactor"]) / 100;
+                    if (pass == 1) rating += System.Convert.ToSingle(r["tempPlay"]) / 100;
                 }
 
             }
             // Reports the match count through the field. Callers read it right after this call.
             this.pCount = pCount;
-            return num;
+            return rating;
         }
 
         /// <summary>
@@ -551,14 +551,14 @@ namespace Hoot
             {
                 matches[letters[i] - 65]++;
             }
-            double num = 1;
+            double ways = 1;
             int sum = 0;
             for (int i = 0; i < 26; i++) if (matches[i] > 0)
                 {
                     sum += (matches[i]);
-                    num *= Combination(Tiles.tiles.chardist[i], matches[i]);
+                    ways *= Combination(Tiles.tiles.chardist[i], matches[i]);
                 }
-            probability = num / Probability.combs[sum - 1];
+            probability = ways / Probability.combs[sum - 1];
             return (probability * 100);
         }
 
@@ -745,8 +745,8 @@ namespace Hoot
                     string InHooks = Hooks.get_FrontHookLetters(studyWord.Word, LexWords.hootData) + Hooks.get_BackHookLetters(studyWord.Word, LexWords.hootData);
                     foreach (char letter in InHooks)
                     {
-                        int num = Tiles.tiles.chardist[letter - 65] - InHooks.Count(x => x == letter);
-                        hCount += num;
+                        int tilesLeft = Tiles.tiles.chardist[letter - 65] - InHooks.Count(x => x == letter);
+                        hCount += tilesLeft;
                         hRating += letterProb[letter - 65];
                     }
                     // Here the hook rating is averaged over the word's letters.
@@ -771,11 +771,11 @@ namespace Hoot
                         studyWord.eRating, studyWord.eCount);
                 }
 
-                List<Playability> list1 = (from c in studySet where c.Word.Length == i select c).ToList();
+                List<Playability> lengthSet = (from c in studySet where c.Word.Length == i select c).ToList();
                 float ratingMax;
-                if (list1.Count > 1)
+                if (lengthSet.Count > 1)
                 {
-                    ratingMax = (float)FindMaxValue(list1, x => x.Rating);
+                    ratingMax = (float)FindMaxValue(lengthSet, x => x.Rating);
                 }
                 else { ratingMax = 50; }
 
