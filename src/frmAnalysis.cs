@@ -169,9 +169,9 @@ namespace Hoot
                 // length. It also keeps FindMaxValue from throwing on an empty list.
                 if (studySet.Count > 1)
                 {
-                    hMax = (float)FindMaxValue(studySet, x => x.hRating);
-                    pMax = (float)FindMaxValue(studySet, x => x.pRating);
-                    eMax = (float)FindMaxValue(studySet, x => x.eRating);
+                    hMax = FindMaxValue(studySet, x => x.hRating);
+                    pMax = FindMaxValue(studySet, x => x.pRating);
+                    eMax = FindMaxValue(studySet, x => x.eRating);
                 }
                 else { return false; }
                 var tblLexiconWordsTableAdapter = new Hoot.HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
@@ -775,7 +775,7 @@ namespace Hoot
                 float ratingMax;
                 if (lengthSet.Count > 1)
                 {
-                    ratingMax = (float)FindMaxValue(lengthSet, x => x.Rating);
+                    ratingMax = FindMaxValue(lengthSet, x => x.Rating);
                 }
                 else { ratingMax = 50; }
 
