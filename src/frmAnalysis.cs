@@ -361,7 +361,6 @@ namespace Hoot
             foreach (DataRow r in hayfield.tblLexiconWords.Select(back_filter))
             {
                 eCount += 1;
-                string w = r["Word"].ToString();
                 // Pass 0 weights neighbours by their drawing probability, and pass 1 weights them
                 // by the first-pass playability.
                 if (pass == 0) rating += System.Convert.ToSingle(r["ProbFactor"]) / 100;
@@ -370,7 +369,6 @@ namespace Hoot
             foreach (DataRow r in hayfield.tblLexiconWords.Select(front_filter))
             {
                 eCount += 1;
-                string w = r["Word"].ToString();
                 if (pass == 0) rating += System.Convert.ToSingle(r["ProbFactor"]) / 100;
                 if (pass == 1) rating += System.Convert.ToSingle(r["tempPlay"]) / 100;
 
@@ -390,7 +388,6 @@ namespace Hoot
             int pCount = 0;
             string p_word = "^" + word.Replace('?', '.') + "$";
             p_word = p_word.Replace("*", ".*");
-            string new_p_word = p_word;
             Regex objRegExPattern = new Regex(p_word);
             MatchCollection objMatchCollection;
             foreach (DataRow r in hayfield.tblLexiconWords.Select(filter))
