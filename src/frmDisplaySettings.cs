@@ -192,7 +192,7 @@ namespace Hoot
                 string ltf = rm.GetString("OnlyTrueTypeMessage");
                 string ftns = rm.GetString("FontNotSupported");
 
-                DialogResult result = MessageBox.Show(
+                MessageBox.Show(
                   ltf, ftns, System.Windows.Forms.MessageBoxButtons.OK,
                   System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
@@ -215,7 +215,7 @@ namespace Hoot
                 string ltf = rm.GetString("OnlyTrueTypeMessage");
                 string ftns = rm.GetString("FontNotSupported");
 
-                DialogResult result = MessageBox.Show(
+                MessageBox.Show(
                   ltf, ftns, System.Windows.Forms.MessageBoxButtons.OK,
                   System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
@@ -237,7 +237,7 @@ namespace Hoot
                 string ltf = rm.GetString("OnlyTrueTypeMessage");
                 string ftns = rm.GetString("FontNotSupported");
 
-                DialogResult result = MessageBox.Show(
+                MessageBox.Show(
                   ltf, ftns, System.Windows.Forms.MessageBoxButtons.OK,
                   System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
