@@ -28,15 +28,15 @@ namespace Hoot
         public static List<HookSet> get_anagrams(string word, HootDataSet hayfield)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
@@ -44,34 +44,34 @@ namespace Hoot
                 {
                     // Letters are indexed by their distance from 'A', so input must be upper-case
                     // A to Z or '?'. Any other character indexes outside the 26 slots and throws.
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 int num3 = num2;
                 char ch = ' ';
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
                     // The word-count array is reused for every row, so it has to be cleared before
                     // each row is counted.
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
                     // Lexicon words are indexed the same way, so they must also be upper-case A to
                     // Z only.
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
                 // Requiring the count to equal the input length means every input tile was used,
                 // so together with equal lengths the word is an exact anagram, with blanks
                 // covering the letters that differ.
-                if ((num3 == chArray.Length) && (chArray.Length == chArray2.Length))
+                if ((num3 == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
                     HookSet item = new HookSet();
                     item = Conversions.DataRowToHookSet(row, hayfield);
@@ -81,7 +81,7 @@ namespace Hoot
                     // blanks.
                     for (index = 0; index < 0x1a; index++)
                     {
-                        if (numArray2[index] != numArray[index])
+                        if (searchCounts[index] != wordCounts[index])
                         {
                             ch = Convert.ToChar((int) (index + 0x41));
                         }
@@ -111,40 +111,40 @@ namespace Hoot
         public static List<HookSet> get_anagrams(string word, List<HookSet> hayfield)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
             {
                 int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
+                char[] wordLetters = set.Word.ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if ((num3 == chArray.Length) && (chArray.Length == chArray2.Length))
+                if ((num3 == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
                     list.Add(set);
                 }
@@ -160,7 +160,7 @@ namespace Hoot
         public static List<HookSet> get_CompoundAnagram(string word, HootDataSet hayfield, int size)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string str = "";
             int num = 0;
             // Only words of exactly size letters are used as the combined word, because size is
@@ -169,7 +169,7 @@ namespace Hoot
             foreach (HookSet set in list2)
             {
                 str = set.Word;
-                foreach (char ch in chArray)
+                foreach (char ch in searchLetters)
                 {
                     // The superanagram contains every input letter, so each one can be found and
                     // removed once. A '?' in the input is not a letter of the word, so IndexOf
@@ -197,14 +197,14 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             HookSet item = new HookSet();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string str = "";
             int num = 0;
             List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
             foreach (HookSet set2 in list2)
             {
                 str = set2.Word;
-                foreach (char ch in chArray)
+                foreach (char ch in searchLetters)
                 {
                     num = str.IndexOf(ch);
                     str = str.Remove(num, 1);
@@ -223,40 +223,40 @@ namespace Hoot
         public static int count_anagrams(string word, HootDataSet hayfield)
         {
             int num3 = 0;
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 int num4 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num4 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    num4 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if ((num4 == chArray.Length) && (chArray.Length == chArray2.Length))
+                if ((num4 == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
                     num3++;
                 }
@@ -267,20 +267,20 @@ namespace Hoot
         public static List<HookSet> get_subanagrams(string word, HootDataSet hayfield, int minlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             // The lexicon search here is bounded by the global length limit rather than by the
@@ -290,23 +290,23 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 int num3 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
                 // A word matches when all of its letters can be covered by the input tiles and
                 // blanks, and it is at least minlength long. The first test is implied by the
                 // other two whenever the word is long enough.
-                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                if (((num3 >= minlength) && (num3 >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
@@ -322,20 +322,20 @@ namespace Hoot
         public static List<HookSet> get_subanagrams(string word, List<HookSet> hayfield, int minlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             // In this overload only words shorter than the input are considered, so full-length
@@ -343,20 +343,20 @@ namespace Hoot
             foreach (HookSet set in from x in hayfield where x.Word.Length < word.Length select x)
             {
                 int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
+                char[] wordLetters = set.Word.ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                if (((num3 >= minlength) && (num3 >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(set);
                 }
@@ -372,46 +372,46 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, HootDataSet hayfield, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             string filterExpression = string.Format("Len(Word) < {0}", maxlength + 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 int num3 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
                 // A word needs at least as many letters as the input to hold all of it. Matching
                 // then requires every input tile to be used.
-                if (chArray2.Length >= word.Length)
+                if (wordLetters.Length >= word.Length)
                 {
                     for (index = 0; index < 0x1a; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
-                    for (index = 0; index < chArray2.Length; index++)
+                    for (index = 0; index < wordLetters.Length; index++)
                     {
-                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
                     // Equality means every input letter, with blanks counted as used, appears in
                     // the word, so the word holds the input plus extra letters.
-                    if (num3 == chArray.Length)
+                    if (num3 == searchLetters.Length)
                     {
                         list.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
@@ -428,20 +428,20 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, List<HookSet> hayfield, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             // Words must be at least as long as the input, so exact anagrams are included, as in
@@ -453,22 +453,22 @@ namespace Hoot
                 select x)
             {
                 int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
-                if (chArray2.Length >= word.Length)
+                char[] wordLetters = set.Word.ToCharArray();
+                if (wordLetters.Length >= word.Length)
                 {
                     for (index = 0; index < 0x1a; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
-                    for (index = 0; index < chArray2.Length; index++)
+                    for (index = 0; index < wordLetters.Length; index++)
                     {
-                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
-                    if (num3 == chArray.Length)
+                    if (num3 == searchLetters.Length)
                     {
                         list.Add(set);
                     }
@@ -485,20 +485,20 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, HootDataSet hayfield, int minlength, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             // Both bounds are inclusive, written as strict comparisons with the limits shifted by
@@ -507,22 +507,22 @@ namespace Hoot
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 int num3 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
-                if (chArray2.Length >= word.Length)
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
+                if (wordLetters.Length >= word.Length)
                 {
                     for (index = 0; index < 0x1a; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
-                    for (index = 0; index < chArray2.Length; index++)
+                    for (index = 0; index < wordLetters.Length; index++)
                     {
-                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
-                    if (num3 == chArray.Length)
+                    if (num3 == searchLetters.Length)
                     {
                         list.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
@@ -539,20 +539,20 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, List<HookSet> hayfield, int minlength, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
                     num2++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                 }
             }
             foreach (HookSet set in from x in hayfield
@@ -566,17 +566,17 @@ namespace Hoot
                 {
                     for (index = 0; index < 0x1a; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
                     for (index = 0; index < set.Word.Length; index++)
                     {
-                        numArray[set.Word[index] - 'A'] = (short) (numArray[set.Word[index] - 'A'] + 1);
+                        wordCounts[set.Word[index] - 'A'] = (short) (wordCounts[set.Word[index] - 'A'] + 1);
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
-                    if (num3 == chArray.Length)
+                    if (num3 == searchLetters.Length)
                     {
                         list.Add(set);
                     }
@@ -592,17 +592,17 @@ namespace Hoot
 
         public static List<HookSet> get_transpositions(string word, HootDataSet hayfield)
         {
-            char[] chArray = word.ToCharArray();
+            char[] letters = word.ToCharArray();
             HookSet item = new HookSet();
             List<HookSet> list = new List<HookSet>();
             // Each pair of adjacent letters is swapped, looked up, and then swapped back, so only
             // one pair is ever out of place at a time. A word of length n gives n-1 swaps.
-            for (int i = 0; i < (chArray.Length - 1); i++)
+            for (int i = 0; i < (letters.Length - 1); i++)
             {
-                char ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
-                string str = new string(chArray);
+                char ch2 = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = ch2;
+                string str = new string(letters);
                 // Here findWord is taken to return null when the string is not in the lexicon, and
                 // the swapped string is only added when it is not null.
                 item = HookSet.findWord(str, hayfield);
@@ -610,14 +610,14 @@ namespace Hoot
                 {
                     // Swapping two equal letters gives back the input word itself, so such hits
                     // are skipped. The check runs while the pair is still swapped.
-                    if (chArray[i] != chArray[i + 1])
+                    if (letters[i] != letters[i + 1])
                     {
                         list.Add(item);
                     }
                 }
-                ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
+                ch2 = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = ch2;
             }
             if (Flags.listLimited)
             {
@@ -629,25 +629,25 @@ namespace Hoot
         public static List<HookSet> get_transpositions(string word, List<HookSet> hayfield)
         {
             HookSet item = new HookSet();
-            char[] chArray = word.ToCharArray();
+            char[] letters = word.ToCharArray();
             List<HookSet> list = new List<HookSet>();
-            for (int i = 0; i < (chArray.Length - 1); i++)
+            for (int i = 0; i < (letters.Length - 1); i++)
             {
-                char ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
-                string str = new string(chArray);
+                char ch2 = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = ch2;
+                string str = new string(letters);
                 item = Judge.findWord(str, hayfield);
                 if (item != null)
                 {
-                    if (chArray[i] != chArray[i + 1])
+                    if (letters[i] != letters[i + 1])
                     {
                         list.Add(item);
                     }
                 }
-                ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
+                ch2 = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = ch2;
             }
             if (Flags.listLimited)
             {
@@ -659,26 +659,26 @@ namespace Hoot
         public static List<HookSet> get_misspells(string word, HootDataSet hayfield)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
             int num3 = 0;
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
                 num3 = 0;
                 // Letters are compared position by position, and the row length equals the input
                 // length because of the filter.
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    if (chArray2[index] == chArray[index])
+                    if (wordLetters[index] == searchLetters[index])
                     {
                         num3++;
                     }
                 }
                 // Exactly one differing position counts as a one-letter misspelling, so the input
                 // word itself, with no differences, is never returned.
-                if ((num3 == (chArray.Length - 1)) && (chArray.Length == chArray2.Length))
+                if ((num3 == (searchLetters.Length - 1)) && (searchLetters.Length == wordLetters.Length))
                 {
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
@@ -694,7 +694,7 @@ namespace Hoot
         public static List<HookSet> get_misspells(string word, List<HookSet> hayfield)
         {
             List<HookSet> source = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
             int num3 = 0;
@@ -703,12 +703,12 @@ namespace Hoot
                 num3 = 0;
                 for (index = 0; index < set.Word.Length; index++)
                 {
-                    if (set.Word[index] == chArray[index])
+                    if (set.Word[index] == searchLetters[index])
                     {
                         num3++;
                     }
                 }
-                if ((num3 == (chArray.Length - 1)) && (chArray.Length == set.Word.Length))
+                if ((num3 == (searchLetters.Length - 1)) && (searchLetters.Length == set.Word.Length))
                 {
                     source.Add(set);
                 }
@@ -726,20 +726,20 @@ namespace Hoot
             // Single-letter words are never reported as rack matches.
             int minlength = 2;
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[0x1a];
+            short[] wordCounts = new short[0x1a];
             int index = 0;
             int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            for (index = 0; index < searchLetters.Length; index++)
             {
                 // A rack may contain characters other than letters and '?'; these are ignored
                 // instead of throwing, unlike in the other searches.
-                if (chArray[index] != '?')
+                if (searchLetters[index] != '?')
                 {
-                    if ((chArray[index] >= 'A') && (chArray[index] <= 'Z'))
+                    if ((searchLetters[index] >= 'A') && (searchLetters[index] <= 'Z'))
                     {
-                        numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                        searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
                     }
                     continue;
                 }
@@ -750,20 +750,20 @@ namespace Hoot
             foreach (HookSet set in hayfield)
             {
                 int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
+                char[] wordLetters = set.Word.ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                if (((num3 >= minlength) && (num3 >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(set);
                 }
