@@ -33,12 +33,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -49,8 +49,8 @@ namespace Hoot
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
-                char ch = ' ';
+                int matched = blanks;
+                char blankLetter = ' ';
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
@@ -66,34 +66,34 @@ namespace Hoot
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
                 // Requiring the count to equal the input length means every input tile was used,
                 // so together with equal lengths the word is an exact anagram, with blanks
                 // covering the letters that differ.
-                if ((num3 == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
+                if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
                     HookSet item = new HookSet();
                     item = Conversions.DataRowToHookSet(row, hayfield);
                     // This finds a letter whose count differs between the input and the word,
                     // which is the letter a blank stands for. When several letters differ, the
-                    // last one in alphabetical order is kept, and ch stays ' ' when there are no
-                    // blanks.
+                    // last one in alphabetical order is kept, and blankLetter stays ' ' when there are
+                    // no blanks.
                     for (index = 0; index < 0x1a; index++)
                     {
                         if (searchCounts[index] != wordCounts[index])
                         {
-                            ch = Convert.ToChar((int) (index + 0x41));
+                            blankLetter = Convert.ToChar((int) (index + 0x41));
                         }
                     }
-                    int num5 = item.Special.IndexOf(ch);
+                    int position = item.Special.IndexOf(blankLetter);
                     // The Special string is left unchanged when no differing letter is found.
-                    if (num5 >= 0)
+                    if (position >= 0)
                     {
                         // The differing letter is marked in lower case, using the fixed 0x20 gap
                         // between upper- and lower-case ASCII letters, so 'T' (0x54) becomes 't'
                         // (0x74).
-                        item.Special = item.Special.Substring(0, num5) + Convert.ToChar(((int) ch) + 0x20).ToString() + item.Special.Substring(num5 + 1);
+                        item.Special = item.Special.Substring(0, position) + Convert.ToChar(((int) blankLetter) + 0x20).ToString() + item.Special.Substring(position + 1);
                     }
                     list.Add(item);
                 }
@@ -116,12 +116,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -130,7 +130,7 @@ namespace Hoot
             }
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
@@ -142,9 +142,9 @@ namespace Hoot
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if ((num3 == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
+                if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
                     list.Add(set);
                 }
@@ -222,18 +222,18 @@ namespace Hoot
 
         public static int count_anagrams(string word, HootDataSet hayfield)
         {
-            int num3 = 0;
+            int count = 0;
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -242,7 +242,7 @@ namespace Hoot
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num4 = num2;
+                int matched = blanks;
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
@@ -254,14 +254,14 @@ namespace Hoot
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num4 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if ((num4 == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
+                if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
-                    num3++;
+                    count++;
                 }
             }
-            return num3;
+            return count;
         }
 
         public static List<HookSet> get_subanagrams(string word, HootDataSet hayfield, int minlength)
@@ -271,12 +271,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace Hoot
             string filterExpression = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
@@ -301,12 +301,12 @@ namespace Hoot
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
                 // A word matches when all of its letters can be covered by the input tiles and
                 // blanks, and it is at least minlength long. The first test is implied by the
                 // other two whenever the word is long enough.
-                if (((num3 >= minlength) && (num3 >= wordLetters.Length)) && (wordLetters.Length >= minlength))
+                if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
@@ -326,12 +326,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -342,7 +342,7 @@ namespace Hoot
             // anagrams are left out.
             foreach (HookSet set in from x in hayfield where x.Word.Length < word.Length select x)
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
@@ -354,9 +354,9 @@ namespace Hoot
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if (((num3 >= minlength) && (num3 >= wordLetters.Length)) && (wordLetters.Length >= minlength))
+                if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(set);
                 }
@@ -376,12 +376,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -391,7 +391,7 @@ namespace Hoot
             string filterExpression = string.Format("Len(Word) < {0}", maxlength + 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
                 // A word needs at least as many letters as the input to hold all of it. Matching
                 // then requires every input tile to be used.
@@ -407,11 +407,11 @@ namespace Hoot
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
                     // Equality means every input letter, with blanks counted as used, appears in
                     // the word, so the word holds the input plus extra letters.
-                    if (num3 == searchLetters.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
@@ -432,12 +432,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -452,7 +452,7 @@ namespace Hoot
                 where  x.Word.Length >= word.Length
                 select x)
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
                 if (wordLetters.Length >= word.Length)
                 {
@@ -466,9 +466,9 @@ namespace Hoot
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
-                    if (num3 == searchLetters.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(set);
                     }
@@ -489,12 +489,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -506,7 +506,7 @@ namespace Hoot
             string filterExpression = string.Format("Len(Word) < {0} AND Len(Word) > {1}", maxlength + 1, minlength - 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
                 if (wordLetters.Length >= word.Length)
                 {
@@ -520,9 +520,9 @@ namespace Hoot
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
-                    if (num3 == searchLetters.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
@@ -543,12 +543,12 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
@@ -561,7 +561,7 @@ namespace Hoot
                 where  x.Word.Length > (minlength - 1)
                 select x)
             {
-                int num3 = num2;
+                int matched = blanks;
                 if (set.Word.Length >= word.Length)
                 {
                     for (index = 0; index < 0x1a; index++)
@@ -574,9 +574,9 @@ namespace Hoot
                     }
                     for (index = 0; index < 0x1a; index++)
                     {
-                        num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                     }
-                    if (num3 == searchLetters.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(set);
                     }
@@ -662,23 +662,23 @@ namespace Hoot
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
-            int num3 = 0;
+            int matched = 0;
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
-                num3 = 0;
+                matched = 0;
                 // Letters are compared position by position, and the row length equals the input
                 // length because of the filter.
                 for (index = 0; index < wordLetters.Length; index++)
                 {
                     if (wordLetters[index] == searchLetters[index])
                     {
-                        num3++;
+                        matched++;
                     }
                 }
                 // Exactly one differing position counts as a one-letter misspelling, so the input
                 // word itself, with no differences, is never returned.
-                if ((num3 == (searchLetters.Length - 1)) && (searchLetters.Length == wordLetters.Length))
+                if ((matched == (searchLetters.Length - 1)) && (searchLetters.Length == wordLetters.Length))
                 {
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
@@ -697,18 +697,18 @@ namespace Hoot
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
-            int num3 = 0;
+            int matched = 0;
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
             {
-                num3 = 0;
+                matched = 0;
                 for (index = 0; index < set.Word.Length; index++)
                 {
                     if (set.Word[index] == searchLetters[index])
                     {
-                        num3++;
+                        matched++;
                     }
                 }
-                if ((num3 == (searchLetters.Length - 1)) && (searchLetters.Length == set.Word.Length))
+                if ((matched == (searchLetters.Length - 1)) && (searchLetters.Length == set.Word.Length))
                 {
                     source.Add(set);
                 }
@@ -730,7 +730,7 @@ namespace Hoot
             short[] searchCounts = new short[0x1a];
             short[] wordCounts = new short[0x1a];
             int index = 0;
-            int num2 = 0;
+            int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
             {
                 // A rack may contain characters other than letters and '?'; these are ignored
@@ -743,13 +743,13 @@ namespace Hoot
                     }
                     continue;
                 }
-                num2++;
+                blanks++;
             }
             // Every entry in the list is checked with no length prefilter, since a rack can match
             // words of any length up to its tile count.
             foreach (HookSet set in hayfield)
             {
-                int num3 = num2;
+                int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
                 for (index = 0; index < 0x1a; index++)
                 {
@@ -761,9 +761,9 @@ namespace Hoot
                 }
                 for (index = 0; index < 0x1a; index++)
                 {
-                    num3 += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
                 }
-                if (((num3 >= minlength) && (num3 >= wordLetters.Length)) && (wordLetters.Length >= minlength))
+                if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(set);
                 }
