@@ -161,31 +161,31 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            string str = "";
-            int num = 0;
+            string remainder = "";
+            int position = 0;
             // Only words of exactly size letters are used as the combined word, because size is
             // passed as both the minimum and the maximum length.
-            List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
-            foreach (HookSet set in list2)
+            List<HookSet> superanagrams = get_superanagram(word, hayfield, size, size);
+            foreach (HookSet longWord in superanagrams)
             {
-                str = set.Word;
+                remainder = longWord.Word;
                 foreach (char ch in searchLetters)
                 {
                     // The superanagram contains every input letter, so each one can be found and
                     // removed once. A '?' in the input is not a letter of the word, so IndexOf
                     // returns -1 and Remove throws.
-                    num = str.IndexOf(ch);
-                    str = str.Remove(num, 1);
+                    position = remainder.IndexOf(ch);
+                    remainder = remainder.Remove(position, 1);
                 }
                 // The letters left after removing the input are anagrammed to find the second
                 // word, so each pair reads "input+second=combined".
-                List<HookSet> list3 = get_anagrams(str, hayfield);
-                foreach (HookSet set2 in list3)
+                List<HookSet> secondWords = get_anagrams(remainder, hayfield);
+                foreach (HookSet secondWord in secondWords)
                 {
                     // A copy of the combined word's entry is made, so setting Special does not
                     // change the entry returned by the superanagram search.
-                    HookSet item = new HookSet(set) {
-                        Special = word + "+" + set2.Word + "=" + set.Word
+                    HookSet item = new HookSet(longWord) {
+                        Special = word + "+" + secondWord.Word + "=" + longWord.Word
                     };
                     list.Add(item);
                 }
@@ -198,22 +198,22 @@ namespace Hoot
             List<HookSet> list = new List<HookSet>();
             HookSet item = new HookSet();
             char[] searchLetters = word.ToCharArray();
-            string str = "";
-            int num = 0;
-            List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
-            foreach (HookSet set2 in list2)
+            string remainder = "";
+            int position = 0;
+            List<HookSet> superanagrams = get_superanagram(word, hayfield, size, size);
+            foreach (HookSet longWord in superanagrams)
             {
-                str = set2.Word;
+                remainder = longWord.Word;
                 foreach (char ch in searchLetters)
                 {
-                    num = str.IndexOf(ch);
-                    str = str.Remove(num, 1);
+                    position = remainder.IndexOf(ch);
+                    remainder = remainder.Remove(position, 1);
                 }
-                List<HookSet> list3 = get_anagrams(str, hayfield);
-                foreach (HookSet set3 in list3)
+                List<HookSet> secondWords = get_anagrams(remainder, hayfield);
+                foreach (HookSet secondWord in secondWords)
                 {
-                    item = new HookSet(set2);
-                    item.Special = word + "+" + set3.Word + "=" + set2.Word;
+                    item = new HookSet(longWord);
+                    item.Special = word + "+" + secondWord.Word + "=" + longWord.Word;
                     list.Add(item);
                 }
             }
@@ -599,13 +599,13 @@ namespace Hoot
             // one pair is ever out of place at a time. A word of length n gives n-1 swaps.
             for (int i = 0; i < (letters.Length - 1); i++)
             {
-                char ch2 = letters[i];
+                char temp = letters[i];
                 letters[i] = letters[i + 1];
-                letters[i + 1] = ch2;
-                string str = new string(letters);
+                letters[i + 1] = temp;
+                string swapped = new string(letters);
                 // Here findWord is taken to return null when the string is not in the lexicon, and
                 // the swapped string is only added when it is not null.
-                item = HookSet.findWord(str, hayfield);
+                item = HookSet.findWord(swapped, hayfield);
                 if (item != null)
                 {
                     // Swapping two equal letters gives back the input word itself, so such hits
@@ -615,9 +615,9 @@ namespace Hoot
                         list.Add(item);
                     }
                 }
-                ch2 = letters[i];
+                temp = letters[i];
                 letters[i] = letters[i + 1];
-                letters[i + 1] = ch2;
+                letters[i + 1] = temp;
             }
             if (Flags.listLimited)
             {
@@ -633,11 +633,11 @@ namespace Hoot
             List<HookSet> list = new List<HookSet>();
             for (int i = 0; i < (letters.Length - 1); i++)
             {
-                char ch2 = letters[i];
+                char temp = letters[i];
                 letters[i] = letters[i + 1];
-                letters[i + 1] = ch2;
-                string str = new string(letters);
-                item = Judge.findWord(str, hayfield);
+                letters[i + 1] = temp;
+                string swapped = new string(letters);
+                item = Judge.findWord(swapped, hayfield);
                 if (item != null)
                 {
                     if (letters[i] != letters[i + 1])
@@ -645,9 +645,9 @@ namespace Hoot
                         list.Add(item);
                     }
                 }
-                ch2 = letters[i];
+                temp = letters[i];
                 letters[i] = letters[i + 1];
-                letters[i + 1] = ch2;
+                letters[i + 1] = temp;
             }
             if (Flags.listLimited)
             {
@@ -693,7 +693,7 @@ namespace Hoot
 
         public static List<HookSet> get_misspells(string word, List<HookSet> hayfield)
         {
-            List<HookSet> source = new List<HookSet>();
+            List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
@@ -710,15 +710,15 @@ namespace Hoot
                 }
                 if ((matched == (searchLetters.Length - 1)) && (searchLetters.Length == set.Word.Length))
                 {
-                    source.Add(set);
+                    list.Add(set);
                 }
             }
-            source = (from item in source.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
             if (Flags.listLimited)
             {
-                return Limits.get_LimitedResults(source);
+                return Limits.get_LimitedResults(list);
             }
-            return source;
+            return list;
         }
 
         public static List<HookSet> rackfilter(string word, List<HookSet> hayfield)
