@@ -30,8 +30,8 @@ namespace Hoot
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -44,7 +44,7 @@ namespace Hoot
                 {
                     // Letters are indexed by their distance from 'A', so input must be upper-case
                     // A to Z or '?'. Any other character indexes outside the 26 slots and throws.
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
@@ -52,7 +52,7 @@ namespace Hoot
                 int matched = blanks;
                 char blankLetter = ' ';
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
                     // The word-count array is reused for every row, so it has to be cleared before
                     // each row is counted.
@@ -62,11 +62,11 @@ namespace Hoot
                 {
                     // Lexicon words are indexed the same way, so they must also be upper-case A to
                     // Z only.
-                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 // Requiring the count to equal the input length means every input tile was used,
                 // so together with equal lengths the word is an exact anagram, with blanks
@@ -79,11 +79,11 @@ namespace Hoot
                     // which is the letter a blank stands for. When several letters differ, the
                     // last one in alphabetical order is kept, and blankLetter stays ' ' when there are
                     // no blanks.
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
                         if (searchCounts[index] != wordCounts[index])
                         {
-                            blankLetter = Convert.ToChar((int) (index + 0x41));
+                            blankLetter = Convert.ToChar(index + 'A');
                         }
                     }
                     int position = item.Special.IndexOf(blankLetter);
@@ -93,7 +93,7 @@ namespace Hoot
                         // The differing letter is marked in lower case, using the fixed 0x20 gap
                         // between upper- and lower-case ASCII letters, so 'T' (0x54) becomes 't'
                         // (0x74).
-                        item.Special = item.Special.Substring(0, position) + Convert.ToChar(((int) blankLetter) + 0x20).ToString() + item.Special.Substring(position + 1);
+                        item.Special = item.Special.Substring(0, position) + Convert.ToChar(blankLetter + 0x20).ToString() + item.Special.Substring(position + 1);
                     }
                     list.Add(item);
                 }
@@ -113,8 +113,8 @@ namespace Hoot
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -125,24 +125,24 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
             {
                 int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
                     wordCounts[index] = 0;
                 }
                 for (index = 0; index < wordLetters.Length; index++)
                 {
-                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
@@ -225,8 +225,8 @@ namespace Hoot
             int count = 0;
             char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -237,24 +237,24 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
                 int matched = blanks;
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
                     wordCounts[index] = 0;
                 }
                 for (index = 0; index < wordLetters.Length; index++)
                 {
-                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
@@ -268,8 +268,8 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -280,7 +280,7 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // The lexicon search here is bounded by the global length limit rather than by the
@@ -291,17 +291,17 @@ namespace Hoot
             {
                 int matched = blanks;
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
                     wordCounts[index] = 0;
                 }
                 for (index = 0; index < wordLetters.Length; index++)
                 {
-                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 // A word matches when all of its letters can be covered by the input tiles and
                 // blanks, and it is at least minlength long. The first test is implied by the
@@ -323,8 +323,8 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -335,7 +335,7 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // In this overload only words shorter than the input are considered, so full-length
@@ -344,17 +344,17 @@ namespace Hoot
             {
                 int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
                     wordCounts[index] = 0;
                 }
                 for (index = 0; index < wordLetters.Length; index++)
                 {
-                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
@@ -373,8 +373,8 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -385,7 +385,7 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             string filterExpression = string.Format("Len(Word) < {0}", maxlength + 1);
@@ -397,17 +397,17 @@ namespace Hoot
                 // then requires every input tile to be used.
                 if (wordLetters.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
                         wordCounts[index] = 0;
                     }
                     for (index = 0; index < wordLetters.Length; index++)
                     {
-                        wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
                     // Equality means every input letter, with blanks counted as used, appears in
                     // the word, so the word holds the input plus extra letters.
@@ -429,8 +429,8 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -441,7 +441,7 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // Words must be at least as long as the input, so exact anagrams are included, as in
@@ -456,17 +456,17 @@ namespace Hoot
                 char[] wordLetters = set.Word.ToCharArray();
                 if (wordLetters.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
                         wordCounts[index] = 0;
                     }
                     for (index = 0; index < wordLetters.Length; index++)
                     {
-                        wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
                     if (matched == searchLetters.Length)
                     {
@@ -486,8 +486,8 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -498,7 +498,7 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // Both bounds are inclusive, written as strict comparisons with the limits shifted by
@@ -510,17 +510,17 @@ namespace Hoot
                 char[] wordLetters = row["Word"].ToString().ToCharArray();
                 if (wordLetters.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
                         wordCounts[index] = 0;
                     }
                     for (index = 0; index < wordLetters.Length; index++)
                     {
-                        wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
                     if (matched == searchLetters.Length)
                     {
@@ -540,8 +540,8 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -552,7 +552,7 @@ namespace Hoot
                 }
                 else
                 {
-                    searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (HookSet set in from x in hayfield
@@ -564,17 +564,17 @@ namespace Hoot
                 int matched = blanks;
                 if (set.Word.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
                         wordCounts[index] = 0;
                     }
                     for (index = 0; index < set.Word.Length; index++)
                     {
-                        wordCounts[set.Word[index] - 'A'] = (short) (wordCounts[set.Word[index] - 'A'] + 1);
+                        wordCounts[set.Word[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
                     if (matched == searchLetters.Length)
                     {
@@ -727,8 +727,8 @@ namespace Hoot
             int minlength = 2;
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            short[] searchCounts = new short[0x1a];
-            short[] wordCounts = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
             int blanks = 0;
             for (index = 0; index < searchLetters.Length; index++)
@@ -739,7 +739,7 @@ namespace Hoot
                 {
                     if ((searchLetters[index] >= 'A') && (searchLetters[index] <= 'Z'))
                     {
-                        searchCounts[searchLetters[index] - 'A'] = (short) (searchCounts[searchLetters[index] - 'A'] + 1);
+                        searchCounts[searchLetters[index] - 'A']++;
                     }
                     continue;
                 }
@@ -751,17 +751,17 @@ namespace Hoot
             {
                 int matched = blanks;
                 char[] wordLetters = set.Word.ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
                     wordCounts[index] = 0;
                 }
                 for (index = 0; index < wordLetters.Length; index++)
                 {
-                    wordCounts[wordLetters[index] - 'A'] = (short) (wordCounts[wordLetters[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    matched += Math.Min((int) searchCounts[index], (int) wordCounts[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
