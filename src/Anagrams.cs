@@ -73,8 +73,7 @@ namespace Hoot
                 // covering the letters that differ.
                 if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
-                    HookSet item = new HookSet();
-                    item = Conversions.DataRowToHookSet(row, hayfield);
+                    HookSet item = Conversions.DataRowToHookSet(row, hayfield);
                     // This finds a letter whose count differs between the input and the word,
                     // which is the letter a blank stands for. When several letters differ, the
                     // last one in alphabetical order is kept, and blankLetter stays ' ' when there are
@@ -112,7 +111,6 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             short[] searchCounts = new short[26];
             short[] wordCounts = new short[26];
             int index = 0;
@@ -695,7 +693,6 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             char[] searchLetters = word.ToCharArray();
-            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
             int matched = 0;
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
