@@ -5,7 +5,7 @@ namespace Hoot
     /// </summary>
     public static class Constants
     {
-        public const int ZERO = 0;
-        public const int ONE = 1;
+        public const int MyDocuments = 0;
+        public const int Other = 1;
     }
 }

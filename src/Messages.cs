@@ -11,7 +11,7 @@ namespace Hoot
     public class Messages
     {
         /// <summary>
-        /// Only ZERO shows a dialog and returns the user's Yes, No or Cancel. Every other value
+        /// Only MyDocuments shows a dialog and returns the user's Yes, No or Cancel. Every other value
         /// returns Cancel without showing anything.
         /// </summary>
         public DialogResult boxMessage(int msgtype)
@@ -21,7 +21,7 @@ namespace Hoot
 
                 switch (msgtype)
                 {
-                    case Constants.ZERO: // MyDocuments
+                    case Constants.MyDocuments:
                         string message = resourceInUse.GetString("DBMyDocumentsMessage");
                         string caption = resourceInUse.GetString("DBReadOnly");
                         DialogResult result;
@@ -30,7 +30,7 @@ namespace Hoot
                                           MessageBoxButtons.YesNoCancel,
                                           MessageBoxIcon.Exclamation);
                         return result;
-                    case Constants.ONE: // Other
+                    case Constants.Other:
                         break;
                 }
                 return DialogResult.Cancel;
