@@ -53,8 +53,8 @@ namespace Hoot
            string tempSelectStatement = String.Format("Word = '{0}'", word == null ? null : word.Replace("'", "''"));
            foreach (DataRow dr in hayfield.tblLexiconWords.Select(tempSelectStatement))
             {
-               string xxx = dr["Word"].ToString();
-                if (word.Equals(xxx))
+               string rowWord = dr["Word"].ToString();
+                if (word.Equals(rowWord))
                 {
                     return true;
                 }
@@ -72,8 +72,8 @@ namespace Hoot
             string tempSelectStatement = String.Format("Len(Word) = {0}", word.Length);
             foreach (DataRow dr in hayfield.tblLexiconWords.Select(tempSelectStatement))
             {
-                string xxx = dr["Word"].ToString();
-                if (word.Equals(xxx)) return Conversions.DataRowToHookSet(dr, LexWords.hootData);
+                string rowWord = dr["Word"].ToString();
+                if (word.Equals(rowWord)) return Conversions.DataRowToHookSet(dr, LexWords.hootData);
             }
             return null;
         }
