@@ -44,10 +44,10 @@ namespace Hoot
                     return Anagrams.get_subanagrams(word, hayfield, 2);
 
                 case 3:
-                    return Anagrams.get_superanagram(word, hayfield, (int)Flags.lenLimit);
+                    return Anagrams.get_superanagram(word, hayfield, Flags.lenLimit);
 
                 case 17:
-                    return Pattern.get_pattern(word, (int)Flags.lenLimit, hayfield);
+                    return Pattern.get_pattern(word, Flags.lenLimit, hayfield);
 
                 case 8:
                     return Extensions.get_Extensions(word, hayfield);
@@ -207,11 +207,11 @@ namespace Hoot
                 case "DoubleI":
                     // Runs the same pattern search as code 17, with wildcards around two I's, over
                     // the shared LexWords.hootData rather than a passed-in dataset.
-                    thisResult = Pattern.get_pattern("*I*I*", (int)Flags.lenLimit, LexWords.hootData);
+                    thisResult = Pattern.get_pattern("*I*I*", Flags.lenLimit, LexWords.hootData);
                     break;
 
                 case "DoubleU":
-                    thisResult = Pattern.get_pattern("*U*U*", (int)Flags.lenLimit, LexWords.hootData);
+                    thisResult = Pattern.get_pattern("*U*U*", Flags.lenLimit, LexWords.hootData);
                     break;
 
                 case "NoVowels":
