@@ -58,7 +58,7 @@ namespace Hoot
             for (int i = 0; i < word.Length; i++)
             {
                 // Only uppercase A–Z are allowed; '?' or lowercase fall outside 0–25 and throw.
-                adjustedDist[(int)cArray[i] - (int)'A']++;
+                adjustedDist[cArray[i] - 'A']++;
             }
             double combDenom = 1;
             int totalTiles = 0;
@@ -85,7 +85,7 @@ namespace Hoot
                 adjustedDist[i] = 0;
             for (int i = 0; i < word.Length; i++)
             {
-                adjustedDist[(int)cArray[i] - (int)'A']++;
+                adjustedDist[cArray[i] - 'A']++;
             }
             double combDenom = 1;
             int totalTiles = 0;

@@ -92,7 +92,7 @@ namespace Hoot
                 // '?' is a blank and always scores 0. For example, "CA?" scores the values of C
                 // and A only.
                 if (wordArray[index] == '?') continue;
-                value += Tiles.tiles.charvalue[wordArray[index] - 65];
+                value += Tiles.tiles.charvalue[wordArray[index] - 'A'];
             }
             return value;
 
