@@ -55,10 +55,9 @@ namespace Hoot {
             // Upper-casing comes last: the lowercase v and c were already used as wildcards, and
             // any letter still in the pattern becomes an upper-case literal.
             p = p.ToUpper();
-            String s = p;
 
             MatchCollection results;
-            Regex rg = new Regex(s);
+            Regex rg = new Regex(p);
                         String criteria = String.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(criteria)) {
                 string test = row["Word"].ToString();
@@ -114,10 +113,9 @@ namespace Hoot {
             p = Regex.Replace(p, @"\{\}", m => counts[count++].Value);
             p = p.Replace("*", ".*");                      // just syntax
             p = p.ToUpper();
-            String s = p;
 
             MatchCollection results;
-            Regex rg = new Regex(s);
+            Regex rg = new Regex(p);
             string test;
             foreach (HookSet hs in (from x in hayfield where x.Word.Length < Flags.lenLimit + 1 select x)) {
                 test = hs.Word;
