@@ -379,14 +379,13 @@ namespace Hoot
         {
             List<HookSet> temp = new List<HookSet>();
             List<HookSet> resultList = new List<HookSet>();
-            HookSet item = new HookSet();
             string patternText = "*???*" + letter + "*???*";
 
             temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
 
-            foreach (HookSet dr in temp)
+            foreach (HookSet hs in temp)
             {
-                string wordText = dr.Word;
+                string wordText = hs.Word;
                 char[] wordArray = wordText.ToCharArray();
 
                 // The loop bounds keep at least 3 letters on each side of the letter. For example,
@@ -406,14 +405,14 @@ namespace Hoot
                             {
                                 // Each valid split adds its own copy, so a word that splits at
                                 // two positions shows both splits.
-                                resultList.Add(new HookSet(dr) { Special = part1 + "∙" + letter + "∙" + part2 });
+                                resultList.Add(new HookSet(hs) { Special = part1 + "∙" + letter + "∙" + part2 });
                             }
                     }
                 }
-            } // end foreach dr loop
+            } // end foreach hs loop
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item1 => item1.Word.Length).ThenBy(item1 => item1.Word.ToString()).ToList();
+            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -433,15 +432,14 @@ namespace Hoot
         {
             List<HookSet> temp = new List<HookSet>();
             List<HookSet> resultList = new List<HookSet>();
-            HookSet item = new HookSet();
 
             // asterisk must be used because there is potential for 14 letters in the center.
             string patternText = "*???*" + letters + "*???*";
             temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
 
-            foreach (HookSet dr in temp)
+            foreach (HookSet hs in temp)
             {
-                string wordText = dr.Word;
+                string wordText = hs.Word;
 
                 // The bound keeps at least 3 letters after the run. For example, with a 10-letter
                 // word and a 2-letter run, i runs from 3 to 5, so the tail is 5 down to 3 letters.
@@ -460,14 +458,14 @@ namespace Hoot
                         if (Judge.wordJudge(part1, hayfield))
                             if (Judge.wordJudge(part2, hayfield))
                             {
-                                resultList.Add(new HookSet(dr) { Special = part1 + "∙" + letters + "∙" + part2 });
+                                resultList.Add(new HookSet(hs) { Special = part1 + "∙" + letters + "∙" + part2 });
                             }
                     }
                 }
             }
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item1 => item1.Word.Length).ThenBy(item1 => item1.Word.ToString()).ToList();
+            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -485,15 +483,14 @@ namespace Hoot
         {
             List<HookSet> temp = new List<HookSet>();
             List<HookSet> resultList = new List<HookSet>();
-            HookSet item = new HookSet();
 
             // asterisk must be used because there is potential for 14 letters in the center.
             string patternText = "*???*" + letters + "*???*";
             temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
 
-            foreach (HookSet dr in temp)
+            foreach (HookSet hs in temp)
             {
-                string wordText = dr.Word;
+                string wordText = hs.Word;
 
                 for (int i = 3; i < (wordText.Length - letters.Length) - 2; ++i)
                 {
@@ -508,14 +505,14 @@ namespace Hoot
                         if (Judge.wordJudge(part1, hayfield))
                             if (Judge.wordJudge(part2, hayfield))
                             {
-                                resultList.Add(new HookSet(dr) { Special = part1 + "∙" + letters + "∙" + part2 });
+                                resultList.Add(new HookSet(hs) { Special = part1 + "∙" + letters + "∙" + part2 });
                             }
                     }
                 }
             }
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item1 => item1.Word.Length).ThenBy(item1 => item1.Word.ToString()).ToList();
+            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
