@@ -689,16 +689,16 @@ namespace Hoot {
       /// empty list entry rather than orphan words.
       /// </summary>
       public static bool dropSubjectList(string ListName, object sender) {
-        var dtMistakes = new HootDataSetTableAdapters.WordListsTableAdapter();
-        var conn = new OleDbConnection(dtMistakes.Connection.ConnectionString);
+        var adapter = new HootDataSetTableAdapters.WordListsTableAdapter();
+        var conn = new OleDbConnection(adapter.Connection.ConnectionString);
         // .Value throws if the lookup finds no list, so the zero check only covers a stored ID of
         // zero.
-        int m = dtMistakes.GetListIDFromName(ListName).Value;
-        if (m == 0) return false;
+        int listID = adapter.GetListIDFromName(ListName).Value;
+        if (listID == 0) return false;
         conn.Open();
         // The ID is an int, so formatting it into the SQL cannot inject text; the name itself
         // never reaches the query.
-        string command = string.Format("DELETE * FROM WordList WHERE WordList.ListID = {0};",m);
+        string command = string.Format("DELETE * FROM WordList WHERE WordList.ListID = {0};",listID);
         try {
           OleDbCommand delCmd = new OleDbCommand(command, conn);
           delCmd.ExecuteNonQuery();
@@ -708,7 +708,7 @@ namespace Hoot {
           conn.Close();
           return false;
         }
-        command = string.Format("DELETE * FROM WordLists WHERE WordLists.[ListID] = {0};",m);
+        command = string.Format("DELETE * FROM WordLists WHERE WordLists.[ListID] = {0};",listID);
         try {
           OleDbCommand delCmd = new OleDbCommand(command, conn);
           delCmd.ExecuteNonQuery();
@@ -727,8 +727,8 @@ namespace Hoot {
       /// </summary>
       public static int getListCat(string category) {
         int catID = 0;
-        var dtMistakes = new HootDataSetTableAdapters.WordListTableAdapter();
-        var conn = new OleDbConnection(dtMistakes.Connection.ConnectionString);
+        var adapter = new HootDataSetTableAdapters.WordListTableAdapter();
+        var conn = new OleDbConnection(adapter.Connection.ConnectionString);
         string command = "SELECT CategoryID from tblListCategories WHERE Category = ?;";
         conn.Open();
         try {
