@@ -16,8 +16,8 @@ namespace Hoot
             List<WordSet> results = new List<WordSet>();
 
             HootDataSet ds = new HootDataSet();
-            HootDataSetTableAdapters.tblLexiconWordsTableAdapter HootDataSetTableAdapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
-            HootDataSetTableAdapter.Fill(ds.tblLexiconWords, LexID);
+            HootDataSetTableAdapters.tblLexiconWordsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
+            adapter.Fill(ds.tblLexiconWords, LexID);
             results = Conversions.dataToWordSet(ds.tblLexiconWords);
 
 
@@ -36,8 +36,8 @@ namespace Hoot
             List<HookSet> results = new List<HookSet>();
 
             HootDataSet ds = new HootDataSet();
-            HootDataSetTableAdapters.tblLexiconWordsTableAdapter HootDataSetTableAdapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
-            HootDataSetTableAdapter.Fill(ds.tblLexiconWords, LexID);
+            HootDataSetTableAdapters.tblLexiconWordsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
+            adapter.Fill(ds.tblLexiconWords, LexID);
 
             foreach (DataRow testRow in hayfield.tblLexiconWords)
             {
@@ -56,8 +56,8 @@ namespace Hoot
             List<HookSet> results = new List<HookSet>();
 
             HootDataSet ds = new HootDataSet();
-            HootDataSetTableAdapters.tblLexiconWordsTableAdapter HootDataSetTableAdapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
-            HootDataSetTableAdapter.Fill(ds.tblLexiconWords, LexID);
+            HootDataSetTableAdapters.tblLexiconWordsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
+            adapter.Fill(ds.tblLexiconWords, LexID);
 
             foreach (HookSet testItem in hayfield)
             {
