@@ -205,16 +205,16 @@ namespace Hoot
             foreach (DataRow dr in hayfield.tblLexiconWords.Select(querytext))
             {
                 // declare variables
-                char[] seachWordArray;
-                seachWordArray = dr["Word"].ToString().ToCharArray();
+                char[] compareWordArray;
+                compareWordArray = dr["Word"].ToString().ToCharArray();
 
                 // count letters in compareWord and add that number to their position in lexiconLetterCountArray
                 for (x = 0; x < 26; x++)
                     lexiconLetterCountArray[x] = 0;
                 // Lexicon words are indexed in the same way, so they must also be uppercase A to
                 // Z.
-                for (x = 0; x < seachWordArray.Length; x++)
-                    lexiconLetterCountArray[seachWordArray[x] - 'A']++;
+                for (x = 0; x < compareWordArray.Length; x++)
+                    lexiconLetterCountArray[compareWordArray[x] - 'A']++;
 
                 // The blank count starts the score, so an empty search string makes every score
                 // zero and returns nothing.
@@ -255,7 +255,7 @@ namespace Hoot
             int x = 0;
             int numberOfBlanks = 0;
             List<HookSet> resultList = new List<HookSet>();
-            char[] seachWordArray;
+            char[] compareWordArray;
             // count letters in searchWord and add that number to their position in searchLetterCountArray
             for (x = 0; x < wordArray.Length; ++x)
             {
@@ -268,12 +268,12 @@ namespace Hoot
             // the DataSet overloads.
             foreach (HookSet item in hayfield.Where(item => item.Word.Length < Flags.lenLimit + 1))
             {
-                seachWordArray = item.Word.ToCharArray();
+                compareWordArray = item.Word.ToCharArray();
                 // count letters in compareWord and add that number to their position in lexiconLetterCountArray
                 for (x = 0; x < 26; x++)
                     lexiconLetterCountArray[x] = 0;
-                for (x = 0; x < seachWordArray.Length; x++)
-                    lexiconLetterCountArray[seachWordArray[x] - 'A']++;
+                for (x = 0; x < compareWordArray.Length; x++)
+                    lexiconLetterCountArray[compareWordArray[x] - 'A']++;
 
                 int numberOfMatches = numberOfBlanks;
                 // compare the count from the two char arrays
@@ -458,12 +458,12 @@ namespace Hoot
 
             // For example, 'A' gives "A[HJOY]*". The capped search length is passed to
             // Pattern.get_pattern.
-            string patternNumber = letter + "[" + valueText + "]*";
+            string patternText = letter + "[" + valueText + "]*";
 
             if (Flags.listLimited)
-                return Limits.get_LimitedResults(Pattern.get_pattern(patternNumber, Flags.lenLimit, hayfield));
+                return Limits.get_LimitedResults(Pattern.get_pattern(patternText, Flags.lenLimit, hayfield));
             else
-                return Pattern.get_pattern(patternNumber, Flags.lenLimit, hayfield);
+                return Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
         } // end oddSecondLetter
 
     } // end letters class
