@@ -113,8 +113,8 @@ namespace Hoot
                     do
                     {
                         string lineread = "";
-                        string linetext = "";
-                        string linechar = "";
+                        string value = "";
+                        string key = "";
                         string Alltext = SearchD.ReadToEnd();
                         // Blank lines and both Windows and Unix line endings are dropped here, so
                         // the loop runs once.
@@ -134,18 +134,18 @@ namespace Hoot
                             {
                                 continue;
                             }
-                            linetext = lineread.Substring(pos + 1, lineread.Length - (pos + 1));
-                            linetext = linetext.Trim();
-                            linechar = lineread.Substring(0, pos);
-                            if (linechar == "SearchType") Specs.searchtype = linetext;
-                            if (linechar == "Letters") Specs.letters = linetext;
+                            value = lineread.Substring(pos + 1, lineread.Length - (pos + 1));
+                            value = value.Trim();
+                            key = lineread.Substring(0, pos);
+                            if (key == "SearchType") Specs.searchtype = value;
+                            if (key == "Letters") Specs.letters = value;
                             // A length that is not a number throws. The error is shown, and the
                             // fields parsed so far are still returned.
-                            if (linechar == "MinLen") Specs.minLen = int.Parse(linetext);
-                            if (linechar == "MaxLen") Specs.maxLen = int.Parse(linetext);
-                            if (linechar == "Prefix") Specs.prefix = linetext;
-                            if (linechar == "Suffix") Specs.suffix = linetext;
-                            if (linechar == "Filter") Specs.filter = linetext;
+                            if (key == "MinLen") Specs.minLen = int.Parse(value);
+                            if (key == "MaxLen") Specs.maxLen = int.Parse(value);
+                            if (key == "Prefix") Specs.prefix = value;
+                            if (key == "Suffix") Specs.suffix = value;
+                            if (key == "Filter") Specs.filter = value;
                         }
                     } while (!(SearchD.EndOfStream));
                 }
