@@ -29,14 +29,14 @@ namespace Hoot {
         ResourceManager rm;
         Assembly assem = typeof(Utilities).Assembly;
         rm = new System.Resources.ResourceManager("Hoot.Resources.Strings", assem);
-        string sortWord = "";
+        string statLine = "";
         string Score;
         int Prob = 0;
         int Play = 0;
         int OPlay = 0;
-        string stat;
+        string tileSetName;
         // usrTileSet is 1-based; a setting of 0 is out of range for setName.
-        stat = Tiles.setName[Properties.Settings.Default.usrTileSet - 1];
+        tileSetName = Tiles.setName[Properties.Settings.Default.usrTileSet - 1];
         Score = rm.GetString("Score") + ": " + ValueCalc.getValue(word).ToString();
         HookSet thisWord = Judge.wordGet(word, LexWords.hootData);
         if (thisWord != null) {
@@ -50,8 +50,8 @@ namespace Hoot {
 
         // Yields the tile set name, the score, then Prob and OPlay padded to width 3; Play is read
         // but not shown.
-        sortWord = string.Format("{0} {1,2} Prob:{2,3} OPlay:{3,3}", stat, Score, Prob.ToString(), OPlay.ToString());
-        return sortWord;
+        statLine = string.Format("{0} {1,2} Prob:{2,3} OPlay:{3,3}", tileSetName, Score, Prob.ToString(), OPlay.ToString());
+        return statLine;
       }
       /* End of statStrig - end static string*/
 
@@ -60,7 +60,7 @@ namespace Hoot {
         ResourceManager rm;
         Assembly assem = typeof(Utilities).Assembly;
         rm = new System.Resources.ResourceManager("Hoot.Resources.Strings", assem);
-        string sortWord = "";
+        string statLine = "";
         string Score;
         int Prob = 0;
         int OPlay = 0;
@@ -74,7 +74,7 @@ namespace Hoot {
         }
 
         // Always returns an empty string; the values computed above are not used.
-        return sortWord;
+        return statLine;
       }
       /* End of statDisplay - end static string*/
 
