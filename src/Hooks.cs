@@ -358,7 +358,6 @@ namespace Hoot
             List<HookSet> hooks = new List<HookSet>();
 
             string query;
-            int shift;
             string strippedWord;
 
             // prefix
@@ -366,15 +365,13 @@ namespace Hoot
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 // This removes the prefix. For letters "UN" and word "UNDO" it leaves "DO", which
                 // must itself be a lexicon word before the result is kept.
                 strippedWord = row["Word"].ToString().Substring(letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     // The prefix is shown in lower case in parentheses after the existing front
                     // hooks, for example "(un)".
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
@@ -387,15 +384,13 @@ namespace Hoot
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 // This drops the last letters.Length characters. For "ER" and "WALKER" it leaves
                 // "WALK".
                 strippedWord = row["Word"].ToString().Substring(0, row["Word"].ToString().Length - letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     // The suffix in parentheses comes before the existing back hooks.
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
@@ -417,19 +412,16 @@ namespace Hoot
             List<HookSet> hooks = new List<HookSet>();
 
             string query;
-            int shift;
             string strippedWord;
             query = string.Format("Word LIKE '{0}*'", escapeFilterValue(letters));
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 strippedWord = row["Word"].ToString().Substring(letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
                     hooks.Add(nextWord);
                 }
@@ -449,19 +441,16 @@ namespace Hoot
             List<HookSet> hooks = new List<HookSet>();
 
             string query;
-            int shift;
             string strippedWord;
             query = string.Format("Word LIKE '*{0}'", escapeFilterValue(letters));
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 strippedWord = row["Word"].ToString().Substring(0, row["Word"].ToString().Length - letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
                 }
@@ -490,8 +479,7 @@ namespace Hoot
                 HookSet thisWord = HookSet.findWord(strippedWord, LexWords.hootData);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = new HookSet(hs);
+                    HookSet nextWord = new HookSet(hs);
                     // The shown front hooks come from the longer word, and the prefix is marked
                     // after them.
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
@@ -519,8 +507,7 @@ namespace Hoot
                 HookSet thisWord = HookSet.findWord(strippedWord, LexWords.hootData);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = new HookSet(hs);
+                    HookSet nextWord = new HookSet(hs);
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
                 }
