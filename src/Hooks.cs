@@ -470,13 +470,13 @@ namespace Hoot
         {
             List<HookSet> hooks = new List<HookSet>();
 
-            string strippedWord;
+            string joinedWord;
             foreach (HookSet hs in hayfield)
             {
-                // The name aside, this joins the letters to the word, for example "RE" + "DO"
-                // gives "REDO".
-                strippedWord = letters + hs.Word;
-                HookSet thisWord = HookSet.findWord(strippedWord, LexWords.hootData);
+                // The letters are joined to the front of the word, for example "RE" + "DO" gives
+                // "REDO".
+                joinedWord = letters + hs.Word;
+                HookSet thisWord = HookSet.findWord(joinedWord, LexWords.hootData);
                 if (thisWord != null)
                 {
                     HookSet nextWord = new HookSet(hs);
@@ -500,11 +500,11 @@ namespace Hoot
         {
             List<HookSet> hooks = new List<HookSet>();
 
-            string strippedWord;
+            string joinedWord;
             foreach (HookSet hs in hayfield)
             {
-                strippedWord = hs.Word + letters;
-                HookSet thisWord = HookSet.findWord(strippedWord, LexWords.hootData);
+                joinedWord = hs.Word + letters;
+                HookSet thisWord = HookSet.findWord(joinedWord, LexWords.hootData);
                 if (thisWord != null)
                 {
                     HookSet nextWord = new HookSet(hs);
