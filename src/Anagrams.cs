@@ -445,9 +445,7 @@ namespace Hoot
             // Words must be at least as long as the input, so exact anagrams are included, as in
             // the DataSet overload.
             foreach (HookSet set in from x in hayfield
-                where  x.Word.Length < (maxlength + 1)
-                select x into x
-                where  x.Word.Length >= word.Length
+                where x.Word.Length < (maxlength + 1) && x.Word.Length >= word.Length
                 select x)
             {
                 int matched = blanks;
@@ -554,9 +552,7 @@ namespace Hoot
                 }
             }
             foreach (HookSet set in from x in hayfield
-                where  x.Word.Length < (maxlength + 1)
-                select x into x
-                where  x.Word.Length > (minlength - 1)
+                where x.Word.Length < (maxlength + 1) && x.Word.Length > (minlength - 1)
                 select x)
             {
                 int matched = blanks;
