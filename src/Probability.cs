@@ -12,11 +12,11 @@ namespace Hoot
         {
             // This is a double, not an int, so large factorials such as 100! stay finite in an
             // approximate form and do not overflow.
-            double temp = (double)number;
+            double temp = number;
             
             for (int i = number - 1; i >= 1; i--)
             {
-                temp *= (double)i;
+                temp *= i;
             }
             if (number <= 1)
                 return 1;
