@@ -39,10 +39,8 @@ namespace Hoot
 
         public static HookSet findWord(string word, List<HookSet> hayfield)
         {
-            HookSet hs = new HookSet();
-            // The placeholder HookSet is replaced here; a result with an empty Word is treated as
-            // not found.
-            hs = hayfield.FirstOrDefault(item => item.Word == word);
+            // A result with an empty Word is treated as not found.
+            HookSet hs = hayfield.FirstOrDefault(item => item.Word == word);
             if (hs != null && hs.Word != "") return hs;
             return null;
         }
