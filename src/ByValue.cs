@@ -35,13 +35,11 @@ namespace Hoot
         }
 
         /// <summary>
-        /// List version: the length limit is applied with Where, and the select string is built but
-        /// never used.
+        /// List version: the length limit is applied with Where.
         /// </summary>
         public static List<HookSet> get_Probable(int min, List<HookSet> hayfield)
         {
             List<HookSet> results = new List<HookSet>();
-            string tempSelectStatement = String.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (HookSet hs in hayfield.Where(x => x.Word.Length < Flags.lenLimit + 1))
             {
                 if (hs.ProbFactor >= min)
@@ -82,7 +80,6 @@ namespace Hoot
         public static List<HookSet> get_OPlay(int min, List<HookSet> hayfield)
         {
             List<HookSet> results = new List<HookSet>();
-            string tempSelectStatement = String.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (HookSet hs in hayfield.Where(x => x.Word.Length < Flags.lenLimit + 1))
             {
                 if (hs.OPlayFactor >= min)

@@ -68,15 +68,12 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Does the same as the DataSet overload, but only over the given list. The lenLimit filter
-        /// string is built here but never applied, so no length cap is put on the list items.
+        /// Does the same as the DataSet overload, but only over the given list, with no length cap
+        /// on the list items.
         /// </summary>
         public static List<HookSet> get_Hooks(string word, List<HookSet> hayfield)
         {
             List<HookSet> hooks = new List<HookSet>();
-
-            string query;
-            query = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
 
             String checkWord;
             foreach (HookSet hs in hayfield)
@@ -185,10 +182,9 @@ namespace Hoot
 
             List<HookSet> hooks = new List<HookSet>();
 
-            string query, checkWord;
+            string checkWord;
             foreach (HookSet hs in anagrams)
             {
-                query = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
                 foreach (HookSet thishook in hayfield)
                 {
                     checkWord = thishook.Word.ToString();
