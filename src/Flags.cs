@@ -12,7 +12,7 @@ namespace Hoot
         static public bool listLimited = true;
         static public int listLimit = 5000;
         /// <summary>
-        /// This is the column width used to pad words in HookSet.Stats.
+        /// The longest word the searches return; HookSet.Stats also pads words to this width.
         /// </summary>
         static public short lenLimit = 21;
         static public bool InnerHooks = false;
