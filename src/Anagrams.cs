@@ -28,72 +28,71 @@ namespace Hoot
         public static List<HookSet> get_anagrams(string word, HootDataSet hayfield)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
                     // Letters are indexed by their distance from 'A', so input must be upper-case
                     // A to Z or '?'. Any other character indexes outside the 26 slots and throws.
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
-                char ch = ' ';
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                int matched = blanks;
+                char blankLetter = ' ';
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
+                for (index = 0; index < 26; index++)
                 {
                     // The word-count array is reused for every row, so it has to be cleared before
                     // each row is counted.
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
                     // Lexicon words are indexed the same way, so they must also be upper-case A to
                     // Z only.
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 // Requiring the count to equal the input length means every input tile was used,
                 // so together with equal lengths the word is an exact anagram, with blanks
                 // covering the letters that differ.
-                if ((num3 == chArray.Length) && (chArray.Length == chArray2.Length))
+                if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
-                    HookSet item = new HookSet();
-                    item = Conversions.DataRowToHookSet(row, hayfield);
+                    HookSet item = Conversions.DataRowToHookSet(row, hayfield);
                     // This finds a letter whose count differs between the input and the word,
                     // which is the letter a blank stands for. When several letters differ, the
-                    // last one in alphabetical order is kept, and ch stays ' ' when there are no
-                    // blanks.
-                    for (index = 0; index < 0x1a; index++)
+                    // last one in alphabetical order is kept, and blankLetter stays ' ' when there are
+                    // no blanks.
+                    for (index = 0; index < 26; index++)
                     {
-                        if (numArray2[index] != numArray[index])
+                        if (searchCounts[index] != wordCounts[index])
                         {
-                            ch = Convert.ToChar((int) (index + 0x41));
+                            blankLetter = Convert.ToChar(index + 'A');
                         }
                     }
-                    int num5 = item.Special.IndexOf(ch);
+                    int position = item.Special.IndexOf(blankLetter);
                     // The Special string is left unchanged when no differing letter is found.
-                    if (num5 >= 0)
+                    if (position >= 0)
                     {
                         // The differing letter is marked in lower case, using the fixed 0x20 gap
                         // between upper- and lower-case ASCII letters, so 'T' (0x54) becomes 't'
                         // (0x74).
-                        item.Special = item.Special.Substring(0, num5) + Convert.ToChar(((int) ch) + 0x20).ToString() + item.Special.Substring(num5 + 1);
+                        item.Special = item.Special.Substring(0, position) + Convert.ToChar(blankLetter + 0x20).ToString() + item.Special.Substring(position + 1);
                     }
                     list.Add(item);
                 }
@@ -111,40 +110,39 @@ namespace Hoot
         public static List<HookSet> get_anagrams(string word, List<HookSet> hayfield)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
             {
-                int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                int matched = blanks;
+                char[] wordLetters = set.Word.ToCharArray();
+                for (index = 0; index < 26; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
-                if ((num3 == chArray.Length) && (chArray.Length == chArray2.Length))
+                if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
                     list.Add(set);
                 }
@@ -160,32 +158,32 @@ namespace Hoot
         public static List<HookSet> get_CompoundAnagram(string word, HootDataSet hayfield, int size)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            string str = "";
-            int num = 0;
+            char[] searchLetters = word.ToCharArray();
+            string remainder = "";
+            int position = 0;
             // Only words of exactly size letters are used as the combined word, because size is
             // passed as both the minimum and the maximum length.
-            List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
-            foreach (HookSet set in list2)
+            List<HookSet> superanagrams = get_superanagram(word, hayfield, size, size);
+            foreach (HookSet longWord in superanagrams)
             {
-                str = set.Word;
-                foreach (char ch in chArray)
+                remainder = longWord.Word;
+                foreach (char ch in searchLetters)
                 {
                     // The superanagram contains every input letter, so each one can be found and
                     // removed once. A '?' in the input is not a letter of the word, so IndexOf
                     // returns -1 and Remove throws.
-                    num = str.IndexOf(ch);
-                    str = str.Remove(num, 1);
+                    position = remainder.IndexOf(ch);
+                    remainder = remainder.Remove(position, 1);
                 }
                 // The letters left after removing the input are anagrammed to find the second
                 // word, so each pair reads "input+second=combined".
-                List<HookSet> list3 = get_anagrams(str, hayfield);
-                foreach (HookSet set2 in list3)
+                List<HookSet> secondWords = get_anagrams(remainder, hayfield);
+                foreach (HookSet secondWord in secondWords)
                 {
                     // A copy of the combined word's entry is made, so setting Special does not
                     // change the entry returned by the superanagram search.
-                    HookSet item = new HookSet(set) {
-                        Special = word + "+" + set2.Word + "=" + set.Word
+                    HookSet item = new HookSet(longWord) {
+                        Special = word + "+" + secondWord.Word + "=" + longWord.Word
                     };
                     list.Add(item);
                 }
@@ -197,23 +195,23 @@ namespace Hoot
         {
             List<HookSet> list = new List<HookSet>();
             HookSet item = new HookSet();
-            char[] chArray = word.ToCharArray();
-            string str = "";
-            int num = 0;
-            List<HookSet> list2 = get_superanagram(word, hayfield, size, size);
-            foreach (HookSet set2 in list2)
+            char[] searchLetters = word.ToCharArray();
+            string remainder = "";
+            int position = 0;
+            List<HookSet> superanagrams = get_superanagram(word, hayfield, size, size);
+            foreach (HookSet longWord in superanagrams)
             {
-                str = set2.Word;
-                foreach (char ch in chArray)
+                remainder = longWord.Word;
+                foreach (char ch in searchLetters)
                 {
-                    num = str.IndexOf(ch);
-                    str = str.Remove(num, 1);
+                    position = remainder.IndexOf(ch);
+                    remainder = remainder.Remove(position, 1);
                 }
-                List<HookSet> list3 = get_anagrams(str, hayfield);
-                foreach (HookSet set3 in list3)
+                List<HookSet> secondWords = get_anagrams(remainder, hayfield);
+                foreach (HookSet secondWord in secondWords)
                 {
-                    item = new HookSet(set2);
-                    item.Special = word + "+" + set3.Word + "=" + set2.Word;
+                    item = new HookSet(longWord);
+                    item.Special = word + "+" + secondWord.Word + "=" + longWord.Word;
                     list.Add(item);
                 }
             }
@@ -222,65 +220,65 @@ namespace Hoot
 
         public static int count_anagrams(string word, HootDataSet hayfield)
         {
-            int num3 = 0;
-            char[] chArray = word.ToCharArray();
+            int count = 0;
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num4 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                int matched = blanks;
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
+                for (index = 0; index < 26; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    num4 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
-                if ((num4 == chArray.Length) && (chArray.Length == chArray2.Length))
+                if ((matched == searchLetters.Length) && (searchLetters.Length == wordLetters.Length))
                 {
-                    num3++;
+                    count++;
                 }
             }
-            return num3;
+            return count;
         }
 
         public static List<HookSet> get_subanagrams(string word, HootDataSet hayfield, int minlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // The lexicon search here is bounded by the global length limit rather than by the
@@ -289,24 +287,24 @@ namespace Hoot
             string filterExpression = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                int matched = blanks;
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
+                for (index = 0; index < 26; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
                 // A word matches when all of its letters can be covered by the input tiles and
                 // blanks, and it is at least minlength long. The first test is implied by the
                 // other two whenever the word is long enough.
-                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
@@ -322,41 +320,41 @@ namespace Hoot
         public static List<HookSet> get_subanagrams(string word, List<HookSet> hayfield, int minlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // In this overload only words shorter than the input are considered, so full-length
             // anagrams are left out.
             foreach (HookSet set in from x in hayfield where x.Word.Length < word.Length select x)
             {
-                int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                int matched = blanks;
+                char[] wordLetters = set.Word.ToCharArray();
+                for (index = 0; index < 26; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
-                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(set);
                 }
@@ -372,46 +370,46 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, HootDataSet hayfield, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             string filterExpression = string.Format("Len(Word) < {0}", maxlength + 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
+                int matched = blanks;
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
                 // A word needs at least as many letters as the input to hold all of it. Matching
                 // then requires every input tile to be used.
-                if (chArray2.Length >= word.Length)
+                if (wordLetters.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
-                    for (index = 0; index < chArray2.Length; index++)
+                    for (index = 0; index < wordLetters.Length; index++)
                     {
-                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
                     // Equality means every input letter, with blanks counted as used, appears in
                     // the word, so the word holds the input plus extra letters.
-                    if (num3 == chArray.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
@@ -428,47 +426,45 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, List<HookSet> hayfield, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // Words must be at least as long as the input, so exact anagrams are included, as in
             // the DataSet overload.
             foreach (HookSet set in from x in hayfield
-                where  x.Word.Length < (maxlength + 1)
-                select x into x
-                where  x.Word.Length >= word.Length
+                where x.Word.Length < (maxlength + 1) && x.Word.Length >= word.Length
                 select x)
             {
-                int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
-                if (chArray2.Length >= word.Length)
+                int matched = blanks;
+                char[] wordLetters = set.Word.ToCharArray();
+                if (wordLetters.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
-                    for (index = 0; index < chArray2.Length; index++)
+                    for (index = 0; index < wordLetters.Length; index++)
                     {
-                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
-                    if (num3 == chArray.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(set);
                     }
@@ -485,20 +481,20 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, HootDataSet hayfield, int minlength, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             // Both bounds are inclusive, written as strict comparisons with the limits shifted by
@@ -506,23 +502,23 @@ namespace Hoot
             string filterExpression = string.Format("Len(Word) < {0} AND Len(Word) > {1}", maxlength + 1, minlength - 1);
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                int num3 = num2;
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
-                if (chArray2.Length >= word.Length)
+                int matched = blanks;
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
+                if (wordLetters.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
-                    for (index = 0; index < chArray2.Length; index++)
+                    for (index = 0; index < wordLetters.Length; index++)
                     {
-                        numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                        wordCounts[wordLetters[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
-                    if (num3 == chArray.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(Conversions.DataRowToHookSet(row, hayfield));
                     }
@@ -539,44 +535,42 @@ namespace Hoot
         public static List<HookSet> get_superanagram(string word, List<HookSet> hayfield, int minlength, int maxlength)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
-                if (chArray[index] == '?')
+                if (searchLetters[index] == '?')
                 {
-                    num2++;
+                    blanks++;
                 }
                 else
                 {
-                    numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                    searchCounts[searchLetters[index] - 'A']++;
                 }
             }
             foreach (HookSet set in from x in hayfield
-                where  x.Word.Length < (maxlength + 1)
-                select x into x
-                where  x.Word.Length > (minlength - 1)
+                where x.Word.Length < (maxlength + 1) && x.Word.Length > (minlength - 1)
                 select x)
             {
-                int num3 = num2;
+                int matched = blanks;
                 if (set.Word.Length >= word.Length)
                 {
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        numArray[index] = 0;
+                        wordCounts[index] = 0;
                     }
                     for (index = 0; index < set.Word.Length; index++)
                     {
-                        numArray[set.Word[index] - 'A'] = (short) (numArray[set.Word[index] - 'A'] + 1);
+                        wordCounts[set.Word[index] - 'A']++;
                     }
-                    for (index = 0; index < 0x1a; index++)
+                    for (index = 0; index < 26; index++)
                     {
-                        num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                        matched += Math.Min(searchCounts[index], wordCounts[index]);
                     }
-                    if (num3 == chArray.Length)
+                    if (matched == searchLetters.Length)
                     {
                         list.Add(set);
                     }
@@ -592,32 +586,32 @@ namespace Hoot
 
         public static List<HookSet> get_transpositions(string word, HootDataSet hayfield)
         {
-            char[] chArray = word.ToCharArray();
+            char[] letters = word.ToCharArray();
             HookSet item = new HookSet();
             List<HookSet> list = new List<HookSet>();
             // Each pair of adjacent letters is swapped, looked up, and then swapped back, so only
             // one pair is ever out of place at a time. A word of length n gives n-1 swaps.
-            for (int i = 0; i < (chArray.Length - 1); i++)
+            for (int i = 0; i < (letters.Length - 1); i++)
             {
-                char ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
-                string str = new string(chArray);
+                char temp = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = temp;
+                string swapped = new string(letters);
                 // Here findWord is taken to return null when the string is not in the lexicon, and
                 // the swapped string is only added when it is not null.
-                item = HookSet.findWord(str, hayfield);
+                item = HookSet.findWord(swapped, hayfield);
                 if (item != null)
                 {
                     // Swapping two equal letters gives back the input word itself, so such hits
                     // are skipped. The check runs while the pair is still swapped.
-                    if (chArray[i] != chArray[i + 1])
+                    if (letters[i] != letters[i + 1])
                     {
                         list.Add(item);
                     }
                 }
-                ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
+                temp = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = temp;
             }
             if (Flags.listLimited)
             {
@@ -629,25 +623,25 @@ namespace Hoot
         public static List<HookSet> get_transpositions(string word, List<HookSet> hayfield)
         {
             HookSet item = new HookSet();
-            char[] chArray = word.ToCharArray();
+            char[] letters = word.ToCharArray();
             List<HookSet> list = new List<HookSet>();
-            for (int i = 0; i < (chArray.Length - 1); i++)
+            for (int i = 0; i < (letters.Length - 1); i++)
             {
-                char ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
-                string str = new string(chArray);
-                item = Judge.findWord(str, hayfield);
+                char temp = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = temp;
+                string swapped = new string(letters);
+                item = Judge.findWord(swapped, hayfield);
                 if (item != null)
                 {
-                    if (chArray[i] != chArray[i + 1])
+                    if (letters[i] != letters[i + 1])
                     {
                         list.Add(item);
                     }
                 }
-                ch2 = chArray[i];
-                chArray[i] = chArray[i + 1];
-                chArray[i + 1] = ch2;
+                temp = letters[i];
+                letters[i] = letters[i + 1];
+                letters[i + 1] = temp;
             }
             if (Flags.listLimited)
             {
@@ -659,26 +653,26 @@ namespace Hoot
         public static List<HookSet> get_misspells(string word, HootDataSet hayfield)
         {
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
+            char[] searchLetters = word.ToCharArray();
             string filterExpression = string.Format("Len(Word) = {0}", word.Length);
             int index = 0;
-            int num3 = 0;
+            int matched = 0;
             foreach (DataRow row in hayfield.tblLexiconWords.Select(filterExpression))
             {
-                char[] chArray2 = row["Word"].ToString().ToCharArray();
-                num3 = 0;
+                char[] wordLetters = row["Word"].ToString().ToCharArray();
+                matched = 0;
                 // Letters are compared position by position, and the row length equals the input
                 // length because of the filter.
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    if (chArray2[index] == chArray[index])
+                    if (wordLetters[index] == searchLetters[index])
                     {
-                        num3++;
+                        matched++;
                     }
                 }
                 // Exactly one differing position counts as a one-letter misspelling, so the input
                 // word itself, with no differences, is never returned.
-                if ((num3 == (chArray.Length - 1)) && (chArray.Length == chArray2.Length))
+                if ((matched == (searchLetters.Length - 1)) && (searchLetters.Length == wordLetters.Length))
                 {
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
@@ -693,32 +687,31 @@ namespace Hoot
 
         public static List<HookSet> get_misspells(string word, List<HookSet> hayfield)
         {
-            List<HookSet> source = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            string filterExpression = string.Format("Len(Word) = {0}", word.Length);
+            List<HookSet> list = new List<HookSet>();
+            char[] searchLetters = word.ToCharArray();
             int index = 0;
-            int num3 = 0;
+            int matched = 0;
             foreach (HookSet set in from x in hayfield where x.Word.Length == word.Length select x)
             {
-                num3 = 0;
+                matched = 0;
                 for (index = 0; index < set.Word.Length; index++)
                 {
-                    if (set.Word[index] == chArray[index])
+                    if (set.Word[index] == searchLetters[index])
                     {
-                        num3++;
+                        matched++;
                     }
                 }
-                if ((num3 == (chArray.Length - 1)) && (chArray.Length == set.Word.Length))
+                if ((matched == (searchLetters.Length - 1)) && (searchLetters.Length == set.Word.Length))
                 {
-                    source.Add(set);
+                    list.Add(set);
                 }
             }
-            source = (from item in source.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
             if (Flags.listLimited)
             {
-                return Limits.get_LimitedResults(source);
+                return Limits.get_LimitedResults(list);
             }
-            return source;
+            return list;
         }
 
         public static List<HookSet> rackfilter(string word, List<HookSet> hayfield)
@@ -726,44 +719,44 @@ namespace Hoot
             // Single-letter words are never reported as rack matches.
             int minlength = 2;
             List<HookSet> list = new List<HookSet>();
-            char[] chArray = word.ToCharArray();
-            short[] numArray2 = new short[0x1a];
-            short[] numArray = new short[0x1a];
+            char[] searchLetters = word.ToCharArray();
+            short[] searchCounts = new short[26];
+            short[] wordCounts = new short[26];
             int index = 0;
-            int num2 = 0;
-            for (index = 0; index < chArray.Length; index++)
+            int blanks = 0;
+            for (index = 0; index < searchLetters.Length; index++)
             {
                 // A rack may contain characters other than letters and '?'; these are ignored
                 // instead of throwing, unlike in the other searches.
-                if (chArray[index] != '?')
+                if (searchLetters[index] != '?')
                 {
-                    if ((chArray[index] >= 'A') && (chArray[index] <= 'Z'))
+                    if ((searchLetters[index] >= 'A') && (searchLetters[index] <= 'Z'))
                     {
-                        numArray2[chArray[index] - 'A'] = (short) (numArray2[chArray[index] - 'A'] + 1);
+                        searchCounts[searchLetters[index] - 'A']++;
                     }
                     continue;
                 }
-                num2++;
+                blanks++;
             }
             // Every entry in the list is checked with no length prefilter, since a rack can match
             // words of any length up to its tile count.
             foreach (HookSet set in hayfield)
             {
-                int num3 = num2;
-                char[] chArray2 = set.Word.ToCharArray();
-                for (index = 0; index < 0x1a; index++)
+                int matched = blanks;
+                char[] wordLetters = set.Word.ToCharArray();
+                for (index = 0; index < 26; index++)
                 {
-                    numArray[index] = 0;
+                    wordCounts[index] = 0;
                 }
-                for (index = 0; index < chArray2.Length; index++)
+                for (index = 0; index < wordLetters.Length; index++)
                 {
-                    numArray[chArray2[index] - 'A'] = (short) (numArray[chArray2[index] - 'A'] + 1);
+                    wordCounts[wordLetters[index] - 'A']++;
                 }
-                for (index = 0; index < 0x1a; index++)
+                for (index = 0; index < 26; index++)
                 {
-                    num3 += Math.Min((int) numArray2[index], (int) numArray[index]);
+                    matched += Math.Min(searchCounts[index], wordCounts[index]);
                 }
-                if (((num3 >= minlength) && (num3 >= chArray2.Length)) && (chArray2.Length >= minlength))
+                if (((matched >= minlength) && (matched >= wordLetters.Length)) && (wordLetters.Length >= minlength))
                 {
                     list.Add(set);
                 }

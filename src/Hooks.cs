@@ -68,15 +68,12 @@ namespace Hoot
         }
 
         /// <summary>
-        /// Does the same as the DataSet overload, but only over the given list. The lenLimit filter
-        /// string is built here but never applied, so no length cap is put on the list items.
+        /// Does the same as the DataSet overload, but only over the given list, with no length cap
+        /// on the list items.
         /// </summary>
         public static List<HookSet> get_Hooks(string word, List<HookSet> hayfield)
         {
             List<HookSet> hooks = new List<HookSet>();
-
-            string query;
-            query = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
 
             String checkWord;
             foreach (HookSet hs in hayfield)
@@ -185,10 +182,9 @@ namespace Hoot
 
             List<HookSet> hooks = new List<HookSet>();
 
-            string query, checkWord;
+            string checkWord;
             foreach (HookSet hs in anagrams)
             {
-                query = string.Format("Len(Word) < {0}", Flags.lenLimit + 1);
                 foreach (HookSet thishook in hayfield)
                 {
                     checkWord = thishook.Word.ToString();
@@ -358,7 +354,6 @@ namespace Hoot
             List<HookSet> hooks = new List<HookSet>();
 
             string query;
-            int shift;
             string strippedWord;
 
             // prefix
@@ -366,15 +361,13 @@ namespace Hoot
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 // This removes the prefix. For letters "UN" and word "UNDO" it leaves "DO", which
                 // must itself be a lexicon word before the result is kept.
                 strippedWord = row["Word"].ToString().Substring(letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     // The prefix is shown in lower case in parentheses after the existing front
                     // hooks, for example "(un)".
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
@@ -387,15 +380,13 @@ namespace Hoot
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 // This drops the last letters.Length characters. For "ER" and "WALKER" it leaves
                 // "WALK".
                 strippedWord = row["Word"].ToString().Substring(0, row["Word"].ToString().Length - letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     // The suffix in parentheses comes before the existing back hooks.
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
@@ -417,19 +408,16 @@ namespace Hoot
             List<HookSet> hooks = new List<HookSet>();
 
             string query;
-            int shift;
             string strippedWord;
             query = string.Format("Word LIKE '{0}*'", escapeFilterValue(letters));
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 strippedWord = row["Word"].ToString().Substring(letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
                     hooks.Add(nextWord);
                 }
@@ -449,19 +437,16 @@ namespace Hoot
             List<HookSet> hooks = new List<HookSet>();
 
             string query;
-            int shift;
             string strippedWord;
             query = string.Format("Word LIKE '*{0}'", escapeFilterValue(letters));
             query += string.Format(" AND Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
             {
-                shift = row["Word"].ToString().Length - letters.Length;
                 strippedWord = row["Word"].ToString().Substring(0, row["Word"].ToString().Length - letters.Length);
                 HookSet thisWord = HookSet.findWord(strippedWord, hayfield);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = thisWord;
+                    HookSet nextWord = thisWord;
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
                 }
@@ -481,17 +466,16 @@ namespace Hoot
         {
             List<HookSet> hooks = new List<HookSet>();
 
-            string strippedWord;
+            string joinedWord;
             foreach (HookSet hs in hayfield)
             {
-                // The name aside, this joins the letters to the word, for example "RE" + "DO"
-                // gives "REDO".
-                strippedWord = letters + hs.Word;
-                HookSet thisWord = HookSet.findWord(strippedWord, LexWords.hootData);
+                // The letters are joined to the front of the word, for example "RE" + "DO" gives
+                // "REDO".
+                joinedWord = letters + hs.Word;
+                HookSet thisWord = HookSet.findWord(joinedWord, LexWords.hootData);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = new HookSet(hs);
+                    HookSet nextWord = new HookSet(hs);
                     // The shown front hooks come from the longer word, and the prefix is marked
                     // after them.
                     nextWord.Fhooks = thisWord.Fhooks + "(" + letters.ToLower() + ")";
@@ -512,15 +496,14 @@ namespace Hoot
         {
             List<HookSet> hooks = new List<HookSet>();
 
-            string strippedWord;
+            string joinedWord;
             foreach (HookSet hs in hayfield)
             {
-                strippedWord = hs.Word + letters;
-                HookSet thisWord = HookSet.findWord(strippedWord, LexWords.hootData);
+                joinedWord = hs.Word + letters;
+                HookSet thisWord = HookSet.findWord(joinedWord, LexWords.hootData);
                 if (thisWord != null)
                 {
-                    HookSet nextWord = new HookSet();
-                    nextWord = new HookSet(hs);
+                    HookSet nextWord = new HookSet(hs);
                     nextWord.Bhooks = "(" + letters.ToLower() + ")" + thisWord.Bhooks;
                     hooks.Add(nextWord);
                 }

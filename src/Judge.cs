@@ -39,10 +39,8 @@ namespace Hoot
 
         public static HookSet findWord(string word, List<HookSet> hayfield)
         {
-            HookSet hs = new HookSet();
-            // The placeholder HookSet is replaced here; a result with an empty Word is treated as
-            // not found.
-            hs = hayfield.FirstOrDefault(item => item.Word == word);
+            // A result with an empty Word is treated as not found.
+            HookSet hs = hayfield.FirstOrDefault(item => item.Word == word);
             if (hs != null && hs.Word != "") return hs;
             return null;
         }
@@ -53,8 +51,8 @@ namespace Hoot
            string tempSelectStatement = String.Format("Word = '{0}'", word == null ? null : word.Replace("'", "''"));
            foreach (DataRow dr in hayfield.tblLexiconWords.Select(tempSelectStatement))
             {
-               string xxx = dr["Word"].ToString();
-                if (word.Equals(xxx))
+               string rowWord = dr["Word"].ToString();
+                if (word.Equals(rowWord))
                 {
                     return true;
                 }
@@ -72,8 +70,8 @@ namespace Hoot
             string tempSelectStatement = String.Format("Len(Word) = {0}", word.Length);
             foreach (DataRow dr in hayfield.tblLexiconWords.Select(tempSelectStatement))
             {
-                string xxx = dr["Word"].ToString();
-                if (word.Equals(xxx)) return Conversions.DataRowToHookSet(dr, LexWords.hootData);
+                string rowWord = dr["Word"].ToString();
+                if (word.Equals(rowWord)) return Conversions.DataRowToHookSet(dr, LexWords.hootData);
             }
             return null;
         }

@@ -12,11 +12,11 @@ namespace Hoot
         {
             // This is a double, not an int, so large factorials such as 100! stay finite in an
             // approximate form and do not overflow.
-            double temp = (double)number;
+            double temp = number;
             
             for (int i = number - 1; i >= 1; i--)
             {
-                temp *= (double)i;
+                temp *= i;
             }
             if (number <= 1)
                 return 1;
@@ -58,7 +58,7 @@ namespace Hoot
             for (int i = 0; i < word.Length; i++)
             {
                 // Only uppercase A–Z are allowed; '?' or lowercase fall outside 0–25 and throw.
-                adjustedDist[(int)cArray[i] - (int)'A']++;
+                adjustedDist[cArray[i] - 'A']++;
             }
             double combDenom = 1;
             int totalTiles = 0;
@@ -85,7 +85,7 @@ namespace Hoot
                 adjustedDist[i] = 0;
             for (int i = 0; i < word.Length; i++)
             {
-                adjustedDist[(int)cArray[i] - (int)'A']++;
+                adjustedDist[cArray[i] - 'A']++;
             }
             double combDenom = 1;
             int totalTiles = 0;
