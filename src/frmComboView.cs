@@ -291,8 +291,8 @@ namespace Hoot
             cboMin.DroppedDown = false;
             cboBegin.DroppedDown = false;
             cboEnd.DroppedDown = false;
-            string startEnds = "";
-            string beginStarts = "";
+            string suffix = "";
+            string prefix = "";
             this.minLen = cboMin.SelectedIndex + 1;
             this.maxLen = cboMax.SelectedIndex + 1;
             // Index 0 on the maximum is "AllWords", which means no upper bound. It becomes
@@ -324,23 +324,23 @@ namespace Hoot
                 // must stay in step with that array.
                 if (!(cboBegin.Text == "") && !(cboSearchType.SelectedIndex == 4))
                 {
-                    beginStarts = cboBegin.Text.ToUpper();
+                    prefix = cboBegin.Text.ToUpper();
                     letterFilter = new List<HookSet>();
                     foreach (HookSet item in resultSet)
-                        if (item.Word.ToString().StartsWith(beginStarts)) letterFilter.Add(item);
+                        if (item.Word.ToString().StartsWith(prefix)) letterFilter.Add(item);
                     resultSet = letterFilter.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
                     // doSearch resets primaryTitle for each mode that runs. The prefix and suffix
                     // are then appended to it.
-                    primaryTitle += " " + rm.GetString("Begins") + ": " + beginStarts.ToString();
+                    primaryTitle += " " + rm.GetString("Begins") + ": " + prefix;
                 }
                 if (!(cboEnd.Text == "") && !(cboSearchType.SelectedIndex == 5))
                 {
-                    startEnds = cboEnd.Text.ToUpper();
+                    suffix = cboEnd.Text.ToUpper();
                     letterFilter = new List<HookSet>();
                     foreach (HookSet item in resultSet)
-                        if (item.Word.ToString().EndsWith(startEnds)) letterFilter.Add(item);
+                        if (item.Word.ToString().EndsWith(suffix)) letterFilter.Add(item);
                     resultSet = letterFilter.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
-                    primaryTitle += " " + rm.GetString("Ends") + ": " + startEnds.ToString();
+                    primaryTitle += " " + rm.GetString("Ends") + ": " + suffix;
                 }
                 // The length range is applied to every mode here, including those that searched
                 // with their own length.
