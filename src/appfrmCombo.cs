@@ -635,7 +635,7 @@ namespace Hoot
             lblMax.Text = rm.GetString("MaxLen");
             lblLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), searchedLexicon);
 
-            string[] letterLables = { rm.GetString("AllWords"),
+            string[] letterLabels = { rm.GetString("AllWords"),
                     "2 "+rm.GetString("Letters"),"3 "+rm.GetString("Letters"),
                     "4 "+rm.GetString("Letters"),"5 "+rm.GetString("Letters"),
                     "6 "+rm.GetString("Letters"),"7 "+rm.GetString("Letters"),
@@ -651,58 +651,58 @@ namespace Hoot
                 new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<string> maxletterList =
                 new System.Collections.Generic.List<string>();
-            // cboMin and cboMax both hold exactly Flags.lenLimit entries taken from letterLables,
-            // so index k means a length of k+1 and index 0 is the "AllWords" entry; letterLables
+            // cboMin and cboMax both hold exactly Flags.lenLimit entries taken from letterLabels,
+            // so index k means a length of k+1 and index 0 is the "AllWords" entry; letterLabels
             // has 21 entries, so lenLimit must not exceed 21 or this loop runs past the array.
             for (int i = 0; i < Flags.lenLimit; i++)
                 {
-                letterList.Add(letterLables[i]);
-                maxletterList.Add(letterLables[i]);
+                letterList.Add(letterLabels[i]);
+                maxletterList.Add(letterLabels[i]);
                 }
-            int item = 0;
-            int mitem = 0;
+            int minindex = 0;
+            int maxindex = 0;
             // The current selections are saved before the DataSource is replaced and put back
             // afterwards, so changing the language keeps the chosen lengths; on the first call the
             // lists are empty and index 0 is used.
             if (cboMin.Items.Count > 0)
                 {
-                item = cboMin.SelectedIndex;
+                minindex = cboMin.SelectedIndex;
                 }
             if (cboMax.Items.Count > 0)
                 {
-                mitem = cboMax.SelectedIndex;
+                maxindex = cboMax.SelectedIndex;
                 }
             cboMin.DataSource = letterList;
             cboMax.DataSource = maxletterList;
-            cboMin.SelectedIndex = item;
-            cboMax.SelectedIndex = mitem;
+            cboMin.SelectedIndex = minindex;
+            cboMax.SelectedIndex = maxindex;
 
             // The order of this array fixes the order of cboSearchType, and the english array
             // built below follows the same order, so saved searches and the index checks elsewhere
             // depend on it: index 0 is the "SearchType" heading, 4 is ContainsAll and 5 is Begins.
-            string[] filter = {"SearchType", "Pattern", "ByLetterCount",
+            string[] searchtypes = {"SearchType", "Pattern", "ByLetterCount",
 				"ContainsLetters", "ContainsAll", "Begins",
                 "Ends", "Separator", "Anagrams", "SubAnagrams", "SuperAnagrams",
                 "Hooks","AnagramHooks", "Extensions", "Subwords", "BlankAnagrams",
                 "Transpositions", "Misspells", "Separator", "Conjugate", "Compounds",
                 "CompoundAnagram", "Inserts" };
-            int index = 0;
+            int searchindex = 0;
             // Only a real search type (index above 0) is kept across rebinding; otherwise it
             // starts on the heading.
             if (cboSearchType.Items.Count > 0)
                 if (cboSearchType.SelectedIndex > 0)
-                    index = cboSearchType.SelectedIndex;
-            cboSearchType.DataSource = CultureCombo.comboList(filter);
+                    searchindex = cboSearchType.SelectedIndex;
+            cboSearchType.DataSource = CultureCombo.comboList(searchtypes);
             cboSearchType.DisplayMember = "display";
             cboSearchType.ValueMember = "name";
-            cboSearchType.SelectedIndex = index;
+            cboSearchType.SelectedIndex = searchindex;
 
             //Populate English controls for invariant CSV file for Load Search
             System.Globalization.CultureInfo englishculture =
                 new System.Globalization.CultureInfo("en");
-            foreach (string str in filter)
+            foreach (string s in searchtypes)
                 {
-                types.Add(rm.GetString(str, englishculture));
+                types.Add(rm.GetString(s, englishculture));
                 }
             english = types.ToArray();
             }
