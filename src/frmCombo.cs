@@ -788,15 +788,15 @@ namespace Hoot
                 "21 " + rm.GetString("Letters")
                     };
 
-            List<string> mathma = new List<string>();
-            List<string> mathmax = new List<string>();
+            List<string> minlist = new List<string>();
+            List<string> maxlist = new List<string>();
 
             // Only the first Flags.lenLimit labels are used. strs has 21 entries, so the limit may
             // not exceed 21.
             for (int x = 0; x < Flags.lenLimit; x++)
             {
-                mathma.Add(strs[x]);
-                mathmax.Add(strs[x]);
+                minlist.Add(strs[x]);
+                maxlist.Add(strs[x]);
             }
 
             // Rebinding DataSource resets the selection, so the current indexes are saved first
@@ -812,8 +812,8 @@ namespace Hoot
                 maxLensel = cboMax.SelectedIndex;
             }
             // Each combo gets its own list. Sharing one list would tie their selections together.
-            cboMin.DataSource = mathma;
-            cboMax.DataSource = mathmax;
+            cboMin.DataSource = minlist;
+            cboMax.DataSource = maxlist;
 
             cboMin.SelectedIndex = minLensel;
             cboMax.SelectedIndex = maxLensel;
