@@ -315,7 +315,7 @@ namespace Hoot
                         }
                         // A prefix filter re-sorts alphabetically by word.
                         resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.Word.ToString()).ToList();
-                        primaryTitle += " " + rm.GetString("Begins") + ": " + start.ToString();
+                        primaryTitle += " " + rm.GetString("Begins") + ": " + start;
                     }
                     if (cboEnd.Text != "" && cboSearchType.SelectedIndex != 6) // don't filter ends suffix results
                     {
@@ -327,7 +327,7 @@ namespace Hoot
                                 letterFilter.Add(word);
                         }
                         resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.Word.ToString()).ToList();
-                        primaryTitle += " " + rm.GetString("Ends") + ": " + end.ToString();
+                        primaryTitle += " " + rm.GetString("Ends") + ": " + end;
                     }
 
                     // The length window is applied after the prefix and suffix filters, so all
@@ -400,19 +400,19 @@ namespace Hoot
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Extensions.get_Inserts(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Inserts") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Inserts") + " " + srchStr;
                         break;
                     case "ContainsLetters":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Letters.get_containsLetters(srchStr, LexWords.hootData, minLen, maxLen);
-                        primaryTitle = rm.GetString("ContainsLetters") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("ContainsLetters") + " " + srchStr;
                         break;
                     case "ContainsAll":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Anagrams.get_superanagram(srchStr, LexWords.hootData, Flags.lenLimit);
-                        primaryTitle = rm.GetString("ContainsAll") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("ContainsAll") + " " + srchStr;
                         break;
                     case "Begins":
                         // The chosen prefix becomes the search term and the box is cleared.
@@ -427,7 +427,7 @@ namespace Hoot
                             return;
                         srchStr = txtSearch.Text;
                         resultSet = BeginEnd.get_prefixWords(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Begins") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Begins") + " " + srchStr;
                         break;
                     case "Ends":
                         // Same as Begins. The suffix moves into the search term so it is not
@@ -441,49 +441,49 @@ namespace Hoot
                             return;
                         srchStr = txtSearch.Text;
                         resultSet = BeginEnd.get_suffixWords(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Ends") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Ends") + " " + srchStr;
                         break;
                     case "Anagrams":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Anagrams.get_anagrams(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Anagrams") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Anagrams") + " " + srchStr;
                         break;
                     case "SubAnagrams":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Anagrams.get_subanagrams(srchStr, LexWords.hootData, minLen);
-                        primaryTitle = rm.GetString("SubAnagrams") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("SubAnagrams") + " " + srchStr;
                         break;
                     case "SuperAnagrams":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Anagrams.get_superanagram(srchStr, LexWords.hootData, maxLen);
-                        primaryTitle = rm.GetString("SuperAnagrams") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("SuperAnagrams") + " " + srchStr;
                         break;
                     case "Hooks":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Hooks.get_Hooks(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Hooks") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Hooks") + " " + srchStr;
                         break;
                     case "AnagramHooks":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Hooks.get_AnagramHooks(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("AnagramHooks") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("AnagramHooks") + " " + srchStr;
                         break;
                     case "Extensions":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Extensions.get_Extensions(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Extensions") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Extensions") + " " + srchStr;
                         break;
                     case "Subwords":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = SubWords.get_subWords(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Subwords") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Subwords") + " " + srchStr;
                         break;
                     case "BlankAnagrams":
                         if (srchStr.Length == 0)
@@ -492,19 +492,19 @@ namespace Hoot
                         // "CAT?".
                         srchStr = srchStr + "?";
                         resultSet = Anagrams.get_anagrams(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("BlankAnagrams") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("BlankAnagrams") + " " + srchStr;
                         break;
                     case "Transpositions":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Anagrams.get_transpositions(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Transpositions") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Transpositions") + " " + srchStr;
                         break;
                     case "Misspells":
                         if (srchStr.Length == 0)
                             return;
                         resultSet = Anagrams.get_misspells(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Misspells") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Misspells") + " " + srchStr;
                         break;
                     case "Pattern":
                         if (srchStr.Length == 0)
@@ -514,14 +514,14 @@ namespace Hoot
                         if (maxLen < 2)
                             maxLen = Flags.lenLimit;
                         resultSet = Pattern.get_pattern(srchStr, maxLen, LexWords.hootData);
-                        primaryTitle = rm.GetString("Pattern") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Pattern") + " " + srchStr;
                         break;
                     case "Conjugate":
                         // A verb needs at least its two-letter ending.
                         if (srchStr.Length < 2)
                             return;
                         resultSet = French.verbConjugation(srchStr, LexWords.hootData);
-                        primaryTitle = rm.GetString("Conjugate") + " " + srchStr.ToString();
+                        primaryTitle = rm.GetString("Conjugate") + " " + srchStr;
                         break;
                     default:
                         resultSet = null;
