@@ -9,7 +9,7 @@ namespace Hoot
         {
         #region variables initialize
         int minLen = 0;
-        int maxLen = (int)Flags.lenLimit;
+        int maxLen = Flags.lenLimit;
         string primaryTitle = "";
         System.Collections.Generic.List<HookSet> filterSet;
         System.Collections.Generic.List<HookSet> letterFilter;
@@ -133,26 +133,26 @@ namespace Hoot
                     if (cboMin.SelectedIndex < txtSearch.Text.Length)
                         {
                         cboMin.SelectedIndex = txtSearch.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Begins":
                     if (cboMin.SelectedIndex < cboBegin.Text.Length)
                         {
                         cboMin.SelectedIndex = cboBegin.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Ends":
                     if (cboMin.SelectedIndex < cboEnd.Text.Length)
                         {
                         cboMin.SelectedIndex = cboEnd.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Anagrams":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "SubAnagrams":
                     // The maximum is capped at the text length; with "CAT" the max index becomes
@@ -167,16 +167,16 @@ namespace Hoot
                     if (cboMin.SelectedIndex < txtSearch.Text.Length)
                         {
                         cboMin.SelectedIndex = txtSearch.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Hooks":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "AnagramHooks":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Extensions":
                     // Extensions start one letter longer than the text: with "CAT" the min index
@@ -184,7 +184,7 @@ namespace Hoot
                     if (cboMin.SelectedIndex < txtSearch.Text.Length)
                         {
                         cboMin.SelectedIndex = txtSearch.Text.Length;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Subwords":
@@ -204,19 +204,19 @@ namespace Hoot
                     break;
                 case "Transpositions":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Misspells":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Pattern":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Conjugate":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 default:
                     // An unknown value, or none (index -1), falls back to index 0, the heading
@@ -239,7 +239,7 @@ namespace Hoot
             // the full limit.
             minLen = cboMin.SelectedIndex + 1;
             maxLen = cboMax.SelectedIndex + 1;
-            if (maxLen == 1) maxLen = (int)Flags.lenLimit;
+            if (maxLen == 1) maxLen = Flags.lenLimit;
             statusCount.Text = rm.GetString("Searching") + " . . .";
             statusStrip2.Refresh();
             doSearch();
@@ -325,7 +325,7 @@ namespace Hoot
                     cboMax.Text = cboMin.Text;
                     resultSet = Letters.get_ByLetterCount(minLen, LexWords.hootData);
                     primaryTitle = minLen + " " + rm.GetString("Letters");
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Compounds":
                     // Compound searches need at least 4 letters.
@@ -333,7 +333,7 @@ namespace Hoot
                     cboMax.Text = cboMin.Text;
                     resultSet = Extensions.get_Compound(minLen, LexWords.hootData);
                     primaryTitle = minLen + " " + rm.GetString("Compounds");
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "CompoundAnagram":
                     // A compound anagram needs at least 3 letters beyond the given ones; with
@@ -358,7 +358,7 @@ namespace Hoot
                     // ContainsAll passes the full length limit as its maximum; SuperAnagrams below
                     // passes the chosen maxLen.
                     resultSet = Anagrams.get_superanagram(searchText, LexWords.hootData,
-                                (int)Flags.lenLimit);
+                                Flags.lenLimit);
                     primaryTitle = rm.GetString("ContainsAll") + " " + searchText;
                     break;
                 // For a Begins search the prefix box wins over the search text. Its value is moved
@@ -443,7 +443,7 @@ namespace Hoot
                     if (searchText.Length == 0) return;
                     // maxLen below 2 means no real maximum was chosen, so the pattern search gets
                     // the full limit.
-                    if (maxLen < 2) maxLen = (int)Flags.lenLimit;
+                    if (maxLen < 2) maxLen = Flags.lenLimit;
                     resultSet = Pattern.get_pattern(searchText, maxLen, LexWords.hootData);
                     primaryTitle = rm.GetString("Pattern") + " " + searchText;
                     break;
@@ -484,7 +484,7 @@ namespace Hoot
                 {
                 cboMin.SelectedIndex = 1;
                 if (cboMax.SelectedIndex > 0)
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                 }
             }
         private void cboMax_SelectedIndexChanged(object sender, EventArgs e)
@@ -494,7 +494,7 @@ namespace Hoot
             if (cboMax.SelectedIndex == 0)
                 {
                 cboMin.SelectedIndex = 1;
-                cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                cboMax.SelectedIndex = Flags.lenLimit - 1;
                 }
             }
         private void btnClearBegin_Click(object sender, EventArgs e)
@@ -510,7 +510,7 @@ namespace Hoot
             cboSearchType.SelectedIndex = 0;
             txtSearch.Text = "";
             cboMin.SelectedIndex = 1;
-            cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+            cboMax.SelectedIndex = Flags.lenLimit - 1;
             cboBegin.Text = "";
             cboEnd.Text = "";
             string displaymember = lstResults.DisplayMember;
