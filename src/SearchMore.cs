@@ -194,7 +194,7 @@ namespace Hoot
         {
             // Keys.Escape is 27, the same code as the Escape character, so the key enum can be
             // compared with KeyChar.
-            if (e.KeyChar == (char)(int)Keys.Escape)
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 Close();
             }

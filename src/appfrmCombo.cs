@@ -577,7 +577,7 @@ namespace Hoot
             }
         private void frmLetterCount_KeyPress(Object sender, KeyPressEventArgs e)
             {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 greatEscape();
             }
         private void cboBegin_KeyPress(object sender, KeyPressEventArgs e)
@@ -603,7 +603,7 @@ namespace Hoot
             }
         private void frmBasicSearches_KeyPress(Object sender, KeyPressEventArgs e)
             {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 greatEscape();
             }
         /// <summary>

@@ -695,7 +695,7 @@ namespace Hoot
         private void frmLetterCount_KeyPress(object sender, KeyPressEventArgs e)
         {
             // global form keystroke processing
-            if (e.KeyChar == (char)27) // escape
+            if (e.KeyChar == (char)Keys.Escape)
                 greatEscape();
         }
 
@@ -726,7 +726,7 @@ namespace Hoot
         private void frmBasicSearches_KeyPress(object sender, KeyPressEventArgs e)
         {
             // global form keystroke processing
-            if (e.KeyChar == (char)27) // escape
+            if (e.KeyChar == (char)Keys.Escape)
                 greatEscape();
         }
         

@@ -707,7 +707,7 @@ namespace Hoot
 
         private void frmLetterCount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 27) greatEscape();
+            if (e.KeyChar == (char)Keys.Escape) greatEscape();
         }
 
         private void cboBegin_KeyPress(object sender, KeyPressEventArgs e)
@@ -736,7 +736,7 @@ namespace Hoot
 
         private void frmBasicSearches_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 27) greatEscape();
+            if (e.KeyChar == (char)Keys.Escape) greatEscape();
         }
 
         /// <summary>

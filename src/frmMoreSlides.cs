@@ -109,7 +109,7 @@ namespace Hoot
         {
             // Character 27 is Escape; the designer sets KeyPreview, so the form sees it even while
             // a button has focus.
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 Close();
         }
     }
