@@ -277,7 +277,7 @@ namespace Hoot
                     // The title grows with each filter, and it only resets when doSearch or Clear
                     // All sets primaryTitle anew; an early return from doSearch leaves the
                     // previous title in place and this text is added to it again.
-                    primaryTitle = primaryTitle + " " + rm.GetString("Begins") + ": " + prefix.ToString();
+                    primaryTitle = primaryTitle + " " + rm.GetString("Begins") + ": " + prefix;
                     }
                 // Indexes 5 and 6 are Begins and Ends; those searches have already used the prefix
                 // or suffix as their search text, so it is not filtered on again.
@@ -294,7 +294,7 @@ namespace Hoot
                                 .OrderBy(Word => Word.ToString())
                                 .ToList();
 
-                    primaryTitle = primaryTitle + " " + rm.GetString("Ends") + ": " + suffix.ToString();
+                    primaryTitle = primaryTitle + " " + rm.GetString("Ends") + ": " + suffix;
                     }
                 // The length bounds are applied last, after the prefix and suffix filters, to
                 // every search type.
