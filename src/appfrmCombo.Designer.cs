@@ -344,9 +344,9 @@ namespace Hoot
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "appfrmCombo";
             this.Text = "Combination";
-            this.Load += new System.EventHandler(this.frmCombo_Load);
-            this.Shown += new System.EventHandler(this.frmCombo_Shown);
-            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.frmCombo_HelpRequested);
+            this.Load += new System.EventHandler(this.appfrmCombo_Load);
+            this.Shown += new System.EventHandler(this.appfrmCombo_Shown);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.appfrmCombo_HelpRequested);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmBasicSearches_KeyPress);
             this.Controls.SetChildIndex(this.cboBegin, 0);
             this.Controls.SetChildIndex(this.lblBegin, 0);

@@ -29,7 +29,7 @@ namespace Hoot
         #endregion
 
         #region instance events
-        private void frmCombo_Load(object sender, EventArgs e)
+        private void appfrmCombo_Load(object sender, EventArgs e)
             {
             cboSearchType.SelectionStart = 0;
             cboSearchType.SelectionLength = 0;
@@ -76,7 +76,7 @@ namespace Hoot
             WindowState = FormWindowState.Normal;
             this.BringToFront();
             }
-        private void frmCombo_Shown(object sender, EventArgs e)
+        private void appfrmCombo_Shown(object sender, EventArgs e)
             {
             }
         private void cboSearchType_SelectedIndexChanged(object sender, EventArgs e)
@@ -940,7 +940,7 @@ namespace Hoot
             }
         #endregion
 
-        private void frmCombo_HelpRequested(object sender, HelpEventArgs hlpevent)
+        private void appfrmCombo_HelpRequested(object sender, HelpEventArgs hlpevent)
             {
             Helpful.ShowHelp("combination.html");
             }

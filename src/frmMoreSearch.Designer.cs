@@ -311,8 +311,8 @@ namespace Hoot
             this.Name = "frmMoreSearch";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Specifically . . .";
-            this.Load += new System.EventHandler(this.SearchMore_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.SearchMore_KeyPress);
+            this.Load += new System.EventHandler(this.frmMoreSearch_Load);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.frmMoreSearch_KeyPress);
             this.ResumeLayout(false);
 
         }

@@ -18,7 +18,7 @@ namespace Hoot
             InitializeComponent();
         }
 
-        private void SearchMore_Load(object sender, EventArgs e)
+        private void frmMoreSearch_Load(object sender, EventArgs e)
         {
             Assembly thisExe = this.GetType().Assembly;
             // Button captions come from the Hoot.Resources.Strings resource embedded in this
@@ -206,7 +206,7 @@ namespace Hoot
             btnSuperanagrams.Text = rm.GetString("SuperAnagrams");
             btnTranspositions.Text = rm.GetString("Transpositions");
         }
-        private void SearchMore_KeyPress(object sender, KeyPressEventArgs e)
+        private void frmMoreSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so Escape closes the menu even while a button has focus.
             if (e.KeyChar == (char)Keys.Escape)

@@ -48,7 +48,7 @@ namespace Hoot
 
       }
 
-    private void frmPredefined_Shown(object sender, EventArgs e)
+    private void frmPredefine_Shown(object sender, EventArgs e)
       {
       cboSearch.DroppedDown = false;
       cboGroup.DroppedDown = false;
