@@ -90,10 +90,10 @@ namespace Hoot
                 cboSearchType.FindString(rm.GetString("Pattern")))
                 {
                 string replacement = "";
-                string text = txtSearch.Text;
-                for (int i = 0; i < text.Length; i++)
+                string input = txtSearch.Text;
+                for (int i = 0; i < input.Length; i++)
                     {
-                    char c = text[i];
+                    char c = input[i];
                     if (Char.IsLetter(c) || c == '?')
                         replacement += Char.ToUpper(c).ToString();
                     }
@@ -539,8 +539,8 @@ namespace Hoot
                 statusCount.Text =
                     string.Format("{0} / {1}", i.ToString(), n.ToString());
                 HookSet s = (HookSet)lstResults.SelectedItem;
-                string str = string.Copy(s.Word.ToString());
-                string stats = StringUtils.statString(str);
+                string currLetters = string.Copy(s.Word.ToString());
+                string stats = StringUtils.statString(currLetters);
                 statusWordStats.Text = stats;
                 }
             }

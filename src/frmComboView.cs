@@ -149,10 +149,10 @@ namespace Hoot
             if (!(cboSearchType.SelectedIndex == cboSearchType.FindString(rm.GetString("Pattern"))))
             {
                 string bare = "";
-                string s1 = txtSearch.Text;
-                for (int n = 0; n < s1.Length; n++)
+                string input = txtSearch.Text;
+                for (int n = 0; n < input.Length; n++)
                 {
-                    char c = s1[n];
+                    char c = input[n];
                     if (Char.IsLetter(c) || c == '?') bare += Char.ToUpper(c).ToString();
                 }
                 txtSearch.Text = bare;
@@ -665,9 +665,9 @@ namespace Hoot
                 int total = lstResults.Items.Count;
                 statusCount.Text = string.Format("{0} / {1}", idx, total);
                 HookSet hs = (HookSet)lstResults.SelectedItem;
-                string t = string.Copy(hs.Word.ToString());
-                string s = StringUtils.statString(t);
-                statusWordStats.Text = s;
+                string currLetters = string.Copy(hs.Word.ToString());
+                string stats = StringUtils.statString(currLetters);
+                statusWordStats.Text = stats;
             }
         }
 
@@ -833,12 +833,12 @@ namespace Hoot
             cboSearchType.DisplayMember = "display";
             cboSearchType.ValueMember = "name";
             cboSearchType.SelectedIndex = searchindex;
-            System.Globalization.CultureInfo myCIintl = new System.Globalization.CultureInfo("en");
-            foreach (string sstr in mode)
+            System.Globalization.CultureInfo cinfo = new System.Globalization.CultureInfo("en");
+            foreach (string s in mode)
             {
                 // Looks up names in the "en" culture, so english matches the names stored by
                 // popSaveSearch in any interface language.
-                types.Add(rm.GetString(sstr, myCIintl));
+                types.Add(rm.GetString(s, cinfo));
             }
             english = types.ToArray();
         }
