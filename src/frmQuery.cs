@@ -99,25 +99,24 @@ namespace Hoot
 			ComboBox newCombo = new ComboBox();
 			copyControl(cboJoinType, newCombo);
 			newCombo.Visible = true;
-			String nCJ = "JT" + rowCounter.ToString();
+			String joinName = "JT" + rowCounter.ToString();
 
 			Button newBtn = new Button();
 			copyControl(btnDeleter, newBtn);
 			newBtn.Visible = true;
-			String nCB = "BT" + rowCounter.ToString();
 			newBtn.Click += new EventHandler(btnDeleter_Click);
 
 			ComboBox cbo = new ComboBox();
 			copyControl(cboSearchType, cbo);
 			cbo.Visible = true;
-			String nCS = "ST" + rowCounter.ToString();
+			String searchName = "ST" + rowCounter.ToString();
 			// Each row gets a fresh list, because combos sharing one DataSource in the same
 			// BindingContext would share their selection.
 			cbo.DataSource = CultureCombo.comboList(searches);
 			cbo.DisplayMember = "display";
 			cbo.ValueMember = "name";
 			cbo.SelectedIndex = -1;
-			cbo.Name = nCS;
+			cbo.Name = searchName;
 			// This is wired after DataSource and SelectedIndex are set, so setup never runs
 			// getSearch with no selected value.
 			cbo.SelectedIndexChanged += new EventHandler(getSearch);
@@ -125,7 +124,7 @@ namespace Hoot
 			newCombo.DisplayMember = "display";
 			newCombo.ValueMember = "name";
 			cboJoinType.SelectedIndex = -1;
-			newCombo.Name = nCJ;
+			newCombo.Name = joinName;
 			newCombo.SelectedIndexChanged += new EventHandler(cboJoinType_SelectedValueChanged);
 
 			// RowStyles runs one entry ahead of RowCount because Load adds the extra entry. That
@@ -153,14 +152,12 @@ namespace Hoot
 			Label newLabel = new Label();
 			copyControl(lblParameter, newLabel);
 			newLabel.Visible = true;
-			String nCL = "LB" + rowCounter.ToString();
-			newLabel.Name = nCL;
+			newLabel.Name = "LB" + rowCounter.ToString();
 
 			TextBox newtxtParameter = new TextBox();
 			copyControl(txtParameter, newtxtParameter);
 			newtxtParameter.Visible = true;
-			String nCTB = "TB" + rowCounter.ToString();
-			newtxtParameter.Name = nCTB;
+			newtxtParameter.Name = "TB" + rowCounter.ToString();
 			tableLayoutPanel1.Controls.Add(newtxtParameter, 3, current.Row);
 			// The text box is always added, but only these four values get a label and a key
 			// filter. Any other selection leaves a bare box that btnListFilter_Click ignores.
