@@ -229,15 +229,13 @@ namespace Hoot
 									// Except takes this row's matches from the whole lexicon, not
 									// from coll, and removes them. HookSetComparer decides
 									// equality and the result has no duplicates.
-									IEnumerable<HookSet> fColl = coll.Except(secondColl,new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl,new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = Letters.get_ByLetterCount(Int32.Parse(Parameter), LexWords.hootData);
 									// Union adds matches from the whole lexicon and drops
 									// duplicates by HookSetComparer.
-									IEnumerable<HookSet> pColl = coll.Union(secondColl,new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl,new HookSetComparer()).ToList();
 									break;
 							}
 						}
@@ -258,13 +256,11 @@ namespace Hoot
 									break;
 								case "Except":
 									secondColl = Letters.get_containsLetters(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> fColl = coll.Except(secondColl, new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl, new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = Letters.get_containsLetters(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> pColl = coll.Union(secondColl, new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl, new HookSetComparer()).ToList();
 									break;
 							}
 						}
@@ -285,13 +281,11 @@ namespace Hoot
 									break;
 								case "Except":
 									secondColl = Anagrams.get_superanagram(Parameter, LexWords.hootData, Flags.lenLimit);
-									IEnumerable<HookSet> fColl = coll.Except(secondColl, new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl, new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = Anagrams.get_superanagram(Parameter, LexWords.hootData, Flags.lenLimit);
-									IEnumerable<HookSet> pColl = coll.Union(secondColl, new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl, new HookSetComparer()).ToList();
 									break;
 							}
 						}
@@ -312,13 +306,11 @@ namespace Hoot
 									break;
 								case "Except":
 									secondColl = BeginEnd.get_suffixWords(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> fColl = coll.Except(secondColl, new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl, new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = BeginEnd.get_suffixWords(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> pColl = coll.Union(secondColl, new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl, new HookSetComparer()).ToList();
 									break;
 							}
 						}
