@@ -85,16 +85,14 @@ namespace Hoot
         private void btnAddSingle_Click(object sender, EventArgs e)
         {
             if (txtMyWord.Text == "") return;
-            List<HookSet> myList = new List<HookSet>();
-            myList = ListUtils.GetMyHookList(txtMyWord.Text);
+            List<HookSet> myList = ListUtils.GetMyHookList(txtMyWord.Text);
             AssignWordsToLists(myList, "My Words");
             txtMyWord.Text = "";
         }
 
         private void btnSlideShow_Click(object sender, EventArgs e)
         {
-            string InputFile = txtImportFile.Text;
-            if (resultSet.Count > 0) OpenSibling(new frmSlideShow(InputFile, resultSet));
+            if (resultSet.Count > 0) OpenSibling(new frmSlideShow(txtImportFile.Text, resultSet));
         }
 
         private void lstResults_Click(object sender, EventArgs e)
