@@ -162,8 +162,8 @@ namespace Hoot
         private void AssignWordsToLists(List<HookSet> wordList, string InFile)
         {
 
-            HootDataSetTableAdapters.tblLexiconsTableAdapter lexTable = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
-            progressText = String.Format("There are {0} words in {1}", LexWordList.Count, lexTable.LexiconName(Properties.Settings.Default.Lexicon));
+            HootDataSetTableAdapters.tblLexiconsTableAdapter lexAdapter = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
+            progressText = String.Format("There are {0} words in {1}", LexWordList.Count, lexAdapter.LexiconName(Properties.Settings.Default.Lexicon));
             // These lists start out null until the first load or clear. Later calls append to them
             // instead of replacing them.
             if (resultSet == null)
@@ -209,7 +209,7 @@ namespace Hoot
             lstUnlisted.Refresh();
             lblUnlistedCount.Text = string.Format("{0} {1}", lstUnlisted.Items.Count.ToString(), rm.GetString("words"));
 
-            searchedLexicon = lexTable.LexiconName(Properties.Settings.Default.Lexicon);
+            searchedLexicon = lexAdapter.LexiconName(Properties.Settings.Default.Lexicon);
             lblLexicon.Text = String.Format("{0}: {1}", rm.GetString("Lexicon"), searchedLexicon);
         }
 
