@@ -63,7 +63,7 @@ namespace Hoot
             // rather than a child of this menu.
             Form win = Application.OpenForms["frmHootGold"];
             child.MdiParent = win;
-            Form parent = new Form();
+            Form topChild = new Form();
 
             // Any open child is passed over unless it is the active one.
             if (win.MdiChildren.Count() > 0)
@@ -71,11 +71,11 @@ namespace Hoot
                 foreach (System.Windows.Forms.Form frm in win.MdiChildren)                   // Find top form
                     if (frm == win.ActiveMdiChild)
                     {
-                        parent = frm;
+                        topChild = frm;
                         // Cascades from the active child, for example (100, 40) becomes (125, 65).
                         // This works only because the designer sets StartPosition to Manual. With
                         // no active child, the designer location is kept.
-                        child.Location = new Point(parent.Location.X + 25, parent.Location.Y + 25);
+                        child.Location = new Point(topChild.Location.X + 25, topChild.Location.Y + 25);
                         break;
                     }
             }
