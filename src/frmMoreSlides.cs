@@ -99,10 +99,10 @@ namespace Hoot
 
         private void PopulateResources()
         {
-            btnSlides.Text = rm.GetString("Slides"); ;
-            btnFloating.Text = rm.GetString("FloatSlides"); ;
-            btnTiny.Text = rm.GetString("Tiny"); ;
-            btnQuiz.Text = rm.GetString("SlideQuiz"); ;
+            btnSlides.Text = rm.GetString("Slides");
+            btnFloating.Text = rm.GetString("FloatSlides");
+            btnTiny.Text = rm.GetString("Tiny");
+            btnQuiz.Text = rm.GetString("SlideQuiz");
         }
 
         private void frmMoreSlides_KeyPress(object sender, KeyPressEventArgs e)

@@ -298,7 +298,7 @@ namespace Hoot
 
       // The slot to the right of the index is the length, so index 0 ("All Words") maps to 1,
       // which is turned into the full range on the next line.
-      maxLen = cboMax.SelectedIndex + 1; ;
+      maxLen = cboMax.SelectedIndex + 1;
       if (maxLen == 1) maxLen = Flags.lenLimit;
         
       resultSet = Letters.get_MinMax(minLen, maxLen, resultSet);
