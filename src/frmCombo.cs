@@ -764,7 +764,7 @@ namespace Hoot
             chkIncludeSearch.Text = rm.GetString("IncludeSearchTerm");
             lblLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), searchedLexicon);
 
-            string[] strs = new string[] {
+            string[] letterLabels = new string[] {
                 rm.GetString("AllWords"),
                 "2 " + rm.GetString("Letters"),
                 "3 " + rm.GetString("Letters"),
@@ -791,12 +791,12 @@ namespace Hoot
             List<string> minlist = new List<string>();
             List<string> maxlist = new List<string>();
 
-            // Only the first Flags.lenLimit labels are used. strs has 21 entries, so the limit may
-            // not exceed 21.
+            // Only the first Flags.lenLimit labels are used. letterLabels has 21 entries, so the limit
+            // may not exceed 21.
             for (int x = 0; x < Flags.lenLimit; x++)
             {
-                minlist.Add(strs[x]);
-                maxlist.Add(strs[x]);
+                minlist.Add(letterLabels[x]);
+                maxlist.Add(letterLabels[x]);
             }
 
             // Rebinding DataSource resets the selection, so the current indexes are saved first
@@ -848,17 +848,17 @@ namespace Hoot
                 "Inserts"
             };
 
-            int idxsear = 0;
+            int searchindex = 0;
             if (cboSearchType.Items.Count > 0)
                 if (cboSearchType.SelectedIndex > 0)
-                    idxsear = cboSearchType.SelectedIndex;
+                    searchindex = cboSearchType.SelectedIndex;
 
             // Display text is localized and the value is the fixed name. Code that switches on
             // SelectedValue depends on this split.
             cboSearchType.DataSource = CultureCombo.comboList(searchtypes);
             cboSearchType.DisplayMember = "display";
             cboSearchType.ValueMember = "name";
-            cboSearchType.SelectedIndex = idxsear;
+            cboSearchType.SelectedIndex = searchindex;
 
             // build the english list for switch or-ing
             CultureInfo cinfo = new CultureInfo("en");

@@ -788,7 +788,7 @@ namespace Hoot
             gbFilter.Text = rm.GetString("Filter");
             statusCount.Text = rm.GetString("Waiting") + " . . .";
             lblLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), searchedLexicon);
-            string[] len = new string[] {rm.GetString("AllWords"), "2 " + rm.GetString("Letters"), "3 " + rm.GetString("Letters"),
+            string[] letterLabels = new string[] {rm.GetString("AllWords"), "2 " + rm.GetString("Letters"), "3 " + rm.GetString("Letters"),
                                        "4 " + rm.GetString("Letters"), "5 " + rm.GetString("Letters"), "6 " + rm.GetString("Letters"),
                                        "7 " + rm.GetString("Letters"), "8 " + rm.GetString("Letters"), "9 " + rm.GetString("Letters"),
                                        "10 " + rm.GetString("Letters"), "11 " + rm.GetString("Letters"), "12 " + rm.GetString("Letters"),
@@ -796,9 +796,9 @@ namespace Hoot
                                        "16 " + rm.GetString("Letters"), "17 " + rm.GetString("Letters"), "18 " + rm.GetString("Letters"),
                                        "19 " + rm.GetString("Letters"), "20 " + rm.GetString("Letters"), "21 " + rm.GetString("Letters")};
             List<string> lenList = new List<string>();
-            // Takes the first Flags.lenLimit labels. The len array has 21 entries, so
+            // Takes the first Flags.lenLimit labels. The letterLabels array has 21 entries, so
             // Flags.lenLimit must not exceed 21.
-            for (int n = 0; n < Flags.lenLimit; n++) lenList.Add(len[n]);
+            for (int n = 0; n < Flags.lenLimit; n++) lenList.Add(letterLabels[n]);
             int minindex = 0;
             int maxindex = 0;
             if (cboMin.Items.Count > 0)
