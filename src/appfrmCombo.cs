@@ -263,9 +263,9 @@ namespace Hoot
                     {
                     prefix = cboBegin.Text.ToUpper();
                     letterFilter = new System.Collections.Generic.List<HookSet>();
-                    foreach (HookSet Word in resultSet)
-                        if (Word.Word.ToString().StartsWith(prefix))
-                            letterFilter.Add(Word);
+                    foreach (HookSet word in resultSet)
+                        if (word.Word.ToString().StartsWith(prefix))
+                            letterFilter.Add(word);
 
                     // The filter keeps the order it meets words in, so the list is sorted again by
                     // its text after each filter.
@@ -285,9 +285,9 @@ namespace Hoot
                     {
                     suffix = cboEnd.Text.ToUpper();
                     letterFilter = new System.Collections.Generic.List<HookSet>();
-                    foreach (HookSet Word in resultSet)
-                        if (Word.Word.ToString().EndsWith(suffix))
-                            letterFilter.Add(Word);
+                    foreach (HookSet word in resultSet)
+                        if (word.Word.ToString().EndsWith(suffix))
+                            letterFilter.Add(word);
 
                     resultSet = letterFilter
                                 .Cast<HookSet>()
