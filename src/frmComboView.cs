@@ -678,7 +678,7 @@ namespace Hoot
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             string nonAlpha = "1234580*?.^+[](|){}\\";
-            if (e.KeyChar == (char)13) // enter
+            if (e.KeyChar == '\r') // enter
             {
                 btnSearch_Click(sender, e);
             }
@@ -722,7 +722,7 @@ namespace Hoot
 
         private void txtFilter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // enter
+            if (e.KeyChar == '\r') // enter
             {
                 // Enter runs the whole search. The filter is applied inside btnSearch_Click.
                 btnSearch_Click(sender, e);
