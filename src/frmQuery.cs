@@ -141,8 +141,8 @@ namespace Hoot
 
 		private void getSearch(Object sender, EventArgs e)
 		{
-			ComboBox newCombo = (ComboBox)sender;
-			TableLayoutPanelCellPosition current = tableLayoutPanel1.GetCellPosition(newCombo);
+			ComboBox searchCombo = (ComboBox)sender;
+			TableLayoutPanelCellPosition current = tableLayoutPanel1.GetCellPosition(searchCombo);
 
 			// The label and parameter cells are cleared first, so choosing another search type
 			// replaces them instead of stacking controls in the same cell. Disposing a control
@@ -161,7 +161,7 @@ namespace Hoot
 			tableLayoutPanel1.Controls.Add(newtxtParameter, 3, current.Row);
 			// The text box is always added, but only these four values get a label and a key
 			// filter. Any other selection leaves a bare box that btnListFilter_Click ignores.
-			switch (newCombo.SelectedValue.ToString())
+			switch (searchCombo.SelectedValue.ToString())
 			{
 				case "ByLetterCount":  //Where, Except, Plus, ByLetterCount
 					newLabel.Text = "Number of Letters";
