@@ -55,7 +55,7 @@ namespace Hoot
         /// the current order.
         /// </summary>
         private int sameColumn;
-        private int WordColumn;
+        private int wordColumn;
         private List<string> types = new List<string>();
         /// <summary>
         /// English mode names, index-aligned with cboSearchType, so a saved search is found again
@@ -1114,19 +1114,19 @@ namespace Hoot
 
         /// <summary>
         /// Sorts the "Word" column by length and then alphabetically. The header match is on the
-        /// English designer text, and WordColumn keeps its previous value if no match is found.
+        /// English designer text, and wordColumn keeps its previous value if no match is found.
         /// </summary>
         private void SortNormal()
         {
             for (int n = 0; n < lvResults.Columns.Count; n++)
                 if (lvResults.Columns[n].Text == "Word")
                 {
-                    WordColumn = n;
+                    wordColumn = n;
                     break;
                 }
-            lvResults.ListViewItemSorter = new CustomLVIComparer(WordColumn, lvResults.Sorting);
+            lvResults.ListViewItemSorter = new CustomLVIComparer(wordColumn, lvResults.Sorting);
             lvResults.Sort();
-            lvResults.ListViewItemSorter = new CustomLVIComparer(WordColumn, lvResults.Sorting);
+            lvResults.ListViewItemSorter = new CustomLVIComparer(wordColumn, lvResults.Sorting);
         }
 
         protected override void UpdateDisplay()
