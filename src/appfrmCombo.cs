@@ -9,7 +9,7 @@ namespace Hoot
         {
         #region variables initialize
         int minLen = 0;
-        int maxLen = (int)Flags.lenLimit;
+        int maxLen = Flags.lenLimit;
         string primaryTitle = "";
         System.Collections.Generic.List<HookSet> filterSet;
         System.Collections.Generic.List<HookSet> letterFilter;
@@ -29,7 +29,7 @@ namespace Hoot
         #endregion
 
         #region instance events
-        private void frmCombo_Load(object sender, EventArgs e)
+        private void appfrmCombo_Load(object sender, EventArgs e)
             {
             cboSearchType.SelectionStart = 0;
             cboSearchType.SelectionLength = 0;
@@ -76,7 +76,7 @@ namespace Hoot
             WindowState = FormWindowState.Normal;
             this.BringToFront();
             }
-        private void frmCombo_Shown(object sender, EventArgs e)
+        private void appfrmCombo_Shown(object sender, EventArgs e)
             {
             }
         private void cboSearchType_SelectedIndexChanged(object sender, EventArgs e)
@@ -90,10 +90,10 @@ namespace Hoot
                 cboSearchType.FindString(rm.GetString("Pattern")))
                 {
                 string replacement = "";
-                string text = txtSearch.Text;
-                for (int i = 0; i < text.Length; i++)
+                string input = txtSearch.Text;
+                for (int i = 0; i < input.Length; i++)
                     {
-                    char c = text[i];
+                    char c = input[i];
                     if (Char.IsLetter(c) || c == '?')
                         replacement += Char.ToUpper(c).ToString();
                     }
@@ -133,26 +133,26 @@ namespace Hoot
                     if (cboMin.SelectedIndex < txtSearch.Text.Length)
                         {
                         cboMin.SelectedIndex = txtSearch.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Begins":
                     if (cboMin.SelectedIndex < cboBegin.Text.Length)
                         {
                         cboMin.SelectedIndex = cboBegin.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Ends":
                     if (cboMin.SelectedIndex < cboEnd.Text.Length)
                         {
                         cboMin.SelectedIndex = cboEnd.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Anagrams":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "SubAnagrams":
                     // The maximum is capped at the text length; with "CAT" the max index becomes
@@ -167,16 +167,16 @@ namespace Hoot
                     if (cboMin.SelectedIndex < txtSearch.Text.Length)
                         {
                         cboMin.SelectedIndex = txtSearch.Text.Length - 1;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Hooks":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "AnagramHooks":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Extensions":
                     // Extensions start one letter longer than the text: with "CAT" the min index
@@ -184,7 +184,7 @@ namespace Hoot
                     if (cboMin.SelectedIndex < txtSearch.Text.Length)
                         {
                         cboMin.SelectedIndex = txtSearch.Text.Length;
-                        cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                        cboMax.SelectedIndex = Flags.lenLimit - 1;
                         }
                     break;
                 case "Subwords":
@@ -204,19 +204,19 @@ namespace Hoot
                     break;
                 case "Transpositions":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Misspells":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Pattern":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Conjugate":
                     cboMin.SelectedIndex = 1;
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 default:
                     // An unknown value, or none (index -1), falls back to index 0, the heading
@@ -239,7 +239,7 @@ namespace Hoot
             // the full limit.
             minLen = cboMin.SelectedIndex + 1;
             maxLen = cboMax.SelectedIndex + 1;
-            if (maxLen == 1) maxLen = (int)Flags.lenLimit;
+            if (maxLen == 1) maxLen = Flags.lenLimit;
             statusCount.Text = rm.GetString("Searching") + " . . .";
             statusStrip2.Refresh();
             doSearch();
@@ -263,9 +263,9 @@ namespace Hoot
                     {
                     prefix = cboBegin.Text.ToUpper();
                     letterFilter = new System.Collections.Generic.List<HookSet>();
-                    foreach (HookSet Word in resultSet)
-                        if (Word.Word.ToString().StartsWith(prefix))
-                            letterFilter.Add(Word);
+                    foreach (HookSet word in resultSet)
+                        if (word.Word.ToString().StartsWith(prefix))
+                            letterFilter.Add(word);
 
                     // The filter keeps the order it meets words in, so the list is sorted again by
                     // its text after each filter.
@@ -277,7 +277,7 @@ namespace Hoot
                     // The title grows with each filter, and it only resets when doSearch or Clear
                     // All sets primaryTitle anew; an early return from doSearch leaves the
                     // previous title in place and this text is added to it again.
-                    primaryTitle = primaryTitle + " " + rm.GetString("Begins") + ": " + prefix.ToString();
+                    primaryTitle = primaryTitle + " " + rm.GetString("Begins") + ": " + prefix;
                     }
                 // Indexes 5 and 6 are Begins and Ends; those searches have already used the prefix
                 // or suffix as their search text, so it is not filtered on again.
@@ -285,16 +285,16 @@ namespace Hoot
                     {
                     suffix = cboEnd.Text.ToUpper();
                     letterFilter = new System.Collections.Generic.List<HookSet>();
-                    foreach (HookSet Word in resultSet)
-                        if (Word.Word.ToString().EndsWith(suffix))
-                            letterFilter.Add(Word);
+                    foreach (HookSet word in resultSet)
+                        if (word.Word.ToString().EndsWith(suffix))
+                            letterFilter.Add(word);
 
                     resultSet = letterFilter
                                 .Cast<HookSet>()
                                 .OrderBy(Word => Word.ToString())
                                 .ToList();
 
-                    primaryTitle = primaryTitle + " " + rm.GetString("Ends") + ": " + suffix.ToString();
+                    primaryTitle = primaryTitle + " " + rm.GetString("Ends") + ": " + suffix;
                     }
                 // The length bounds are applied last, after the prefix and suffix filters, to
                 // every search type.
@@ -325,7 +325,7 @@ namespace Hoot
                     cboMax.Text = cboMin.Text;
                     resultSet = Letters.get_ByLetterCount(minLen, LexWords.hootData);
                     primaryTitle = minLen + " " + rm.GetString("Letters");
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "Compounds":
                     // Compound searches need at least 4 letters.
@@ -333,7 +333,7 @@ namespace Hoot
                     cboMax.Text = cboMin.Text;
                     resultSet = Extensions.get_Compound(minLen, LexWords.hootData);
                     primaryTitle = minLen + " " + rm.GetString("Compounds");
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                     break;
                 case "CompoundAnagram":
                     // A compound anagram needs at least 3 letters beyond the given ones; with
@@ -358,7 +358,7 @@ namespace Hoot
                     // ContainsAll passes the full length limit as its maximum; SuperAnagrams below
                     // passes the chosen maxLen.
                     resultSet = Anagrams.get_superanagram(searchText, LexWords.hootData,
-                                (int)Flags.lenLimit);
+                                Flags.lenLimit);
                     primaryTitle = rm.GetString("ContainsAll") + " " + searchText;
                     break;
                 // For a Begins search the prefix box wins over the search text. Its value is moved
@@ -443,7 +443,7 @@ namespace Hoot
                     if (searchText.Length == 0) return;
                     // maxLen below 2 means no real maximum was chosen, so the pattern search gets
                     // the full limit.
-                    if (maxLen < 2) maxLen = (int)Flags.lenLimit;
+                    if (maxLen < 2) maxLen = Flags.lenLimit;
                     resultSet = Pattern.get_pattern(searchText, maxLen, LexWords.hootData);
                     primaryTitle = rm.GetString("Pattern") + " " + searchText;
                     break;
@@ -484,7 +484,7 @@ namespace Hoot
                 {
                 cboMin.SelectedIndex = 1;
                 if (cboMax.SelectedIndex > 0)
-                    cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                    cboMax.SelectedIndex = Flags.lenLimit - 1;
                 }
             }
         private void cboMax_SelectedIndexChanged(object sender, EventArgs e)
@@ -494,7 +494,7 @@ namespace Hoot
             if (cboMax.SelectedIndex == 0)
                 {
                 cboMin.SelectedIndex = 1;
-                cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+                cboMax.SelectedIndex = Flags.lenLimit - 1;
                 }
             }
         private void btnClearBegin_Click(object sender, EventArgs e)
@@ -510,7 +510,7 @@ namespace Hoot
             cboSearchType.SelectedIndex = 0;
             txtSearch.Text = "";
             cboMin.SelectedIndex = 1;
-            cboMax.SelectedIndex = (int)Flags.lenLimit - 1;
+            cboMax.SelectedIndex = Flags.lenLimit - 1;
             cboBegin.Text = "";
             cboEnd.Text = "";
             string displaymember = lstResults.DisplayMember;
@@ -539,8 +539,8 @@ namespace Hoot
                 statusCount.Text =
                     string.Format("{0} / {1}", i.ToString(), n.ToString());
                 HookSet s = (HookSet)lstResults.SelectedItem;
-                string str = string.Copy(s.Word.ToString());
-                string stats = StringUtils.statString(str);
+                string currLetters = string.Copy(s.Word.ToString());
+                string stats = StringUtils.statString(currLetters);
                 statusWordStats.Text = stats;
                 }
             }
@@ -577,7 +577,7 @@ namespace Hoot
             }
         private void frmLetterCount_KeyPress(Object sender, KeyPressEventArgs e)
             {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 greatEscape();
             }
         private void cboBegin_KeyPress(object sender, KeyPressEventArgs e)
@@ -603,7 +603,7 @@ namespace Hoot
             }
         private void frmBasicSearches_KeyPress(Object sender, KeyPressEventArgs e)
             {
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 greatEscape();
             }
         /// <summary>
@@ -635,7 +635,7 @@ namespace Hoot
             lblMax.Text = rm.GetString("MaxLen");
             lblLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), searchedLexicon);
 
-            string[] letterLables = { rm.GetString("AllWords"),
+            string[] letterLabels = { rm.GetString("AllWords"),
                     "2 "+rm.GetString("Letters"),"3 "+rm.GetString("Letters"),
                     "4 "+rm.GetString("Letters"),"5 "+rm.GetString("Letters"),
                     "6 "+rm.GetString("Letters"),"7 "+rm.GetString("Letters"),
@@ -651,58 +651,58 @@ namespace Hoot
                 new System.Collections.Generic.List<string>();
             System.Collections.Generic.List<string> maxletterList =
                 new System.Collections.Generic.List<string>();
-            // cboMin and cboMax both hold exactly Flags.lenLimit entries taken from letterLables,
-            // so index k means a length of k+1 and index 0 is the "AllWords" entry; letterLables
+            // cboMin and cboMax both hold exactly Flags.lenLimit entries taken from letterLabels,
+            // so index k means a length of k+1 and index 0 is the "AllWords" entry; letterLabels
             // has 21 entries, so lenLimit must not exceed 21 or this loop runs past the array.
             for (int i = 0; i < Flags.lenLimit; i++)
                 {
-                letterList.Add(letterLables[i]);
-                maxletterList.Add(letterLables[i]);
+                letterList.Add(letterLabels[i]);
+                maxletterList.Add(letterLabels[i]);
                 }
-            int item = 0;
-            int mitem = 0;
+            int minindex = 0;
+            int maxindex = 0;
             // The current selections are saved before the DataSource is replaced and put back
             // afterwards, so changing the language keeps the chosen lengths; on the first call the
             // lists are empty and index 0 is used.
             if (cboMin.Items.Count > 0)
                 {
-                item = cboMin.SelectedIndex;
+                minindex = cboMin.SelectedIndex;
                 }
             if (cboMax.Items.Count > 0)
                 {
-                mitem = cboMax.SelectedIndex;
+                maxindex = cboMax.SelectedIndex;
                 }
             cboMin.DataSource = letterList;
             cboMax.DataSource = maxletterList;
-            cboMin.SelectedIndex = item;
-            cboMax.SelectedIndex = mitem;
+            cboMin.SelectedIndex = minindex;
+            cboMax.SelectedIndex = maxindex;
 
             // The order of this array fixes the order of cboSearchType, and the english array
             // built below follows the same order, so saved searches and the index checks elsewhere
             // depend on it: index 0 is the "SearchType" heading, 4 is ContainsAll and 5 is Begins.
-            string[] filter = {"SearchType", "Pattern", "ByLetterCount",
+            string[] searchtypes = {"SearchType", "Pattern", "ByLetterCount",
 				"ContainsLetters", "ContainsAll", "Begins",
                 "Ends", "Separator", "Anagrams", "SubAnagrams", "SuperAnagrams",
                 "Hooks","AnagramHooks", "Extensions", "Subwords", "BlankAnagrams",
                 "Transpositions", "Misspells", "Separator", "Conjugate", "Compounds",
                 "CompoundAnagram", "Inserts" };
-            int index = 0;
+            int searchindex = 0;
             // Only a real search type (index above 0) is kept across rebinding; otherwise it
             // starts on the heading.
             if (cboSearchType.Items.Count > 0)
                 if (cboSearchType.SelectedIndex > 0)
-                    index = cboSearchType.SelectedIndex;
-            cboSearchType.DataSource = CultureCombo.comboList(filter);
+                    searchindex = cboSearchType.SelectedIndex;
+            cboSearchType.DataSource = CultureCombo.comboList(searchtypes);
             cboSearchType.DisplayMember = "display";
             cboSearchType.ValueMember = "name";
-            cboSearchType.SelectedIndex = index;
+            cboSearchType.SelectedIndex = searchindex;
 
             //Populate English controls for invariant CSV file for Load Search
             System.Globalization.CultureInfo englishculture =
                 new System.Globalization.CultureInfo("en");
-            foreach (string str in filter)
+            foreach (string s in searchtypes)
                 {
-                types.Add(rm.GetString(str, englishculture));
+                types.Add(rm.GetString(s, englishculture));
                 }
             english = types.ToArray();
             }
@@ -940,7 +940,7 @@ namespace Hoot
             }
         #endregion
 
-        private void frmCombo_HelpRequested(object sender, HelpEventArgs hlpevent)
+        private void appfrmCombo_HelpRequested(object sender, HelpEventArgs hlpevent)
             {
             Helpful.ShowHelp("combination.html");
             }

@@ -55,7 +55,7 @@ namespace Hoot
         /// the current order.
         /// </summary>
         private int sameColumn;
-        private int WordColumn;
+        private int wordColumn;
         private List<string> types = new List<string>();
         /// <summary>
         /// English mode names, index-aligned with cboSearchType, so a saved search is found again
@@ -149,10 +149,10 @@ namespace Hoot
             if (!(cboSearchType.SelectedIndex == cboSearchType.FindString(rm.GetString("Pattern"))))
             {
                 string bare = "";
-                string s1 = txtSearch.Text;
-                for (int n = 0; n < s1.Length; n++)
+                string input = txtSearch.Text;
+                for (int n = 0; n < input.Length; n++)
                 {
-                    char c = s1[n];
+                    char c = input[n];
                     if (Char.IsLetter(c) || c == '?') bare += Char.ToUpper(c).ToString();
                 }
                 txtSearch.Text = bare;
@@ -291,8 +291,8 @@ namespace Hoot
             cboMin.DroppedDown = false;
             cboBegin.DroppedDown = false;
             cboEnd.DroppedDown = false;
-            string startEnds = "";
-            string beginStarts = "";
+            string suffix = "";
+            string prefix = "";
             this.minLen = cboMin.SelectedIndex + 1;
             this.maxLen = cboMax.SelectedIndex + 1;
             // Index 0 on the maximum is "AllWords", which means no upper bound. It becomes
@@ -324,23 +324,23 @@ namespace Hoot
                 // must stay in step with that array.
                 if (!(cboBegin.Text == "") && !(cboSearchType.SelectedIndex == 4))
                 {
-                    beginStarts = cboBegin.Text.ToUpper();
+                    prefix = cboBegin.Text.ToUpper();
                     letterFilter = new List<HookSet>();
                     foreach (HookSet item in resultSet)
-                        if (item.Word.ToString().StartsWith(beginStarts)) letterFilter.Add(item);
+                        if (item.Word.ToString().StartsWith(prefix)) letterFilter.Add(item);
                     resultSet = letterFilter.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
                     // doSearch resets primaryTitle for each mode that runs. The prefix and suffix
                     // are then appended to it.
-                    primaryTitle += " " + rm.GetString("Begins") + ": " + beginStarts.ToString();
+                    primaryTitle += " " + rm.GetString("Begins") + ": " + prefix;
                 }
                 if (!(cboEnd.Text == "") && !(cboSearchType.SelectedIndex == 5))
                 {
-                    startEnds = cboEnd.Text.ToUpper();
+                    suffix = cboEnd.Text.ToUpper();
                     letterFilter = new List<HookSet>();
                     foreach (HookSet item in resultSet)
-                        if (item.Word.ToString().EndsWith(startEnds)) letterFilter.Add(item);
+                        if (item.Word.ToString().EndsWith(suffix)) letterFilter.Add(item);
                     resultSet = letterFilter.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
-                    primaryTitle += " " + rm.GetString("Ends") + ": " + startEnds.ToString();
+                    primaryTitle += " " + rm.GetString("Ends") + ": " + suffix;
                 }
                 // The length range is applied to every mode here, including those that searched
                 // with their own length.
@@ -665,9 +665,9 @@ namespace Hoot
                 int total = lstResults.Items.Count;
                 statusCount.Text = string.Format("{0} / {1}", idx, total);
                 HookSet hs = (HookSet)lstResults.SelectedItem;
-                string t = string.Copy(hs.Word.ToString());
-                string s = StringUtils.statString(t);
-                statusWordStats.Text = s;
+                string currLetters = string.Copy(hs.Word.ToString());
+                string stats = StringUtils.statString(currLetters);
+                statusWordStats.Text = stats;
             }
         }
 
@@ -678,7 +678,7 @@ namespace Hoot
         private void txtSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             string nonAlpha = "1234580*?.^+[](|){}\\";
-            if (e.KeyChar == (char)13) // enter
+            if (e.KeyChar == '\r') // enter
             {
                 btnSearch_Click(sender, e);
             }
@@ -707,7 +707,7 @@ namespace Hoot
 
         private void frmLetterCount_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 27) greatEscape();
+            if (e.KeyChar == (char)Keys.Escape) greatEscape();
         }
 
         private void cboBegin_KeyPress(object sender, KeyPressEventArgs e)
@@ -722,7 +722,7 @@ namespace Hoot
 
         private void txtFilter_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13) // enter
+            if (e.KeyChar == '\r') // enter
             {
                 // Enter runs the whole search. The filter is applied inside btnSearch_Click.
                 btnSearch_Click(sender, e);
@@ -736,7 +736,7 @@ namespace Hoot
 
         private void frmBasicSearches_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == 27) greatEscape();
+            if (e.KeyChar == (char)Keys.Escape) greatEscape();
         }
 
         /// <summary>
@@ -788,7 +788,7 @@ namespace Hoot
             gbFilter.Text = rm.GetString("Filter");
             statusCount.Text = rm.GetString("Waiting") + " . . .";
             lblLexicon.Text = string.Format("{0}: {1}", rm.GetString("Lexicon"), searchedLexicon);
-            string[] len = new string[] {rm.GetString("AllWords"), "2 " + rm.GetString("Letters"), "3 " + rm.GetString("Letters"),
+            string[] letterLabels = new string[] {rm.GetString("AllWords"), "2 " + rm.GetString("Letters"), "3 " + rm.GetString("Letters"),
                                        "4 " + rm.GetString("Letters"), "5 " + rm.GetString("Letters"), "6 " + rm.GetString("Letters"),
                                        "7 " + rm.GetString("Letters"), "8 " + rm.GetString("Letters"), "9 " + rm.GetString("Letters"),
                                        "10 " + rm.GetString("Letters"), "11 " + rm.GetString("Letters"), "12 " + rm.GetString("Letters"),
@@ -796,9 +796,9 @@ namespace Hoot
                                        "16 " + rm.GetString("Letters"), "17 " + rm.GetString("Letters"), "18 " + rm.GetString("Letters"),
                                        "19 " + rm.GetString("Letters"), "20 " + rm.GetString("Letters"), "21 " + rm.GetString("Letters")};
             List<string> lenList = new List<string>();
-            // Takes the first Flags.lenLimit labels. The len array has 21 entries, so
+            // Takes the first Flags.lenLimit labels. The letterLabels array has 21 entries, so
             // Flags.lenLimit must not exceed 21.
-            for (int n = 0; n < Flags.lenLimit; n++) lenList.Add(len[n]);
+            for (int n = 0; n < Flags.lenLimit; n++) lenList.Add(letterLabels[n]);
             int minindex = 0;
             int maxindex = 0;
             if (cboMin.Items.Count > 0)
@@ -833,12 +833,12 @@ namespace Hoot
             cboSearchType.DisplayMember = "display";
             cboSearchType.ValueMember = "name";
             cboSearchType.SelectedIndex = searchindex;
-            System.Globalization.CultureInfo myCIintl = new System.Globalization.CultureInfo("en");
-            foreach (string sstr in mode)
+            System.Globalization.CultureInfo cinfo = new System.Globalization.CultureInfo("en");
+            foreach (string s in mode)
             {
                 // Looks up names in the "en" culture, so english matches the names stored by
                 // popSaveSearch in any interface language.
-                types.Add(rm.GetString(sstr, myCIintl));
+                types.Add(rm.GetString(s, cinfo));
             }
             english = types.ToArray();
         }
@@ -1114,19 +1114,19 @@ namespace Hoot
 
         /// <summary>
         /// Sorts the "Word" column by length and then alphabetically. The header match is on the
-        /// English designer text, and WordColumn keeps its previous value if no match is found.
+        /// English designer text, and wordColumn keeps its previous value if no match is found.
         /// </summary>
         private void SortNormal()
         {
             for (int n = 0; n < lvResults.Columns.Count; n++)
                 if (lvResults.Columns[n].Text == "Word")
                 {
-                    WordColumn = n;
+                    wordColumn = n;
                     break;
                 }
-            lvResults.ListViewItemSorter = new CustomLVIComparer(WordColumn, lvResults.Sorting);
+            lvResults.ListViewItemSorter = new CustomLVIComparer(wordColumn, lvResults.Sorting);
             lvResults.Sort();
-            lvResults.ListViewItemSorter = new CustomLVIComparer(WordColumn, lvResults.Sorting);
+            lvResults.ListViewItemSorter = new CustomLVIComparer(wordColumn, lvResults.Sorting);
         }
 
         protected override void UpdateDisplay()

@@ -18,7 +18,7 @@ namespace Hoot
             InitializeComponent();
         }
 
-        private void SearchMore_Load(object sender, EventArgs e)
+        private void frmMoreSearch_Load(object sender, EventArgs e)
         {
             Assembly thisExe = this.GetType().Assembly;
             // Button captions come from the Hoot.Resources.Strings resource embedded in this
@@ -63,7 +63,7 @@ namespace Hoot
             // rather than a child of this menu.
             Form win = Application.OpenForms["frmHootGold"];
             child.MdiParent = win;
-            Form parent = new Form();
+            Form topChild = new Form();
 
             // Any open child is passed over unless it is the active one.
             if (win.MdiChildren.Count() > 0)
@@ -71,11 +71,11 @@ namespace Hoot
                 foreach (System.Windows.Forms.Form frm in win.MdiChildren)                   // Find top form
                     if (frm == win.ActiveMdiChild)
                     {
-                        parent = frm;
+                        topChild = frm;
                         // Cascades from the active child, for example (100, 40) becomes (125, 65).
                         // This works only because the designer sets StartPosition to Manual. With
                         // no active child, the designer location is kept.
-                        child.Location = new Point(parent.Location.X + 25, parent.Location.Y + 25);
+                        child.Location = new Point(topChild.Location.X + 25, topChild.Location.Y + 25);
                         break;
                     }
             }
@@ -206,7 +206,7 @@ namespace Hoot
             btnSuperanagrams.Text = rm.GetString("SuperAnagrams");
             btnTranspositions.Text = rm.GetString("Transpositions");
         }
-        private void SearchMore_KeyPress(object sender, KeyPressEventArgs e)
+        private void frmMoreSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             // KeyPreview is on, so Escape closes the menu even while a button has focus.
             if (e.KeyChar == (char)Keys.Escape)

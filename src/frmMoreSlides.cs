@@ -99,17 +99,17 @@ namespace Hoot
 
         private void PopulateResources()
         {
-            btnSlides.Text = rm.GetString("Slides"); ;
-            btnFloating.Text = rm.GetString("FloatSlides"); ;
-            btnTiny.Text = rm.GetString("Tiny"); ;
-            btnQuiz.Text = rm.GetString("SlideQuiz"); ;
+            btnSlides.Text = rm.GetString("Slides");
+            btnFloating.Text = rm.GetString("FloatSlides");
+            btnTiny.Text = rm.GetString("Tiny");
+            btnQuiz.Text = rm.GetString("SlideQuiz");
         }
 
         private void frmMoreSlides_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Character 27 is Escape; the designer sets KeyPreview, so the form sees it even while
             // a button has focus.
-            if (e.KeyChar == 27)
+            if (e.KeyChar == (char)Keys.Escape)
                 Close();
         }
     }

@@ -99,25 +99,24 @@ namespace Hoot
 			ComboBox newCombo = new ComboBox();
 			copyControl(cboJoinType, newCombo);
 			newCombo.Visible = true;
-			String nCJ = "JT" + rowCounter.ToString();
+			String joinName = "JT" + rowCounter.ToString();
 
 			Button newBtn = new Button();
 			copyControl(btnDeleter, newBtn);
 			newBtn.Visible = true;
-			String nCB = "BT" + rowCounter.ToString();
 			newBtn.Click += new EventHandler(btnDeleter_Click);
 
 			ComboBox cbo = new ComboBox();
 			copyControl(cboSearchType, cbo);
 			cbo.Visible = true;
-			String nCS = "ST" + rowCounter.ToString();
+			String searchName = "ST" + rowCounter.ToString();
 			// Each row gets a fresh list, because combos sharing one DataSource in the same
 			// BindingContext would share their selection.
 			cbo.DataSource = CultureCombo.comboList(searches);
 			cbo.DisplayMember = "display";
 			cbo.ValueMember = "name";
 			cbo.SelectedIndex = -1;
-			cbo.Name = nCS;
+			cbo.Name = searchName;
 			// This is wired after DataSource and SelectedIndex are set, so setup never runs
 			// getSearch with no selected value.
 			cbo.SelectedIndexChanged += new EventHandler(getSearch);
@@ -125,7 +124,7 @@ namespace Hoot
 			newCombo.DisplayMember = "display";
 			newCombo.ValueMember = "name";
 			cboJoinType.SelectedIndex = -1;
-			newCombo.Name = nCJ;
+			newCombo.Name = joinName;
 			newCombo.SelectedIndexChanged += new EventHandler(cboJoinType_SelectedValueChanged);
 
 			// RowStyles runs one entry ahead of RowCount because Load adds the extra entry. That
@@ -142,8 +141,8 @@ namespace Hoot
 
 		private void getSearch(Object sender, EventArgs e)
 		{
-			ComboBox newCombo = (ComboBox)sender;
-			TableLayoutPanelCellPosition current = tableLayoutPanel1.GetCellPosition(newCombo);
+			ComboBox searchCombo = (ComboBox)sender;
+			TableLayoutPanelCellPosition current = tableLayoutPanel1.GetCellPosition(searchCombo);
 
 			// The label and parameter cells are cleared first, so choosing another search type
 			// replaces them instead of stacking controls in the same cell. Disposing a control
@@ -153,18 +152,16 @@ namespace Hoot
 			Label newLabel = new Label();
 			copyControl(lblParameter, newLabel);
 			newLabel.Visible = true;
-			String nCL = "LB" + rowCounter.ToString();
-			newLabel.Name = nCL;
+			newLabel.Name = "LB" + rowCounter.ToString();
 
 			TextBox newtxtParameter = new TextBox();
 			copyControl(txtParameter, newtxtParameter);
 			newtxtParameter.Visible = true;
-			String nCTB = "TB" + rowCounter.ToString();
-			newtxtParameter.Name = nCTB;
+			newtxtParameter.Name = "TB" + rowCounter.ToString();
 			tableLayoutPanel1.Controls.Add(newtxtParameter, 3, current.Row);
 			// The text box is always added, but only these four values get a label and a key
 			// filter. Any other selection leaves a bare box that btnListFilter_Click ignores.
-			switch (newCombo.SelectedValue.ToString())
+			switch (searchCombo.SelectedValue.ToString())
 			{
 				case "ByLetterCount":  //Where, Except, Plus, ByLetterCount
 					newLabel.Text = "Number of Letters";
@@ -232,15 +229,13 @@ namespace Hoot
 									// Except takes this row's matches from the whole lexicon, not
 									// from coll, and removes them. HookSetComparer decides
 									// equality and the result has no duplicates.
-									IEnumerable<HookSet> fColl = coll.Except(secondColl,new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl,new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = Letters.get_ByLetterCount(Int32.Parse(Parameter), LexWords.hootData);
 									// Union adds matches from the whole lexicon and drops
 									// duplicates by HookSetComparer.
-									IEnumerable<HookSet> pColl = coll.Union(secondColl,new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl,new HookSetComparer()).ToList();
 									break;
 							}
 						}
@@ -261,13 +256,11 @@ namespace Hoot
 									break;
 								case "Except":
 									secondColl = Letters.get_containsLetters(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> fColl = coll.Except(secondColl, new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl, new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = Letters.get_containsLetters(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> pColl = coll.Union(secondColl, new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl, new HookSetComparer()).ToList();
 									break;
 							}
 						}
@@ -288,13 +281,11 @@ namespace Hoot
 									break;
 								case "Except":
 									secondColl = Anagrams.get_superanagram(Parameter, LexWords.hootData, Flags.lenLimit);
-									IEnumerable<HookSet> fColl = coll.Except(secondColl, new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl, new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = Anagrams.get_superanagram(Parameter, LexWords.hootData, Flags.lenLimit);
-									IEnumerable<HookSet> pColl = coll.Union(secondColl, new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl, new HookSetComparer()).ToList();
 									break;
 							}
 						}
@@ -315,13 +306,11 @@ namespace Hoot
 									break;
 								case "Except":
 									secondColl = BeginEnd.get_suffixWords(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> fColl = coll.Except(secondColl, new HookSetComparer());
-									coll = fColl.ToList();
+									coll = coll.Except(secondColl, new HookSetComparer()).ToList();
 									break;
 								case "Plus":
 									secondColl = BeginEnd.get_suffixWords(Parameter, LexWords.hootData);
-									IEnumerable<HookSet> pColl = coll.Union(secondColl, new HookSetComparer());
-									coll = pColl.ToList();
+									coll = coll.Union(secondColl, new HookSetComparer()).ToList();
 									break;
 							}
 						}
