@@ -585,9 +585,9 @@ namespace Hoot
       string myDocuments = System.Environment.GetFolderPath(
           System.Environment.SpecialFolder.Personal);
       FileInfo _File = new FileInfo(file);
-      if(((System.Enum)_File.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly)) return true; // file read-only
+      if(_File.Attributes.HasFlag(FileAttributes.ReadOnly)) return true; // file read-only
       DirectoryInfo d = new DirectoryInfo(Path.GetDirectoryName(file));
-      if (((System.Enum)d.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly))
+      if (d.Attributes.HasFlag(FileAttributes.ReadOnly))
       {
         // check for MyDocs first, because on some Win7 systems MyDocs is R/O
         if(d.FullName != myDocuments) return true;
@@ -599,7 +599,7 @@ namespace Hoot
         // Walks up one folder per pass until the folder above the one just checked has no parent,
         // which is the root. A file in the root folder has no parent folders to check.
         DirectoryInfo p = new DirectoryInfo(Path.GetDirectoryName(d.FullName));
-        if(((System.Enum)p.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly))
+        if(p.Attributes.HasFlag(FileAttributes.ReadOnly))
           if(p.FullName != myDocuments && p.FullName != @"C:\Users") return true;
         d = p;
       }
