@@ -21,7 +21,7 @@ namespace Hoot
             var provider = "Microsoft.ACE.OLEDB.12.0";
             // Logs the previous database type before it is reset to 0.
             Utilities.BootAction("Flags.databaseType is equal to " + Flags.databaseType);
-            Flags.databaseType = 0;
+            Flags.databaseType = (int)Data.dbType.access;
 
             // The provider is chosen from the settings path, not from source, so the two must
             // point to the same kind of file.
@@ -33,13 +33,13 @@ namespace Hoot
               case ".accdr":        // Access 2007-2010 runtime file      
               case ".accde":        // Access 2007-2010 runtime file
                 provider = "Microsoft.ACE.OLEDB.12.0";
-                Flags.databaseType = 0;
+                Flags.databaseType = (int)Data.dbType.access;
                 break;
               case ".mdb":          // Access 2003 file			
                 // Old .mdb files use the Jet 4.0 provider; every other extension, including
                 // unknown ones, keeps ACE 12.0.
                 provider = "Microsoft.Jet.OLEDB.4.0";
-                Flags.databaseType = 0;
+                Flags.databaseType = (int)Data.dbType.access;
                 break;
 
             }

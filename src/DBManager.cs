@@ -658,7 +658,7 @@ namespace Hoot
     public static int tableCommand(string sqlString)
     {
       int iResult = -1;
-      if (Flags.databaseType == 0) // MS Access
+      if (Flags.databaseType == (int)Data.dbType.access) // MS Access
       {
         var cnHoot = new OleDbConnection(Settings.Default.HootConnectionString);
         cnHoot.Open();
@@ -704,7 +704,7 @@ namespace Hoot
       // The database type is forced to Access here, before the test below, so this method always
       // takes the OLE DB path whatever the flag held before.
       Flags.databaseType = (int)Data.dbType.access;
-      if (Flags.databaseType == 0) // access
+      if (Flags.databaseType == (int)Data.dbType.access) // access
       {
         // Set Connection: we hope this is already set but we can't be sure
         HootDataSetTableAdapters.tblLexiconsTableAdapter adHoot = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
