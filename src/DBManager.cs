@@ -328,15 +328,15 @@ namespace Hoot
 
       Utilities.LogAction("Connecting to " + Hoot.Properties.Settings.Default.Database.ToString());
       // Lexicon check
-      bool GOT = false;
+      bool found = false;
       HootDataSetTableAdapters.tblLexiconsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
       adapter.Fill(LexWords.hootData.tblLexicons);
       foreach (System.Data.DataRow dr in LexWords.hootData.tblLexicons){
-        if ((int)dr["LexiconID"] == Hoot.Properties.Settings.Default.Lexicon) GOT = true;
+        if ((int)dr["LexiconID"] == Hoot.Properties.Settings.Default.Lexicon) found = true;
       }
       // When the saved lexicon ID is not in tblLexicons, an empty table means the default database
       // is reloaded. Otherwise the first lexicon row becomes the chosen lexicon.
-      if (!GOT)
+      if (!found)
       {
         if (LexWords.hootData.tblLexicons.Count == 0)
         {
@@ -349,8 +349,8 @@ namespace Hoot
           Hoot.Properties.Settings.Default.Lexicon = (int)LexWords.hootData.tblLexicons[0]["LexiconID"];
         }
       }
-      HootDataSetTableAdapters.tblUsersTableAdapter adapter2 = new HootDataSetTableAdapters.tblUsersTableAdapter();
-      adapter2.Fill(LexWords.hootData.tblUsers);
+      HootDataSetTableAdapters.tblUsersTableAdapter usersAdapter = new HootDataSetTableAdapters.tblUsersTableAdapter();
+      usersAdapter.Fill(LexWords.hootData.tblUsers);
     }
     /// <summary>
     /// Copies sourcePath to targetPath and creates the target folder if needed. Returns false on
@@ -364,20 +364,20 @@ namespace Hoot
       var rm = new ResourceManager("Hoot.Resources.Strings", assembly);
       MessageBoxEx.Show(rm.GetString("CopyingDatabase") + " . . . ", 5000);
         if (!Directory.Exists(Path.GetDirectoryName(targetPath))) Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
-        string cpath = sourcePath;
+        string copySource = sourcePath;
         // When no source path is given, the Hoot.mdb beside the executable is used if it exists,
         // and Hoot.accdb if not.
-        if (cpath == "") // empty string means default Hoot database
+        if (copySource == "") // empty string means default Hoot database
         {
         	string strWorkPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
           string fileName = "";
           if (File.Exists(strWorkPath + @"\Hoot.mdb")) fileName = "Hoot.mdb";
           else fileName = "Hoot.accdb";
-        	cpath = strWorkPath + @"\" + fileName;
+        	copySource = strWorkPath + @"\" + fileName;
         }
        	try
 		{
-			Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(cpath, targetPath,
+			Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(copySource, targetPath,
 				Microsoft.VisualBasic.FileIO.UIOption.AllDialogs);              
         	MessageBoxEx.Show(String.Format("{0} {1})", rm.GetString("FinishedCopying"), targetPath), 5000);
         }
@@ -463,11 +463,11 @@ namespace Hoot
 
       string cnscore = ConnectionStringBuilder.MakeConnectionString(accessFile);
       string cntemp = ConnectionStringBuilder.MakeConnectionString(tempFileName);
-      Microsoft.Office.Interop.Access.Application obja
+      Microsoft.Office.Interop.Access.Application accessApp
         = new Microsoft.Office.Interop.Access.Application();
       try
       {
-        obja.CompactRepair(accessFile, tempFileName, false);
+        accessApp.CompactRepair(accessFile, tempFileName, false);
         System.IO.File.Copy(tempFileName, accessFile, true);
         System.IO.File.Delete(tempFileName);
       }
@@ -476,14 +476,14 @@ namespace Hoot
         MessageBoxEx.Show(String.Format("{0} {1} ({2})", rm.GetString("ErrorCompacting"), accessFile, e), 30000);
         // Access is quit and the COM object released on both the error path and the success path,
         // so no Access process is left running.
-        obja.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
-        if (obja != null && System.Runtime.InteropServices.Marshal.IsComObject(obja)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
-        obja = null;
+        accessApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
+        if (accessApp != null && System.Runtime.InteropServices.Marshal.IsComObject(accessApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(accessApp);
+        accessApp = null;
         return false;
       }
-      obja.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
-      if (obja != null && System.Runtime.InteropServices.Marshal.IsComObject(obja)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
-      obja = null;
+      accessApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
+      if (accessApp != null && System.Runtime.InteropServices.Marshal.IsComObject(accessApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(accessApp);
+      accessApp = null;
       return true;
     }
     /// <summary>
@@ -584,8 +584,8 @@ namespace Hoot
     {
       string myDocuments = System.Environment.GetFolderPath(
           System.Environment.SpecialFolder.Personal);
-      FileInfo _File = new FileInfo(file);
-      if(_File.Attributes.HasFlag(FileAttributes.ReadOnly)) return true; // file read-only
+      FileInfo fileInfo = new FileInfo(file);
+      if(fileInfo.Attributes.HasFlag(FileAttributes.ReadOnly)) return true; // file read-only
       DirectoryInfo d = new DirectoryInfo(Path.GetDirectoryName(file));
       if (d.Attributes.HasFlag(FileAttributes.ReadOnly))
       {
