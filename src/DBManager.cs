@@ -317,8 +317,8 @@ namespace Hoot
       // A missing file makes the app fall back to the default database, not stop.
       if (!File.Exists(filename))
       {
-        MessageBox.Show(filename.ToString() + rm.GetString("DBNotFound") + ".\r\n" + rm.GetString("ReloadingDefaultDB") + ".");
-        Utilities.LogAction(filename.ToString() + rm.GetString("DBNotFound"));
+        MessageBox.Show(filename + rm.GetString("DBNotFound") + ".\r\n" + rm.GetString("ReloadingDefaultDB") + ".");
+        Utilities.LogAction(filename + rm.GetString("DBNotFound"));
         ConnectionStringBuilder.RestoreConnection();
       }
       else
@@ -326,7 +326,7 @@ namespace Hoot
         ConnectionStringBuilder.ResetConnection(Hoot.Properties.Settings.Default.Database);
       }
 
-      Utilities.LogAction("Connecting to " + Hoot.Properties.Settings.Default.Database.ToString());
+      Utilities.LogAction("Connecting to " + Hoot.Properties.Settings.Default.Database);
       // Lexicon check
       bool found = false;
       HootDataSetTableAdapters.tblLexiconsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
