@@ -218,14 +218,14 @@ namespace Hoot
                     bool innerFront = Judge.wordJudge(word.Substring(1), hayfield);
                     bool innerBack = Judge.wordJudge(word.Substring(0,word.Length-1), hayfield);
 
-                    string comment1 = string.Format("UPDATE tblLexiconWords SET InnerFront = {0} WHERE WordID = {1} AND LexiconID = {2};", innerFront, wordID, Lexicon);
-                    string comment2 = string.Format("UPDATE tblLexiconWords SET InnerBack = {0} WHERE WordID = {1} AND LexiconID = {2};", innerBack, wordID, Lexicon);
+                    string innerFrontSql = string.Format("UPDATE tblLexiconWords SET InnerFront = {0} WHERE WordID = {1} AND LexiconID = {2};", innerFront, wordID, Lexicon);
+                    string innerBackSql = string.Format("UPDATE tblLexiconWords SET InnerBack = {0} WHERE WordID = {1} AND LexiconID = {2};", innerBack, wordID, Lexicon);
 
                     try
                     {
-                        OleDbCommand tblCommand = new OleDbCommand(comment1, wordConn);
+                        OleDbCommand tblCommand = new OleDbCommand(innerFrontSql, wordConn);
                         tblCommand.ExecuteNonQuery();
-                        tblCommand=new OleDbCommand(comment2, wordConn);
+                        tblCommand=new OleDbCommand(innerBackSql, wordConn);
                         tblCommand.ExecuteNonQuery();
                     }
                     catch (OleDbException Ex)
@@ -257,13 +257,13 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter hLWTA = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             OleDbConnection wordConn = new OleDbConnection(hLWTA.Connection.ConnectionString);
             wordConn.Open();
-            string comment = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
+            string sql = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 object wordID = tblCommand.ExecuteScalar();
-                comment = "Select ProbFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
-                tblCommand = new OleDbCommand(comment, wordConn);
+                sql = "Select ProbFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
+                tblCommand = new OleDbCommand(sql, wordConn);
                 object Prob = tblCommand.ExecuteScalar();
                 wordConn.Close();
                 if ((int)Prob > 0) return true;
@@ -284,13 +284,13 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter hLWTA = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             OleDbConnection wordConn = new OleDbConnection(hLWTA.Connection.ConnectionString);
             wordConn.Open();
-            string comment = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
+            string sql = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 object wordID = tblCommand.ExecuteScalar();
-                comment = "Select PlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
-                tblCommand = new OleDbCommand(comment, wordConn);
+                sql = "Select PlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
+                tblCommand = new OleDbCommand(sql, wordConn);
                 object Play = tblCommand.ExecuteScalar();
                 wordConn.Close();
                 if ((int)Play > 0) return true;
@@ -312,13 +312,13 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter hLWTA = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             OleDbConnection wordConn = new OleDbConnection(hLWTA.Connection.ConnectionString);
             wordConn.Open();
-            string comment = "SELECT WordID FROM Words WHERE Word ='AX';";
+            string sql = "SELECT WordID FROM Words WHERE Word ='AX';";
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 object wordID = tblCommand.ExecuteScalar();
-                comment = "Select OPlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
-                tblCommand = new OleDbCommand(comment, wordConn);
+                sql = "Select OPlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
+                tblCommand = new OleDbCommand(sql, wordConn);
                 object Opening = tblCommand.ExecuteScalar();
                 wordConn.Close();
                 if ((int)Opening > 0) return true;
@@ -459,10 +459,10 @@ namespace Hoot
                 string word = row["Word"].ToString();
                 string wordID = row["WordID"].ToString();
                 int relprob = Probability.getRelProbable(word);
-                string comment = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", relprob, wordID, Lexicon);
+                string sql = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", relprob, wordID, Lexicon);
                 try
                 {
-                    OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                    OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                     tblCommand.ExecuteNonQuery();
                 }
                 catch (System.Exception Ex)
@@ -499,10 +499,10 @@ namespace Hoot
             sourceForm.txtProgress.Refresh();
             sourceForm.Refresh();
 
-            string comment = string.Format("UPDATE tblLexiconWords SET ProbFactor = 0 WHERE  LexiconID = {0}", Lexicon);
+            string sql = string.Format("UPDATE tblLexiconWords SET ProbFactor = 0 WHERE  LexiconID = {0}", Lexicon);
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 tblCommand.ExecuteNonQuery();
             }
             catch (System.Exception Ex)
@@ -546,16 +546,16 @@ namespace Hoot
                     string wordID = row["WordID"].ToString();
                     int relprob = Probability.getRelProbable(word);
 
-                    string comment = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2};", relprob, wordID, Lexicon);
+                    string sql = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2};", relprob, wordID, Lexicon);
                     try
                     {
-                        OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                        OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                         //No need for StringBuilder--we're not modifying the same Adhoc command over and over, but we are not allowed to send an OleDbCommands collection.
                         tblCommand.ExecuteNonQuery();
                     }
                     catch (OleDbException Ex)
                     {
-                        MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", comment, Ex));
+                        MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", sql, Ex));
                         wordConn.Close();
                         return false;
                     }
@@ -873,10 +873,10 @@ namespace Hoot
                     if (st.Bhooks.Length > 1 ||
                          st.Fhooks.Length > 1)
                     { 
-                        string comment = string.Format("UPDATE tblLexiconWords SET FrontHooks = ?, BackHooks = ? WHERE WordID = {0} AND LexiconID = {1} ",
+                        string sql = string.Format("UPDATE tblLexiconWords SET FrontHooks = ?, BackHooks = ? WHERE WordID = {0} AND LexiconID = {1} ",
                             st.WordID.ToString(), Lexicon);
 
-                        OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                        OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                         tblCommand.Parameters.AddWithValue("@FrontHooks", st.Fhooks);
                         tblCommand.Parameters.AddWithValue("@BackHooks", st.Bhooks);
                         tblCommand.ExecuteNonQuery();
@@ -1068,18 +1068,18 @@ namespace Hoot
                 // Integer rescale. Example: Rank 40 with max 80 gives 40 * 99 / 80 = 49, plus 1
                 // gives 50. The top word always gets 100.
                 st.Rank = st.Rank * 99 / max + 1;
-                string comment = "";
-                if (pass == 0) comment = string.Format("UPDATE tblLexiconWords SET tempPlay = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);
-                if (pass == 1) comment = string.Format("UPDATE tblLexiconWords SET PlayFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);                
+                string sql = "";
+                if (pass == 0) sql = string.Format("UPDATE tblLexiconWords SET tempPlay = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);
+                if (pass == 1) sql = string.Format("UPDATE tblLexiconWords SET PlayFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);                
                 try
                 {
-                    OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                    OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                     //No need for StringBuilder--we're not modifying the same Adhoc command over and over, but we are not allowed to send an OleDbCommands collection.
                     tblCommand.ExecuteNonQuery();
                 }
                 catch (OleDbException Ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", comment, Ex));
+                    System.Windows.Forms.MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", sql, Ex));
                     wordConn.Close();
                     return false;
                 }
