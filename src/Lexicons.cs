@@ -115,10 +115,10 @@ namespace Hoot
             
             // Nothing is one letter longer than a 21-letter word here, so these rows are written
             // with whatever hooks they already hold.
-            List<HookSet> words2101 = new List<HookSet>();
+            List<HookSet> words21 = new List<HookSet>();
             foreach (DataRow row in hayfield.tblLexiconWords.Select("Len(Word) = 21"))
-                words2101.Add(Conversions.DataRowToHookSet(row, hayfield));
-            foreach (HookSet word in words2101) 
+                words21.Add(Conversions.DataRowToHookSet(row, hayfield));
+            foreach (HookSet word in words21) 
             {
                 try { Dummy.WriteLine(string.Format("{0}\t{1}\t{2}", word.Word, word.Fhooks, word.Bhooks)); }
                 catch (System.Exception Ex)
@@ -133,8 +133,8 @@ namespace Hoot
             DBManager.dropTable("DummyLex");
             // Words must be unique because the UPDATE below joins DummyLex to Words on the word
             // text.
-            string tblCommand = "DummyLex (Word TEXT(30) UNIQUE, FrontHooks TEXT(30), BackHooks TEXT(30));";
-            DBManager.createTable(tblCommand);
+            string tableDefinition = "DummyLex (Word TEXT(30) UNIQUE, FrontHooks TEXT(30), BackHooks TEXT(30));";
+            DBManager.createTable(tableDefinition);
             sourceForm.progressText = "Created new table for DummyLex";
 
             string SchemaName = "schema.ini";
@@ -178,13 +178,13 @@ namespace Hoot
 
             timer.Stop();
             TimeSpan timeTaken = timer.Elapsed;
-            string stoper = string.Format("{0:00}:{1:00}:{2:00}.{3:0000}",
+            string elapsed = string.Format("{0:00}:{1:00}:{2:00}.{3:0000}",
                     timeTaken.Hours,
                     timeTaken.Minutes,
                     timeTaken.Seconds,
                     timeTaken.Milliseconds);
 
-            sourceForm.progressText = stoper;
+            sourceForm.progressText = elapsed;
             sourceForm.progressText = resMan.GetString("Finished") + " . . .";
             return appended;
         }
@@ -648,8 +648,8 @@ namespace Hoot
             HootDataSet         dictionary = new HootDataSet();
             TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconWordsTableAdapter
-                                voll = new tblLexiconWordsTableAdapter();
-            voll.Fill(dictionary.tblLexiconWords, Lexicon);
+                                wordsAdapter = new tblLexiconWordsTableAdapter();
+            wordsAdapter.Fill(dictionary.tblLexiconWords, Lexicon);
             tblLexiconsTableAdapter
                                 LTA = new tblLexiconsTableAdapter();
             string              initialname = Properties.Settings.Default.usrFolder + "Lexicons\\";
@@ -674,28 +674,28 @@ namespace Hoot
             }
 
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("Creating"), filename);
-            StreamWriter  tempName = new StreamWriter(filename);
+            StreamWriter  writer = new StreamWriter(filename);
             // The header starts with // so that readers can tell it apart from word lines.
-            tempName.WriteLine("//Word\tFrontHooks\tBackHooks");
+            writer.WriteLine("//Word\tFrontHooks\tBackHooks");
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("ExportingWordsTo"), filename);
             sourceForm.txtProgress.Refresh();
             sourceForm.Refresh();
 
             foreach (DataRow row in dictionary.tblLexiconWords.Rows)
             {
-                try { tempName.WriteLine(string.Format("{0}\t{1}\t{2}",
+                try { writer.WriteLine(string.Format("{0}\t{1}\t{2}",
                     row["Word"].ToString(),
                     row["FrontHooks"].ToString(),
                     row["BackHooks"].ToString())); }
                 catch (System.Exception Ex)
                 {
-                    tempName.Close();
+                    writer.Close();
                     MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorSaving"), Ex));
                     return false;
                 }
             }
             sourceForm.progressText = resMan.GetString("Finished") + " . . .";
-            tempName.Close();
+            writer.Close();
             return true;
         }
 
@@ -713,8 +713,8 @@ namespace Hoot
             HootDataSet dictionary = new HootDataSet();
             TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconWordsTableAdapter
-                        voll = new tblLexiconWordsTableAdapter();
-            voll.Fill(dictionary.tblLexiconWords, Lexicon);
+                        wordsAdapter = new tblLexiconWordsTableAdapter();
+            wordsAdapter.Fill(dictionary.tblLexiconWords, Lexicon);
             tblLexiconsTableAdapter
                         LTA = new tblLexiconsTableAdapter();
             string      initialname = Properties.Settings.Default.usrFolder + "Lexicons\\";
@@ -737,8 +737,8 @@ namespace Hoot
             }
 
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("Creating"), filename);
-             StreamWriter  tempName = new StreamWriter(filename);
-            tempName.WriteLine("//Word\tFrontHooks\tBackHooks\tInnerFront\tInnerBack\tProbFactor\tPlayFactor\tOPlayFactor");
+             StreamWriter  writer = new StreamWriter(filename);
+            writer.WriteLine("//Word\tFrontHooks\tBackHooks\tInnerFront\tInnerBack\tProbFactor\tPlayFactor\tOPlayFactor");
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("ExportingWordsTo"), filename);
             sourceForm.txtProgress.Refresh();
             sourceForm.Refresh();
@@ -756,17 +756,17 @@ namespace Hoot
                    row["OPlayFactor"].ToString());
 
                 try
-                    {  tempName.WriteLine(line); }
+                    {  writer.WriteLine(line); }
                 catch (System.Exception Ex)
                 {
-                    tempName.Close();
+                    writer.Close();
                     MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorSaving"), Ex));
                     return false;
                 }
             }
             
             sourceForm.progressText = resMan.GetString("Finished") + " . . .";
-            tempName.Close();
+            writer.Close();
             return true;
         }
 
@@ -1124,7 +1124,7 @@ namespace Hoot
 
             letterProb.Clear();
             hookCount.Clear();
-            float lettercount = Tiles.tiles.tilecount;
+            float tileCount = Tiles.tiles.tilecount;
             for (int i = 0; i < 26; i++)
             {
                 int count = 0;
@@ -1139,7 +1139,7 @@ namespace Hoot
                     if (back.Contains(c)) count += 1;
                 }
                 float distribution = Tiles.tiles.chardist[c - 97];
-                letterProb.Add((float)(count * (distribution / lettercount)));
+                letterProb.Add((float)(count * (distribution / tileCount)));
                 hookCount.Add(count);
             }
             return;
