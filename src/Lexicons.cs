@@ -929,7 +929,7 @@ namespace Hoot
             {
                 pass = 1;
                 // The second button, No, is the default, and the prompt times out after 60000 ms.
-                DialogResult asker = (DialogResult)MessageBoxEx.Show("Finished 1st Pass..\r\n" +
+                DialogResult asker = MessageBoxEx.Show("Finished 1st Pass..\r\n" +
                     "Continue processing, Yes or No?",
                      "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 60000);
                 if (asker == DialogResult.No) { nextSize = 2; return false; }
@@ -974,7 +974,7 @@ namespace Hoot
                 if (savePlays(studySet, hayfield, LexiconID))
                 {
                     System.Media.SystemSounds.Asterisk.Play();
-                    DialogResult asker = (DialogResult)MessageBoxEx.Show("Continue processing " +
+                    DialogResult asker = MessageBoxEx.Show("Continue processing " +
                         (size + 1).ToString() + " letter words, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 60000);
                     if (asker == DialogResult.No) { nextSize = size + 1; return false; }
                 }
@@ -1057,7 +1057,7 @@ namespace Hoot
 
             // rescale 99 % max
           
-            int max = (int)FindMaxValue(studySet, x => (float)x.Rank);
+            int max = (int)FindMaxValue(studySet, x => x.Rank);
             
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter
                 wordTable = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
@@ -1139,7 +1139,7 @@ namespace Hoot
                     if (back.Contains(c)) count += 1;
                 }
                 float distribution = Tiles.tiles.chardist[c - 97];
-                letterProb.Add((float)(count * (distribution / tileCount)));
+                letterProb.Add(count * (distribution / tileCount));
                 hookCount.Add(count);
             }
             return;
