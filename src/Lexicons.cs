@@ -137,10 +137,9 @@ namespace Hoot
             DBManager.createTable(tableDefinition);
             sourceForm.progressText = "Created new table for DummyLex";
 
-            string SchemaName = "schema.ini";
             // The Jet text driver only reads schema.ini from the same folder as the text file, and
             // the section name must match that file's name.
-            SchemaName = System.IO.Path.GetDirectoryName(TempName) + "\\schema.ini";
+            string SchemaName = System.IO.Path.GetDirectoryName(TempName) + "\\schema.ini";
             System.IO.File.Delete(SchemaName);
             StreamWriter Schema = new StreamWriter(SchemaName);
             Schema.WriteLine("[" + System.IO.Path.GetFileName(TempName) + "]");
@@ -167,8 +166,7 @@ namespace Hoot
                 "ON Words.WordID = tblLexiconWords.WordID) ON DummyLex.Word = Words.Word) ON tblLexicons.LexiconID = tblLexiconWords.LexiconID SET " +
                 "tblLexiconWords.FrontHooks = [DummyLex].[FrontHooks], tblLexiconWords.BackHooks = [DummyLex].[BackHooks] WHERE " +
                 "(([DummyLex].[Word]=[Words].[Word]) AND ([DummyLex].[Word]=[Words].[Word]) AND ((tblLexicons.LexiconID)="+ Lexicon +"));";
-            int appended = 0;
-            appended = DBManager.tableCommand(SQLCommand2);
+            int appended = DBManager.tableCommand(SQLCommand2);
 
             // The temp files and table are removed only after a successful run. The drop before
             // createTable cleans up any table left behind.
@@ -1017,13 +1015,9 @@ namespace Hoot
                 word.hbCount = hbCount;
                 word.hRating = value;
                 
-                float value2 = 0;
-                value2 = valueParallels(word.Word, PlaySet);
-                word.pRating = value2;
+                word.pRating = valueParallels(word.Word, PlaySet);
 
-                float value3 = 0;
-                value3 = valueExtensions(word.Word, PlaySet);
-                word.eRating = value3;
+                word.eRating = valueExtensions(word.Word, PlaySet);
 
                 sourceForm.progressText = "Calculating " + word.Word;
             }
@@ -1175,7 +1169,6 @@ namespace Hoot
             float count = 0;
             string pattern = "^" + word.Replace('?', '.') + "$";   // use * as well
             pattern = pattern.Replace("*", ".*");
-            string diagnose = pattern;
             Regex rgx = new Regex(pattern);
             MatchCollection match;
             foreach (DataRow row in hayfield.tblLexiconWords.Select(limit))
