@@ -307,8 +307,7 @@ namespace Hoot
       if (Hoot.Properties.Settings.Default.Database.Contains("|DataDirectory|"))
       {
         string strWorkPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-        string temp = Hoot.Properties.Settings.Default.Database;
-        filename = temp.Replace("|DataDirectory|",strWorkPath);
+        filename = Hoot.Properties.Settings.Default.Database.Replace("|DataDirectory|",strWorkPath);
         Hoot.Properties.Settings.Default.Database = filename;
         Hoot.Properties.Settings.Default.Save();
       }
