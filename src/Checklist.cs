@@ -49,13 +49,13 @@ namespace Hoot
 
             conn.Open();
 
-            string sqlProvider = "SELECT CheckListID, Completion, Task from tblChecklists WHERE tblChecklists.UserID = "
+            string sql = "SELECT CheckListID, Completion, Task from tblChecklists WHERE tblChecklists.UserID = "
                 + Hoot.Properties.Settings.Default.User;
 
             try
             {
 
-                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 OleDbDataReader reader = cmd.ExecuteReader();
 
                 if (reader.HasRows)
@@ -142,17 +142,17 @@ namespace Hoot
             OleDbConnection conn = new OleDbConnection(adapter.Connection.ConnectionString);
             conn.Open();
 
-            string sqlProvider = "SELECT CheckListID from tblChecklists WHERE tblChecklists.UserID = ? AND Task = ?;";
+            string sql = "SELECT CheckListID from tblChecklists WHERE tblChecklists.UserID = ? AND Task = ?;";
 
-            OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
             cmd.Parameters.AddWithValue("?", Hoot.Properties.Settings.Default.User);
             cmd.Parameters.AddWithValue("?", task ?? string.Empty);
 
-            object User = cmd.ExecuteScalar();
+            object checkID = cmd.ExecuteScalar();
 
             conn.Close();
 
-            return Convert.ToInt32(User);
+            return Convert.ToInt32(checkID);
         }
 
 
@@ -166,11 +166,11 @@ namespace Hoot
             OleDbConnection conn = new OleDbConnection(adapter.Connection.ConnectionString);
             conn.Open();
 
-            string sqlProvider = "INSERT INTO tblChecklists (UserID, Task) VALUES (?, ?)";
+            string sql = "INSERT INTO tblChecklists (UserID, Task) VALUES (?, ?)";
 
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("?", Hoot.Properties.Settings.Default.User);
                 cmd.Parameters.AddWithValue("?", checkitem.Task ?? string.Empty);
                 cmd.ExecuteNonQuery();
@@ -197,10 +197,10 @@ namespace Hoot
             OleDbConnection conn = new OleDbConnection(adapter.Connection.ConnectionString);
             conn.Open();
 
-            string sqlProvider = "DELETE FROM tblChecklists " +
+            string sql = "DELETE FROM tblChecklists " +
                 " WHERE CheckListID = " + checkitem.ItemID + ";";
 
-            OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
             cmd.ExecuteNonQuery();
 
             conn.Close();
@@ -215,11 +215,11 @@ namespace Hoot
 
             // The bool is concatenated as True or False, which Access SQL reads as a boolean
             // literal.
-            string sqlProvider = "UPDATE tblChecklists " +
+            string sql = "UPDATE tblChecklists " +
                 "SET Completion = " + checkitem.Completion.ToString() +
                 " WHERE CheckListID = " + checkitem.ItemID + ";";
 
-            OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
             cmd.ExecuteNonQuery();
 
             conn.Close();
@@ -235,12 +235,12 @@ namespace Hoot
             OleDbConnection conn = new OleDbConnection(adapter.Connection.ConnectionString);
             conn.Open();
 
-            string sqlProvider = "UPDATE tblChecklists " +
+            string sql = "UPDATE tblChecklists " +
                 "SET Task = ?" +
                 " WHERE CheckListID = " + checkitem.ItemID + ";";
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("?", checkitem.Task.ToString());
                 cmd.ExecuteNonQuery();
 
@@ -266,14 +266,14 @@ namespace Hoot
             OleDbConnection conn = new OleDbConnection(adapter.Connection.ConnectionString);
             conn.Open();
 
-            string sqlProvider = "UPDATE tblChecklists " +
+            string sql = "UPDATE tblChecklists " +
                 "SET Task = ?" +
                 ", Completion = " + checkitem.Completion.ToString() +
                 " WHERE CheckListID = " + checkitem.ItemID + ";";
 
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("?", checkitem.Task.ToString());
                 cmd.ExecuteNonQuery();
             }

@@ -24,18 +24,18 @@ namespace Hoot
         {
             List<RecentItem> recentItems = new List<RecentItem>();
 
-            string provider = Hoot.Properties.Settings.Default.HootConnectionString;
+            string connectionString = Hoot.Properties.Settings.Default.HootConnectionString;
 
-            OleDbConnection conn = new OleDbConnection(provider);
+            OleDbConnection conn = new OleDbConnection(connectionString);
             conn.Open();
 
             // The user setting is concatenated into the SQL text, not passed as a parameter.
-            string sqlProvider = "SELECT RecentID, RecentTag, RecentText from tblRecentItems WHERE tblRecentItems.UserID = "
+            string sql = "SELECT RecentID, RecentTag, RecentText from tblRecentItems WHERE tblRecentItems.UserID = "
                + Hoot.Properties.Settings.Default.User;
 
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 OleDbDataReader reader = cmd.ExecuteReader();
 
                 if (reader.HasRows)
@@ -93,16 +93,16 @@ namespace Hoot
         /// </summary>
         public static bool AddRecentItem(RecentItem recentItem)
         {
-            string provider = Hoot.Properties.Settings.Default.HootConnectionString;
+            string connectionString = Hoot.Properties.Settings.Default.HootConnectionString;
 
-            OleDbConnection conn = new OleDbConnection(provider);
+            OleDbConnection conn = new OleDbConnection(connectionString);
             conn.Open();
 
-            string sqlProvider = "INSERT INTO tblRecentItems (UserID, RecentTag, RecentText) VALUES (?, ?, ?)";
+            string sql = "INSERT INTO tblRecentItems (UserID, RecentTag, RecentText) VALUES (?, ?, ?)";
 
             try
             {
-                OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+                OleDbCommand cmd = new OleDbCommand(sql, conn);
                 cmd.Parameters.AddWithValue("?", Hoot.Properties.Settings.Default.User);
                 // Null tag or text is stored as an empty string, matching what GetRecentID looks
                 // up.
@@ -133,23 +133,23 @@ namespace Hoot
         /// </summary>
         public static int GetRecentID(string tag, string text)
         {
-            string provider = Hoot.Properties.Settings.Default.HootConnectionString;
+            string connectionString = Hoot.Properties.Settings.Default.HootConnectionString;
 
-            OleDbConnection conn = new OleDbConnection(provider);
+            OleDbConnection conn = new OleDbConnection(connectionString);
             conn.Open();
 
-            string sqlProvider = "SELECT RecentID from tblRecentItems WHERE tblRecentItems.UserID = ? AND RecentTag = ? AND RecentText = ? ORDER BY RecentID DESC;";
+            string sql = "SELECT RecentID from tblRecentItems WHERE tblRecentItems.UserID = ? AND RecentTag = ? AND RecentText = ? ORDER BY RecentID DESC;";
 
-            OleDbCommand cmd = new OleDbCommand(sqlProvider, conn);
+            OleDbCommand cmd = new OleDbCommand(sql, conn);
             cmd.Parameters.AddWithValue("?", Hoot.Properties.Settings.Default.User);
             cmd.Parameters.AddWithValue("?", tag ?? string.Empty);
             cmd.Parameters.AddWithValue("?", text ?? string.Empty);
 
-            object User = cmd.ExecuteScalar();
+            object recentID = cmd.ExecuteScalar();
 
             conn.Close();
 
-            return Convert.ToInt32(User);
+            return Convert.ToInt32(recentID);
         }
 
 
