@@ -79,7 +79,7 @@ namespace Hoot
             int takeAmount = 25;
             // Skip keeps the tail of the list. With 30 rows, 30 - 25 = 5 are skipped; with 10
             // rows, Math.Max makes the skip 0.
-            IEnumerable<RecentItem> recentShortList = recentItems.Cast<RecentItem>().Skip(Math.Max(0, recentItems.Count() - takeAmount));
+            IEnumerable<RecentItem> recentShortList = recentItems.Skip(Math.Max(0, recentItems.Count - takeAmount));
             recentItems = recentShortList.ToList();
            
             return recentItems;
