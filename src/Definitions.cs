@@ -33,13 +33,13 @@ namespace Hoot
                 {
                     // A leading tab (char 9) marks a header line, which is read and dropped so it
                     // is not parsed as a word.
-                    char dig = (char)sr.Peek();
-                    if (dig == 9)
+                    char first = (char)sr.Peek();
+                    if (first == 9)
                     {
-                        string confidence = sr.ReadLine();
+                        string header = sr.ReadLine();
                         // The trimmed header text is never used; the ReadLine only moves the
                         // reader past the header.
-                        confidence = confidence.Substring(3, confidence.Length - 3);
+                        header = header.Substring(3, header.Length - 3);
                     }
 
                     do
@@ -108,11 +108,11 @@ namespace Hoot
                 //Loop thru all lines in the file
                 using (sr)
                 {
-                    char dig = (char)sr.Peek();
-                    if (dig == 9)
+                    char first = (char)sr.Peek();
+                    if (first == 9)
                     {
-                        string confidence = sr.ReadLine();
-                        confidence = confidence.Substring(3, confidence.Length - 3);
+                        string header = sr.ReadLine();
+                        header = header.Substring(3, header.Length - 3);
                     }
 
                     do
