@@ -222,7 +222,7 @@ namespace Hoot
             System.Data.OleDb.OleDbCommand oSelCmd = new System.Data.OleDb.OleDbCommand(sqlSelect, oConn);
             try
             {
-                object result = oSelCmd.ExecuteScalar();
+                oSelCmd.ExecuteScalar();
 
             }
             catch (System.Data.OleDb.OleDbException ex)
