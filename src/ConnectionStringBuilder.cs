@@ -45,8 +45,8 @@ namespace Hoot
             }
             // The builder quotes the path, so a DataSource containing spaces or semicolons still
             // parses.
-            var connectionString = new OleDbConnectionStringBuilder {DataSource = source, Provider = provider, PersistSecurityInfo = true};
-            result = connectionString.ConnectionString;
+            var builder = new OleDbConnectionStringBuilder {DataSource = source, Provider = provider, PersistSecurityInfo = true};
+            result = builder.ConnectionString;
           }
           catch (FileNotFoundException fe){
             MessageBox.Show(fe.FileName);
