@@ -86,15 +86,15 @@ namespace Hoot
                 foreach (DataRow row in hayfield.tblLexiconWords.Select(outerSelect))
                 {
                     int wordID = (int)row[0];
-                    string ow = row["Word"].ToString();
+                    string outerWord = row["Word"].ToString();
                     foreach (HookSet word in words)
                     {
                         // Drop the first letter; if what remains is this word, that first letter
                         // is a front hook.
-                        if (word.Word.Equals(ow.Substring(1))) word.Fhooks += ow[0];
+                        if (word.Word.Equals(outerWord.Substring(1))) word.Fhooks += outerWord[0];
                         // If this word is a prefix of the outer word, which is one letter longer,
                         // the outer word's last letter is a back hook.
-                        if (word.Word.Equals(ow.Substring(0,word.Word.Length))) word.Bhooks += ow[ow.Length-1];
+                        if (word.Word.Equals(outerWord.Substring(0,word.Word.Length))) word.Bhooks += outerWord[outerWord.Length-1];
                     }
                 }
                 foreach (HookSet word in words)
@@ -781,8 +781,8 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
-            string aLex = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
-            OleDbCommand LTAcomm = new OleDbCommand(aLex, LTAconn);
+            string sql = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
+            OleDbCommand LTAcomm = new OleDbCommand(sql, LTAconn);
             LTAcomm.Parameters.AddWithValue("@LexiconName", name ?? string.Empty);
             id = (int)LTAcomm.ExecuteScalar();
             LTAconn.Close();
@@ -800,8 +800,8 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
-            string aLex = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
-            OleDbCommand LTAcomm = new OleDbCommand(aLex,LTAconn);
+            string sql = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
+            OleDbCommand LTAcomm = new OleDbCommand(sql,LTAconn);
             LTAcomm.Parameters.AddWithValue("@LexiconName", name ?? string.Empty);
             if (LTAcomm.ExecuteScalar() != null)
             {
@@ -821,8 +821,8 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
-            string aLex = "SELECT [ListID] FROM WordLists WHERE [ListName] = ?;";
-            OleDbCommand LTAcomm = new OleDbCommand(aLex, LTAconn);
+            string sql = "SELECT [ListID] FROM WordLists WHERE [ListName] = ?;";
+            OleDbCommand LTAcomm = new OleDbCommand(sql, LTAconn);
             LTAcomm.Parameters.AddWithValue("@ListName", name ?? string.Empty);
             if (LTAcomm.ExecuteScalar() != null)
             {
