@@ -49,7 +49,6 @@ namespace Hoot
       var rm = new ResourceManager("Hoot.Resources.Strings", assembly);
       int patch = 0;
       Utilities.LogAction("Setting Patch version");
-      var adLex = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
       string sqlstring = "SELECT Max(PatchNumber) from tblPatches";
       patch = tableValue(sqlstring);
       // When the table already exists, or the file is read-only, nothing is created and no patch

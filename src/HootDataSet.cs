@@ -378,9 +378,4 @@ namespace Hoot.HootDataSetTableAdapters
                 "INNER JOIN tblWordDefinitions ON Words.WordID = tblWordDefinitions.WordID) INNER JOIN tblDefinitions ON tblWordDefinitions.DefinitionID = tblDefinitions.DefinitionID");
         }
     }
-
-    /// <summary>Made by some callers and not otherwise used.</summary>
-    public class TableAdapterManager
-    {
-    }
 }

@@ -55,7 +55,6 @@ namespace Hoot
             Stopwatch           timer = new System.Diagnostics.Stopwatch();
             timer.Start();
             HootDataSet         hayfield = new HootDataSet();
-            HootDataSetTableAdapters.TableAdapterManager   adapterMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter
                                 wordTable = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             wordTable.Fill(hayfield.tblLexiconWords, Lexicon);
@@ -574,7 +573,6 @@ namespace Hoot
             Assembly    hootAssy = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", hootAssy);
             HootDataSet         hayfield = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconsTableAdapter
                                 hLTA = new tblLexiconsTableAdapter();
             hLTA.Fill(hayfield.tblLexicons);
@@ -607,7 +605,6 @@ namespace Hoot
             Assembly    hootAssy = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", hootAssy);
             HootDataSet         hayfield = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconsTableAdapter
                                 hLTA = new tblLexiconsTableAdapter();
             hLTA.Fill(hayfield.tblLexicons);
@@ -644,7 +641,6 @@ namespace Hoot
             Hoot.frmLexicons sourceForm = (Hoot.frmLexicons)Application.OpenForms["frmLexicons"];
 
             HootDataSet         dictionary = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconWordsTableAdapter
                                 wordsAdapter = new tblLexiconWordsTableAdapter();
             wordsAdapter.Fill(dictionary.tblLexiconWords, Lexicon);
@@ -709,7 +705,6 @@ namespace Hoot
             Hoot.frmLexicons sourceForm = (Hoot.frmLexicons)Application.OpenForms["frmLexicons"];
 
             HootDataSet dictionary = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconWordsTableAdapter
                         wordsAdapter = new tblLexiconWordsTableAdapter();
             wordsAdapter.Fill(dictionary.tblLexiconWords, Lexicon);
@@ -776,8 +771,6 @@ namespace Hoot
         {
             int id = 0;
 
-            HootDataSetTableAdapters.TableAdapterManager
-                                        LxTMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
@@ -795,8 +788,6 @@ namespace Hoot
         /// </summary>
         public static bool    checkLexName(string name)
         {
-            HootDataSetTableAdapters.TableAdapterManager
-                                        LxTMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
@@ -842,7 +833,6 @@ namespace Hoot
             Assembly    assembly = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", assembly);
             HootDataSet         hayfield = new HootDataSet();
-            HootDataSetTableAdapters.TableAdapterManager   adapterMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter
                                 wordTable = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             wordTable.Fill(hayfield.tblLexiconWords, Lexicon);
