@@ -49,7 +49,6 @@ namespace Hoot
       var rm = new ResourceManager("Hoot.Resources.Strings", assembly);
       int patch = 0;
       Utilities.LogAction("Setting Patch version");
-      var adLex = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
       string sqlstring = "SELECT Max(PatchNumber) from tblPatches";
       patch = tableValue(sqlstring);
       // When the table already exists, or the file is read-only, nothing is created and no patch
@@ -307,8 +306,7 @@ namespace Hoot
       if (Hoot.Properties.Settings.Default.Database.Contains("|DataDirectory|"))
       {
         string strWorkPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-        string temp = Hoot.Properties.Settings.Default.Database;
-        filename = temp.Replace("|DataDirectory|",strWorkPath);
+        filename = Hoot.Properties.Settings.Default.Database.Replace("|DataDirectory|",strWorkPath);
         Hoot.Properties.Settings.Default.Database = filename;
         Hoot.Properties.Settings.Default.Save();
       }
@@ -317,8 +315,8 @@ namespace Hoot
       // A missing file makes the app fall back to the default database, not stop.
       if (!File.Exists(filename))
       {
-        MessageBox.Show(filename.ToString() + rm.GetString("DBNotFound") + ".\r\n" + rm.GetString("ReloadingDefaultDB") + ".");
-        Utilities.LogAction(filename.ToString() + rm.GetString("DBNotFound"));
+        MessageBox.Show(filename + rm.GetString("DBNotFound") + ".\r\n" + rm.GetString("ReloadingDefaultDB") + ".");
+        Utilities.LogAction(filename + rm.GetString("DBNotFound"));
         ConnectionStringBuilder.RestoreConnection();
       }
       else
@@ -326,17 +324,17 @@ namespace Hoot
         ConnectionStringBuilder.ResetConnection(Hoot.Properties.Settings.Default.Database);
       }
 
-      Utilities.LogAction("Connecting to " + Hoot.Properties.Settings.Default.Database.ToString());
+      Utilities.LogAction("Connecting to " + Hoot.Properties.Settings.Default.Database);
       // Lexicon check
-      bool GOT = false;
+      bool found = false;
       HootDataSetTableAdapters.tblLexiconsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
       adapter.Fill(LexWords.hootData.tblLexicons);
       foreach (System.Data.DataRow dr in LexWords.hootData.tblLexicons){
-        if ((int)dr["LexiconID"] == Hoot.Properties.Settings.Default.Lexicon) GOT = true;
+        if ((int)dr["LexiconID"] == Hoot.Properties.Settings.Default.Lexicon) found = true;
       }
       // When the saved lexicon ID is not in tblLexicons, an empty table means the default database
       // is reloaded. Otherwise the first lexicon row becomes the chosen lexicon.
-      if (!GOT)
+      if (!found)
       {
         if (LexWords.hootData.tblLexicons.Count == 0)
         {
@@ -349,8 +347,8 @@ namespace Hoot
           Hoot.Properties.Settings.Default.Lexicon = (int)LexWords.hootData.tblLexicons[0]["LexiconID"];
         }
       }
-      HootDataSetTableAdapters.tblUsersTableAdapter adapter2 = new HootDataSetTableAdapters.tblUsersTableAdapter();
-      adapter2.Fill(LexWords.hootData.tblUsers);
+      HootDataSetTableAdapters.tblUsersTableAdapter usersAdapter = new HootDataSetTableAdapters.tblUsersTableAdapter();
+      usersAdapter.Fill(LexWords.hootData.tblUsers);
     }
     /// <summary>
     /// Copies sourcePath to targetPath and creates the target folder if needed. Returns false on
@@ -364,20 +362,20 @@ namespace Hoot
       var rm = new ResourceManager("Hoot.Resources.Strings", assembly);
       MessageBoxEx.Show(rm.GetString("CopyingDatabase") + " . . . ", 5000);
         if (!Directory.Exists(Path.GetDirectoryName(targetPath))) Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
-        string cpath = sourcePath;
+        string copySource = sourcePath;
         // When no source path is given, the Hoot.mdb beside the executable is used if it exists,
         // and Hoot.accdb if not.
-        if (cpath == "") // empty string means default Hoot database
+        if (copySource == "") // empty string means default Hoot database
         {
         	string strWorkPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
           string fileName = "";
           if (File.Exists(strWorkPath + @"\Hoot.mdb")) fileName = "Hoot.mdb";
           else fileName = "Hoot.accdb";
-        	cpath = strWorkPath + @"\" + fileName;
+        	copySource = strWorkPath + @"\" + fileName;
         }
        	try
 		{
-			Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(cpath, targetPath,
+			Microsoft.VisualBasic.FileIO.FileSystem.CopyFile(copySource, targetPath,
 				Microsoft.VisualBasic.FileIO.UIOption.AllDialogs);              
         	MessageBoxEx.Show(String.Format("{0} {1})", rm.GetString("FinishedCopying"), targetPath), 5000);
         }
@@ -463,11 +461,11 @@ namespace Hoot
 
       string cnscore = ConnectionStringBuilder.MakeConnectionString(accessFile);
       string cntemp = ConnectionStringBuilder.MakeConnectionString(tempFileName);
-      Microsoft.Office.Interop.Access.Application obja
+      Microsoft.Office.Interop.Access.Application accessApp
         = new Microsoft.Office.Interop.Access.Application();
       try
       {
-        obja.CompactRepair(accessFile, tempFileName, false);
+        accessApp.CompactRepair(accessFile, tempFileName, false);
         System.IO.File.Copy(tempFileName, accessFile, true);
         System.IO.File.Delete(tempFileName);
       }
@@ -476,14 +474,14 @@ namespace Hoot
         MessageBoxEx.Show(String.Format("{0} {1} ({2})", rm.GetString("ErrorCompacting"), accessFile, e), 30000);
         // Access is quit and the COM object released on both the error path and the success path,
         // so no Access process is left running.
-        obja.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
-        if (obja != null && System.Runtime.InteropServices.Marshal.IsComObject(obja)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
-        obja = null;
+        accessApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
+        if (accessApp != null && System.Runtime.InteropServices.Marshal.IsComObject(accessApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(accessApp);
+        accessApp = null;
         return false;
       }
-      obja.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
-      if (obja != null && System.Runtime.InteropServices.Marshal.IsComObject(obja)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obja);
-      obja = null;
+      accessApp.Quit(Microsoft.Office.Interop.Access.AcQuitOption.acQuitSaveAll);
+      if (accessApp != null && System.Runtime.InteropServices.Marshal.IsComObject(accessApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(accessApp);
+      accessApp = null;
       return true;
     }
     /// <summary>
@@ -584,10 +582,10 @@ namespace Hoot
     {
       string myDocuments = System.Environment.GetFolderPath(
           System.Environment.SpecialFolder.Personal);
-      FileInfo _File = new FileInfo(file);
-      if(((System.Enum)_File.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly)) return true; // file read-only
+      FileInfo fileInfo = new FileInfo(file);
+      if(fileInfo.Attributes.HasFlag(FileAttributes.ReadOnly)) return true; // file read-only
       DirectoryInfo d = new DirectoryInfo(Path.GetDirectoryName(file));
-      if (((System.Enum)d.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly))
+      if (d.Attributes.HasFlag(FileAttributes.ReadOnly))
       {
         // check for MyDocs first, because on some Win7 systems MyDocs is R/O
         if(d.FullName != myDocuments) return true;
@@ -599,7 +597,7 @@ namespace Hoot
         // Walks up one folder per pass until the folder above the one just checked has no parent,
         // which is the root. A file in the root folder has no parent folders to check.
         DirectoryInfo p = new DirectoryInfo(Path.GetDirectoryName(d.FullName));
-        if(((System.Enum)p.Attributes).HasFlag((System.Enum)FileAttributes.ReadOnly))
+        if(p.Attributes.HasFlag(FileAttributes.ReadOnly))
           if(p.FullName != myDocuments && p.FullName != @"C:\Users") return true;
         d = p;
       }
@@ -658,7 +656,7 @@ namespace Hoot
     public static int tableCommand(string sqlString)
     {
       int iResult = -1;
-      if (Flags.databaseType == 0) // MS Access
+      if (Flags.databaseType == (int)Data.dbType.access) // MS Access
       {
         var cnHoot = new OleDbConnection(Settings.Default.HootConnectionString);
         cnHoot.Open();
@@ -704,7 +702,7 @@ namespace Hoot
       // The database type is forced to Access here, before the test below, so this method always
       // takes the OLE DB path whatever the flag held before.
       Flags.databaseType = (int)Data.dbType.access;
-      if (Flags.databaseType == 0) // access
+      if (Flags.databaseType == (int)Data.dbType.access) // access
       {
         // Set Connection: we hope this is already set but we can't be sure
         HootDataSetTableAdapters.tblLexiconsTableAdapter adHoot = new HootDataSetTableAdapters.tblLexiconsTableAdapter();

@@ -55,7 +55,6 @@ namespace Hoot
             Stopwatch           timer = new System.Diagnostics.Stopwatch();
             timer.Start();
             HootDataSet         hayfield = new HootDataSet();
-            HootDataSetTableAdapters.TableAdapterManager   adapterMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter
                                 wordTable = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             wordTable.Fill(hayfield.tblLexiconWords, Lexicon);
@@ -86,15 +85,15 @@ namespace Hoot
                 foreach (DataRow row in hayfield.tblLexiconWords.Select(outerSelect))
                 {
                     int wordID = (int)row[0];
-                    string ow = row["Word"].ToString();
+                    string outerWord = row["Word"].ToString();
                     foreach (HookSet word in words)
                     {
                         // Drop the first letter; if what remains is this word, that first letter
                         // is a front hook.
-                        if (word.Word.Equals(ow.Substring(1))) word.Fhooks += ow[0];
+                        if (word.Word.Equals(outerWord.Substring(1))) word.Fhooks += outerWord[0];
                         // If this word is a prefix of the outer word, which is one letter longer,
                         // the outer word's last letter is a back hook.
-                        if (word.Word.Equals(ow.Substring(0,word.Word.Length))) word.Bhooks += ow[ow.Length-1];
+                        if (word.Word.Equals(outerWord.Substring(0,word.Word.Length))) word.Bhooks += outerWord[outerWord.Length-1];
                     }
                 }
                 foreach (HookSet word in words)
@@ -115,10 +114,10 @@ namespace Hoot
             
             // Nothing is one letter longer than a 21-letter word here, so these rows are written
             // with whatever hooks they already hold.
-            List<HookSet> words2101 = new List<HookSet>();
+            List<HookSet> words21 = new List<HookSet>();
             foreach (DataRow row in hayfield.tblLexiconWords.Select("Len(Word) = 21"))
-                words2101.Add(Conversions.DataRowToHookSet(row, hayfield));
-            foreach (HookSet word in words2101) 
+                words21.Add(Conversions.DataRowToHookSet(row, hayfield));
+            foreach (HookSet word in words21) 
             {
                 try { Dummy.WriteLine(string.Format("{0}\t{1}\t{2}", word.Word, word.Fhooks, word.Bhooks)); }
                 catch (System.Exception Ex)
@@ -133,14 +132,13 @@ namespace Hoot
             DBManager.dropTable("DummyLex");
             // Words must be unique because the UPDATE below joins DummyLex to Words on the word
             // text.
-            string tblCommand = "DummyLex (Word TEXT(30) UNIQUE, FrontHooks TEXT(30), BackHooks TEXT(30));";
-            DBManager.createTable(tblCommand);
+            string tableDefinition = "DummyLex (Word TEXT(30) UNIQUE, FrontHooks TEXT(30), BackHooks TEXT(30));";
+            DBManager.createTable(tableDefinition);
             sourceForm.progressText = "Created new table for DummyLex";
 
-            string SchemaName = "schema.ini";
             // The Jet text driver only reads schema.ini from the same folder as the text file, and
             // the section name must match that file's name.
-            SchemaName = System.IO.Path.GetDirectoryName(TempName) + "\\schema.ini";
+            string SchemaName = System.IO.Path.GetDirectoryName(TempName) + "\\schema.ini";
             System.IO.File.Delete(SchemaName);
             StreamWriter Schema = new StreamWriter(SchemaName);
             Schema.WriteLine("[" + System.IO.Path.GetFileName(TempName) + "]");
@@ -167,8 +165,7 @@ namespace Hoot
                 "ON Words.WordID = tblLexiconWords.WordID) ON DummyLex.Word = Words.Word) ON tblLexicons.LexiconID = tblLexiconWords.LexiconID SET " +
                 "tblLexiconWords.FrontHooks = [DummyLex].[FrontHooks], tblLexiconWords.BackHooks = [DummyLex].[BackHooks] WHERE " +
                 "(([DummyLex].[Word]=[Words].[Word]) AND ([DummyLex].[Word]=[Words].[Word]) AND ((tblLexicons.LexiconID)="+ Lexicon +"));";
-            int appended = 0;
-            appended = DBManager.tableCommand(SQLCommand2);
+            int appended = DBManager.tableCommand(SQLCommand2);
 
             // The temp files and table are removed only after a successful run. The drop before
             // createTable cleans up any table left behind.
@@ -178,13 +175,13 @@ namespace Hoot
 
             timer.Stop();
             TimeSpan timeTaken = timer.Elapsed;
-            string stoper = string.Format("{0:00}:{1:00}:{2:00}.{3:0000}",
+            string elapsed = string.Format("{0:00}:{1:00}:{2:00}.{3:0000}",
                     timeTaken.Hours,
                     timeTaken.Minutes,
                     timeTaken.Seconds,
                     timeTaken.Milliseconds);
 
-            sourceForm.progressText = stoper;
+            sourceForm.progressText = elapsed;
             sourceForm.progressText = resMan.GetString("Finished") + " . . .";
             return appended;
         }
@@ -218,14 +215,14 @@ namespace Hoot
                     bool innerFront = Judge.wordJudge(word.Substring(1), hayfield);
                     bool innerBack = Judge.wordJudge(word.Substring(0,word.Length-1), hayfield);
 
-                    string comment1 = string.Format("UPDATE tblLexiconWords SET InnerFront = {0} WHERE WordID = {1} AND LexiconID = {2};", innerFront, wordID, Lexicon);
-                    string comment2 = string.Format("UPDATE tblLexiconWords SET InnerBack = {0} WHERE WordID = {1} AND LexiconID = {2};", innerBack, wordID, Lexicon);
+                    string innerFrontSql = string.Format("UPDATE tblLexiconWords SET InnerFront = {0} WHERE WordID = {1} AND LexiconID = {2};", innerFront, wordID, Lexicon);
+                    string innerBackSql = string.Format("UPDATE tblLexiconWords SET InnerBack = {0} WHERE WordID = {1} AND LexiconID = {2};", innerBack, wordID, Lexicon);
 
                     try
                     {
-                        OleDbCommand tblCommand = new OleDbCommand(comment1, wordConn);
+                        OleDbCommand tblCommand = new OleDbCommand(innerFrontSql, wordConn);
                         tblCommand.ExecuteNonQuery();
-                        tblCommand=new OleDbCommand(comment2, wordConn);
+                        tblCommand=new OleDbCommand(innerBackSql, wordConn);
                         tblCommand.ExecuteNonQuery();
                     }
                     catch (OleDbException Ex)
@@ -257,13 +254,13 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter hLWTA = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             OleDbConnection wordConn = new OleDbConnection(hLWTA.Connection.ConnectionString);
             wordConn.Open();
-            string comment = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
+            string sql = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 object wordID = tblCommand.ExecuteScalar();
-                comment = "Select ProbFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
-                tblCommand = new OleDbCommand(comment, wordConn);
+                sql = "Select ProbFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
+                tblCommand = new OleDbCommand(sql, wordConn);
                 object Prob = tblCommand.ExecuteScalar();
                 wordConn.Close();
                 if ((int)Prob > 0) return true;
@@ -284,13 +281,13 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter hLWTA = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             OleDbConnection wordConn = new OleDbConnection(hLWTA.Connection.ConnectionString);
             wordConn.Open();
-            string comment = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
+            string sql = "SELECT Min(WordID) from tblLexiconWords WHERE LexiconID = " + LexiconID + ";";
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 object wordID = tblCommand.ExecuteScalar();
-                comment = "Select PlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
-                tblCommand = new OleDbCommand(comment, wordConn);
+                sql = "Select PlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
+                tblCommand = new OleDbCommand(sql, wordConn);
                 object Play = tblCommand.ExecuteScalar();
                 wordConn.Close();
                 if ((int)Play > 0) return true;
@@ -312,13 +309,13 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter hLWTA = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             OleDbConnection wordConn = new OleDbConnection(hLWTA.Connection.ConnectionString);
             wordConn.Open();
-            string comment = "SELECT WordID FROM Words WHERE Word ='AX';";
+            string sql = "SELECT WordID FROM Words WHERE Word ='AX';";
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 object wordID = tblCommand.ExecuteScalar();
-                comment = "Select OPlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
-                tblCommand = new OleDbCommand(comment, wordConn);
+                sql = "Select OPlayFactor FROM tblLexiconWords WHERE WordID = " + wordID + " AND LexiconID = " + LexiconID + ";";
+                tblCommand = new OleDbCommand(sql, wordConn);
                 object Opening = tblCommand.ExecuteScalar();
                 wordConn.Close();
                 if ((int)Opening > 0) return true;
@@ -459,10 +456,10 @@ namespace Hoot
                 string word = row["Word"].ToString();
                 string wordID = row["WordID"].ToString();
                 int relprob = Probability.getRelProbable(word);
-                string comment = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", relprob, wordID, Lexicon);
+                string sql = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", relprob, wordID, Lexicon);
                 try
                 {
-                    OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                    OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                     tblCommand.ExecuteNonQuery();
                 }
                 catch (System.Exception Ex)
@@ -499,10 +496,10 @@ namespace Hoot
             sourceForm.txtProgress.Refresh();
             sourceForm.Refresh();
 
-            string comment = string.Format("UPDATE tblLexiconWords SET ProbFactor = 0 WHERE  LexiconID = {0}", Lexicon);
+            string sql = string.Format("UPDATE tblLexiconWords SET ProbFactor = 0 WHERE  LexiconID = {0}", Lexicon);
             try
             {
-                OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                 tblCommand.ExecuteNonQuery();
             }
             catch (System.Exception Ex)
@@ -546,16 +543,16 @@ namespace Hoot
                     string wordID = row["WordID"].ToString();
                     int relprob = Probability.getRelProbable(word);
 
-                    string comment = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2};", relprob, wordID, Lexicon);
+                    string sql = string.Format("UPDATE tblLexiconWords SET ProbFactor = {0} WHERE WordID = {1} AND LexiconID = {2};", relprob, wordID, Lexicon);
                     try
                     {
-                        OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                        OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                         //No need for StringBuilder--we're not modifying the same Adhoc command over and over, but we are not allowed to send an OleDbCommands collection.
                         tblCommand.ExecuteNonQuery();
                     }
                     catch (OleDbException Ex)
                     {
-                        MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", comment, Ex));
+                        MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", sql, Ex));
                         wordConn.Close();
                         return false;
                     }
@@ -576,7 +573,6 @@ namespace Hoot
             Assembly    hootAssy = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", hootAssy);
             HootDataSet         hayfield = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconsTableAdapter
                                 hLTA = new tblLexiconsTableAdapter();
             hLTA.Fill(hayfield.tblLexicons);
@@ -609,7 +605,6 @@ namespace Hoot
             Assembly    hootAssy = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", hootAssy);
             HootDataSet         hayfield = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconsTableAdapter
                                 hLTA = new tblLexiconsTableAdapter();
             hLTA.Fill(hayfield.tblLexicons);
@@ -646,10 +641,9 @@ namespace Hoot
             Hoot.frmLexicons sourceForm = (Hoot.frmLexicons)Application.OpenForms["frmLexicons"];
 
             HootDataSet         dictionary = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconWordsTableAdapter
-                                voll = new tblLexiconWordsTableAdapter();
-            voll.Fill(dictionary.tblLexiconWords, Lexicon);
+                                wordsAdapter = new tblLexiconWordsTableAdapter();
+            wordsAdapter.Fill(dictionary.tblLexiconWords, Lexicon);
             tblLexiconsTableAdapter
                                 LTA = new tblLexiconsTableAdapter();
             string              initialname = Properties.Settings.Default.usrFolder + "Lexicons\\";
@@ -674,28 +668,28 @@ namespace Hoot
             }
 
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("Creating"), filename);
-            StreamWriter  tempName = new StreamWriter(filename);
+            StreamWriter  writer = new StreamWriter(filename);
             // The header starts with // so that readers can tell it apart from word lines.
-            tempName.WriteLine("//Word\tFrontHooks\tBackHooks");
+            writer.WriteLine("//Word\tFrontHooks\tBackHooks");
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("ExportingWordsTo"), filename);
             sourceForm.txtProgress.Refresh();
             sourceForm.Refresh();
 
             foreach (DataRow row in dictionary.tblLexiconWords.Rows)
             {
-                try { tempName.WriteLine(string.Format("{0}\t{1}\t{2}",
+                try { writer.WriteLine(string.Format("{0}\t{1}\t{2}",
                     row["Word"].ToString(),
                     row["FrontHooks"].ToString(),
                     row["BackHooks"].ToString())); }
                 catch (System.Exception Ex)
                 {
-                    tempName.Close();
+                    writer.Close();
                     MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorSaving"), Ex));
                     return false;
                 }
             }
             sourceForm.progressText = resMan.GetString("Finished") + " . . .";
-            tempName.Close();
+            writer.Close();
             return true;
         }
 
@@ -711,10 +705,9 @@ namespace Hoot
             Hoot.frmLexicons sourceForm = (Hoot.frmLexicons)Application.OpenForms["frmLexicons"];
 
             HootDataSet dictionary = new HootDataSet();
-            TableAdapterManager adapterMgr = new TableAdapterManager();
             tblLexiconWordsTableAdapter
-                        voll = new tblLexiconWordsTableAdapter();
-            voll.Fill(dictionary.tblLexiconWords, Lexicon);
+                        wordsAdapter = new tblLexiconWordsTableAdapter();
+            wordsAdapter.Fill(dictionary.tblLexiconWords, Lexicon);
             tblLexiconsTableAdapter
                         LTA = new tblLexiconsTableAdapter();
             string      initialname = Properties.Settings.Default.usrFolder + "Lexicons\\";
@@ -737,8 +730,8 @@ namespace Hoot
             }
 
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("Creating"), filename);
-             StreamWriter  tempName = new StreamWriter(filename);
-            tempName.WriteLine("//Word\tFrontHooks\tBackHooks\tInnerFront\tInnerBack\tProbFactor\tPlayFactor\tOPlayFactor");
+             StreamWriter  writer = new StreamWriter(filename);
+            writer.WriteLine("//Word\tFrontHooks\tBackHooks\tInnerFront\tInnerBack\tProbFactor\tPlayFactor\tOPlayFactor");
             sourceForm.progressText = string.Format("{0} {1}", resMan.GetString("ExportingWordsTo"), filename);
             sourceForm.txtProgress.Refresh();
             sourceForm.Refresh();
@@ -756,17 +749,17 @@ namespace Hoot
                    row["OPlayFactor"].ToString());
 
                 try
-                    {  tempName.WriteLine(line); }
+                    {  writer.WriteLine(line); }
                 catch (System.Exception Ex)
                 {
-                    tempName.Close();
+                    writer.Close();
                     MessageBox.Show(string.Format("{0}: {1}", resMan.GetString("ErrorSaving"), Ex));
                     return false;
                 }
             }
             
             sourceForm.progressText = resMan.GetString("Finished") + " . . .";
-            tempName.Close();
+            writer.Close();
             return true;
         }
 
@@ -778,13 +771,11 @@ namespace Hoot
         {
             int id = 0;
 
-            HootDataSetTableAdapters.TableAdapterManager
-                                        LxTMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
-            string aLex = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
-            OleDbCommand LTAcomm = new OleDbCommand(aLex, LTAconn);
+            string sql = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
+            OleDbCommand LTAcomm = new OleDbCommand(sql, LTAconn);
             LTAcomm.Parameters.AddWithValue("@LexiconName", name ?? string.Empty);
             id = (int)LTAcomm.ExecuteScalar();
             LTAconn.Close();
@@ -797,13 +788,11 @@ namespace Hoot
         /// </summary>
         public static bool    checkLexName(string name)
         {
-            HootDataSetTableAdapters.TableAdapterManager
-                                        LxTMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
-            string aLex = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
-            OleDbCommand LTAcomm = new OleDbCommand(aLex,LTAconn);
+            string sql = "SELECT [LexiconID] FROM tblLexicons WHERE [LexiconName] = ?;";
+            OleDbCommand LTAcomm = new OleDbCommand(sql,LTAconn);
             LTAcomm.Parameters.AddWithValue("@LexiconName", name ?? string.Empty);
             if (LTAcomm.ExecuteScalar() != null)
             {
@@ -823,8 +812,8 @@ namespace Hoot
             HootDataSetTableAdapters.tblLexiconsTableAdapter  LTA = new HootDataSetTableAdapters.tblLexiconsTableAdapter();
             OleDbConnection LTAconn = new OleDbConnection(LTA.Connection.ConnectionString);
             LTAconn.Open();
-            string aLex = "SELECT [ListID] FROM WordLists WHERE [ListName] = ?;";
-            OleDbCommand LTAcomm = new OleDbCommand(aLex, LTAconn);
+            string sql = "SELECT [ListID] FROM WordLists WHERE [ListName] = ?;";
+            OleDbCommand LTAcomm = new OleDbCommand(sql, LTAconn);
             LTAcomm.Parameters.AddWithValue("@ListName", name ?? string.Empty);
             if (LTAcomm.ExecuteScalar() != null)
             {
@@ -844,7 +833,6 @@ namespace Hoot
             Assembly    assembly = typeof(Utilities).Assembly;
             ResourceManager resMan = new ResourceManager("Hoot.Resources.Strings", assembly);
             HootDataSet         hayfield = new HootDataSet();
-            HootDataSetTableAdapters.TableAdapterManager   adapterMgr = new HootDataSetTableAdapters.TableAdapterManager();
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter
                                 wordTable = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             wordTable.Fill(hayfield.tblLexiconWords, Lexicon);
@@ -873,10 +861,10 @@ namespace Hoot
                     if (st.Bhooks.Length > 1 ||
                          st.Fhooks.Length > 1)
                     { 
-                        string comment = string.Format("UPDATE tblLexiconWords SET FrontHooks = ?, BackHooks = ? WHERE WordID = {0} AND LexiconID = {1} ",
+                        string sql = string.Format("UPDATE tblLexiconWords SET FrontHooks = ?, BackHooks = ? WHERE WordID = {0} AND LexiconID = {1} ",
                             st.WordID.ToString(), Lexicon);
 
-                        OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                        OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                         tblCommand.Parameters.AddWithValue("@FrontHooks", st.Fhooks);
                         tblCommand.Parameters.AddWithValue("@BackHooks", st.Bhooks);
                         tblCommand.ExecuteNonQuery();
@@ -929,7 +917,7 @@ namespace Hoot
             {
                 pass = 1;
                 // The second button, No, is the default, and the prompt times out after 60000 ms.
-                DialogResult asker = (DialogResult)MessageBoxEx.Show("Finished 1st Pass..\r\n" +
+                DialogResult asker = MessageBoxEx.Show("Finished 1st Pass..\r\n" +
                     "Continue processing, Yes or No?",
                      "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 60000);
                 if (asker == DialogResult.No) { nextSize = 2; return false; }
@@ -974,7 +962,7 @@ namespace Hoot
                 if (savePlays(studySet, hayfield, LexiconID))
                 {
                     System.Media.SystemSounds.Asterisk.Play();
-                    DialogResult asker = (DialogResult)MessageBoxEx.Show("Continue processing " +
+                    DialogResult asker = MessageBoxEx.Show("Continue processing " +
                         (size + 1).ToString() + " letter words, Yes or No?", "Caption", MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2, 60000);
                     if (asker == DialogResult.No) { nextSize = size + 1; return false; }
                 }
@@ -1017,13 +1005,9 @@ namespace Hoot
                 word.hbCount = hbCount;
                 word.hRating = value;
                 
-                float value2 = 0;
-                value2 = valueParallels(word.Word, PlaySet);
-                word.pRating = value2;
+                word.pRating = valueParallels(word.Word, PlaySet);
 
-                float value3 = 0;
-                value3 = valueExtensions(word.Word, PlaySet);
-                word.eRating = value3;
+                word.eRating = valueExtensions(word.Word, PlaySet);
 
                 sourceForm.progressText = "Calculating " + word.Word;
             }
@@ -1057,7 +1041,7 @@ namespace Hoot
 
             // rescale 99 % max
           
-            int max = (int)FindMaxValue(studySet, x => (float)x.Rank);
+            int max = (int)FindMaxValue(studySet, x => x.Rank);
             
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter
                 wordTable = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
@@ -1068,18 +1052,18 @@ namespace Hoot
                 // Integer rescale. Example: Rank 40 with max 80 gives 40 * 99 / 80 = 49, plus 1
                 // gives 50. The top word always gets 100.
                 st.Rank = st.Rank * 99 / max + 1;
-                string comment = "";
-                if (pass == 0) comment = string.Format("UPDATE tblLexiconWords SET tempPlay = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);
-                if (pass == 1) comment = string.Format("UPDATE tblLexiconWords SET PlayFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);                
+                string sql = "";
+                if (pass == 0) sql = string.Format("UPDATE tblLexiconWords SET tempPlay = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);
+                if (pass == 1) sql = string.Format("UPDATE tblLexiconWords SET PlayFactor = {0} WHERE WordID = {1} AND LexiconID = {2}", st.Rank, st.WordID, LexiconID);                
                 try
                 {
-                    OleDbCommand tblCommand = new OleDbCommand(comment, wordConn);
+                    OleDbCommand tblCommand = new OleDbCommand(sql, wordConn);
                     //No need for StringBuilder--we're not modifying the same Adhoc command over and over, but we are not allowed to send an OleDbCommands collection.
                     tblCommand.ExecuteNonQuery();
                 }
                 catch (OleDbException Ex)
                 {
-                    System.Windows.Forms.MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", comment, Ex));
+                    System.Windows.Forms.MessageBox.Show(string.Format("Error executing command {0}\r\nError code: {1}", sql, Ex));
                     wordConn.Close();
                     return false;
                 }
@@ -1124,7 +1108,7 @@ namespace Hoot
 
             letterProb.Clear();
             hookCount.Clear();
-            float lettercount = Tiles.tiles.tilecount;
+            float tileCount = Tiles.tiles.tilecount;
             for (int i = 0; i < 26; i++)
             {
                 int count = 0;
@@ -1139,7 +1123,7 @@ namespace Hoot
                     if (back.Contains(c)) count += 1;
                 }
                 float distribution = Tiles.tiles.chardist[c - 97];
-                letterProb.Add((float)(count * (distribution / lettercount)));
+                letterProb.Add(count * (distribution / tileCount));
                 hookCount.Add(count);
             }
             return;
@@ -1175,7 +1159,6 @@ namespace Hoot
             float count = 0;
             string pattern = "^" + word.Replace('?', '.') + "$";   // use * as well
             pattern = pattern.Replace("*", ".*");
-            string diagnose = pattern;
             Regex rgx = new Regex(pattern);
             MatchCollection match;
             foreach (DataRow row in hayfield.tblLexiconWords.Select(limit))
