@@ -99,7 +99,7 @@ namespace Hoot
             }
             // Results are sorted by length first and then alphabetically, before any cap is
             // applied, so a limited list keeps the shortest words.
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 list = Limits.get_LimitedResults(list);
@@ -147,7 +147,7 @@ namespace Hoot
                     list.Add(set);
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -309,7 +309,7 @@ namespace Hoot
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -359,7 +359,7 @@ namespace Hoot
                     list.Add(set);
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -415,7 +415,7 @@ namespace Hoot
                     }
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -470,7 +470,7 @@ namespace Hoot
                     }
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -524,7 +524,7 @@ namespace Hoot
                     }
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -576,7 +576,7 @@ namespace Hoot
                     }
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -677,7 +677,7 @@ namespace Hoot
                     list.Add(Conversions.DataRowToHookSet(row, hayfield));
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -706,7 +706,7 @@ namespace Hoot
                     list.Add(set);
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);
@@ -761,7 +761,7 @@ namespace Hoot
                     list.Add(set);
                 }
             }
-            list = (from item in list.Cast<HookSet>() orderby item.Word.Length, item.Word.ToString() select item).ToList<HookSet>();
+            list = (from item in list orderby item.Word.Length, item.Word.ToString() select item).ToList();
             if (Flags.listLimited)
             {
                 return Limits.get_LimitedResults(list);

@@ -21,7 +21,7 @@ namespace Hoot {
                     rb.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
             // Sorting runs before the limit, so a trimmed list keeps the shortest words.
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -35,7 +35,7 @@ namespace Hoot {
                 if (letter == word[word.Length - 1])
                     rb.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -57,7 +57,7 @@ namespace Hoot {
                     if (word.Equals(test.Substring(0,word.Length)))
                         rb.Add(hs);
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -74,7 +74,7 @@ namespace Hoot {
                     if (word.Equals(test.Substring(0, word.Length)))
                                 rb.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -94,7 +94,7 @@ namespace Hoot {
                     if (word.Equals(test.Substring(test.Length - word.Length, word.Length)))
                         rb.Add(hs);
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -116,7 +116,7 @@ namespace Hoot {
                                 rb.Add(Conversions.DataRowToHookSet(row, hayfield));
 
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -150,7 +150,7 @@ namespace Hoot {
                         }
                     }
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -181,7 +181,7 @@ namespace Hoot {
                     }
 
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;

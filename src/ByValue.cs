@@ -27,7 +27,7 @@ namespace Hoot
                     results.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
 
@@ -46,7 +46,7 @@ namespace Hoot
                     results.Add(hs);
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
 
@@ -66,7 +66,7 @@ namespace Hoot
                     results.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
 
@@ -86,7 +86,7 @@ namespace Hoot
                     results.Add(hs);
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
 

@@ -39,7 +39,7 @@ namespace Hoot
             } // end foreach loop
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -72,7 +72,7 @@ namespace Hoot
             } // end foreach loop
 
             // sort by length, then alphabetically
-            returnList = returnList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            returnList = returnList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -112,7 +112,7 @@ namespace Hoot
             } // end foreach loop
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -150,7 +150,7 @@ namespace Hoot
             } // end foreach loop
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -192,7 +192,7 @@ namespace Hoot
             } // end foreach dr loop
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -271,7 +271,7 @@ namespace Hoot
             } // end foreach 
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -314,7 +314,7 @@ namespace Hoot
             } // end foreach loop
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -360,7 +360,7 @@ namespace Hoot
             } // end foreach loop
 
             // sort by length, then alphabetically
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -412,7 +412,7 @@ namespace Hoot
             } // end foreach hs loop
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -465,7 +465,7 @@ namespace Hoot
             }
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -512,7 +512,7 @@ namespace Hoot
             }
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine

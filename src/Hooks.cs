@@ -59,7 +59,7 @@ namespace Hoot
                 }
             }
             // Cast and ToList build a new list that holds the same HookSet objects.
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // When listLimited is set, the sorted list is trimmed by Limits.get_LimitedResults, so
             // the sort has to happen first.
@@ -86,7 +86,7 @@ namespace Hoot
                     if (word.Equals(checkWord.Substring(0, word.Length))) hooks.Add(hs);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -111,7 +111,7 @@ namespace Hoot
                     if (word.Equals(checkWord.Substring(1))) hooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -136,7 +136,7 @@ namespace Hoot
                     if (word.Equals(checkWord.Substring(0, word.Length))) hooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -169,7 +169,7 @@ namespace Hoot
                     }
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -195,7 +195,7 @@ namespace Hoot
                     }
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -214,7 +214,7 @@ namespace Hoot
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
                 if (row[1].ToString().Length + row[2].ToString().Length == 0) noHooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
-            noHooks = noHooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            noHooks = noHooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(noHooks);
             else return noHooks;
@@ -230,7 +230,7 @@ namespace Hoot
             foreach (HookSet h in hooksList)
                 if (h.Fhooks.Length + h.Bhooks.Length == 0) noHooks.Add(h);
 
-            noHooks = noHooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            noHooks = noHooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited) return Limits.get_LimitedResults(noHooks);
             else return noHooks;
         }
@@ -248,7 +248,7 @@ namespace Hoot
                 if (row["Word"].ToString().Length < 8)
                     if (row[1].ToString().Length + row[2].ToString().Length > 0) hasHooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
-            hasHooks = hasHooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hasHooks = hasHooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hasHooks);
             else return hasHooks;
@@ -288,7 +288,7 @@ namespace Hoot
                     }
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -393,7 +393,7 @@ namespace Hoot
                 }
             }
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -422,7 +422,7 @@ namespace Hoot
                     hooks.Add(nextWord);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -452,7 +452,7 @@ namespace Hoot
                 }
             }
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -482,7 +482,7 @@ namespace Hoot
                     hooks.Add(nextWord);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -508,7 +508,7 @@ namespace Hoot
                     hooks.Add(nextWord);
                 }
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -531,7 +531,7 @@ namespace Hoot
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
                 if (row[1].ToString().Contains(theLetter) || row[2].ToString().Contains(theLetter)) hooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
         }
@@ -551,7 +551,7 @@ namespace Hoot
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
                 if (theLetter.Equals(row[1].ToString() + row[2].ToString())) hooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
         }
@@ -570,7 +570,7 @@ namespace Hoot
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
                 if (row[1].ToString().Contains(theLetter)) hooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -590,7 +590,7 @@ namespace Hoot
             foreach (System.Data.DataRow row in hayfield.tblLexiconWords.Select(query))
                 if (row[2].ToString().Contains(theLetter)) hooks.Add(Hoot.Conversions.DataRowToHookSet(row, hayfield));
 
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
         }
@@ -602,7 +602,7 @@ namespace Hoot
         public static List<HookSet> get_ListHooks(List<HookSet> inlist, HootDataSet hayfield)
         {
             List<HookSet> hooks = new List<HookSet>();
-            hooks = inlist.Cast<HookSet>().ToList<HookSet>();
+            hooks = inlist.ToList();
             string query, checkWord;
             Int32 wID;
 
@@ -626,7 +626,7 @@ namespace Hoot
                 hs.Fhooks = hs.Fhooks.ToLower();
                 hs.Bhooks = hs.Bhooks.ToLower();
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;
@@ -678,7 +678,7 @@ namespace Hoot
                 hs.Fhooks = StringUtils.SortString(hs.Fhooks);
                 hs.Bhooks = StringUtils.SortString(hs.Bhooks);
             }
-            hooks = hooks.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList<HookSet>();
+            hooks = hooks.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             if (Flags.listLimited) return Limits.get_LimitedResults(hooks);
             else return hooks;

@@ -30,7 +30,7 @@ namespace Hoot
             } // end foreach dr loop
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -56,7 +56,7 @@ namespace Hoot
                     resultList.Add(item);
             } // end foreach dr loop
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             // if user has selected to limit the number of outputs
             // run limitList subroutine
             if (Flags.listLimited)
@@ -108,7 +108,7 @@ namespace Hoot
 
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -161,7 +161,7 @@ namespace Hoot
 
 
                 // sort resultList alphabetically by length and name
-                resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                 if (Flags.listLimited)
                     return Limits.get_LimitedResults(resultList);
                 else
@@ -230,7 +230,7 @@ namespace Hoot
             } // end foreach dr loop
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
 
             // if user has selected to limit the number of outputs, run limitList subroutine
@@ -284,7 +284,7 @@ namespace Hoot
                     resultList.Add(item);
             }
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             // if user has selected to limit the number of outputs, run limitList subroutine
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(resultList);
@@ -352,7 +352,7 @@ namespace Hoot
             } // end foreach dr loop
 
             // sort by length, then alphabetically
-            resultList = resultList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            resultList = resultList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine

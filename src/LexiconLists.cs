@@ -21,7 +21,7 @@ namespace Hoot
             results = Conversions.dataToWordSet(ds.tblLexiconWords);
 
 
-            results = results.Cast<WordSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;

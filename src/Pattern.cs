@@ -69,7 +69,7 @@ namespace Hoot {
                 if (results.Count == 1)
                     rb.Add(Conversions.DataRowToHookSet(row, hayfield));
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;
@@ -125,7 +125,7 @@ namespace Hoot {
                 if (results.Count == 1)
                     rb.Add(hs);
             }
-            rb = rb.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            rb = rb.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             if (Flags.listLimited)
                 return Hoot.Limits.get_LimitedResults(rb);
             return rb;

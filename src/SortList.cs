@@ -23,20 +23,20 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
                     // Both keys are descending, so within one length the words run Z to A.
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 1;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             }
             return resultSet;
         }
@@ -48,19 +48,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Word.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 2;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
             }
             return resultSet;
         }
@@ -76,19 +76,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ToList();
+                    resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
+                    resultSet = resultSet.OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
                 }
             }
             else
             {
                 sorttype = 3;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ToList();
+                resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ToList();
             }
             return resultSet;
         }
@@ -103,19 +103,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
+                    resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
+                    resultSet = resultSet.OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
                 }
             }
             else
             {
                 sorttype = 4;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
+                resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
             }
             return resultSet;
         }
@@ -130,19 +130,19 @@ namespace Hoot
                 if (sortdirection == 1)
                 {
                     sortdirection = 0;
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ToList();
                 }
                 else
                 {
                     sortdirection = 1;
-                    resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Alphagram.ToString()).ToList();
+                    resultSet = resultSet.OrderByDescending(item => item.Alphagram.ToString()).ToList();
                 }
             }
             else
             {
                 sorttype = 5;
                 sortdirection = 0;
-                resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
+                resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ToList();
             }
             return resultSet;
         }
@@ -160,26 +160,26 @@ namespace Hoot
             switch (newsort)
             {
                 case 1:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 4:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 3:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ThenBy(item => item.Word.ToString()).ToList();
                     break;
                 case 2:
                     // Alphabetical needs no tie-break: equal words are equal keys and keep their
                     // relative order, since OrderBy is stable.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
                     break;
                 case 5:
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ThenBy(item => item.Word.ToString()).ToList();
         break;    
                 case 6:
                     // Every Word must be non-empty here, since an empty one would index position
                     // -1 and throw. Ties on the last letter fall back to whole-word order.
-                    resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word[item.Word.Length-1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                    resultSet = resultSet.OrderBy(item => item.Word[item.Word.Length-1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
                     break;
             }
             // The sort above is always ascending, so descending comes from reversing the whole
@@ -213,33 +213,33 @@ namespace Hoot
             {
                 case 1:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
                     break;
                 case 2:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Word.ToString()).ToList();
                     break;
                 case 3:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ToList();
+                        resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
+                        resultSet = resultSet.OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
                     break;
                 case 4:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
+                        resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
+                        resultSet = resultSet.OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
                     break;
                 case 5:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Alphagram.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Alphagram.ToString()).ToList();
                     break;
             }
             return resultSet;
@@ -261,39 +261,39 @@ namespace Hoot
             {
                 case 1:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Word.Length).ThenByDescending(item => item.Word.ToString()).ToList();
                     break;
                 case 2:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Word.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Word.ToString()).ToList();
                     break;
                 case 3:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => Probability.getProbable(item.Word)).ToList();
+                        resultSet = resultSet.OrderBy(item => Probability.getProbable(item.Word)).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
+                        resultSet = resultSet.OrderByDescending(item => Probability.getProbable(item.Word)).ToList();
                     break;
                 case 4:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
+                        resultSet = resultSet.OrderBy(item => ValueCalc.getValue(item.Word)).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
+                        resultSet = resultSet.OrderByDescending(item => ValueCalc.getValue(item.Word)).ToList();
                     break;
                 case 5:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Alphagram.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Alphagram.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Alphagram.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Alphagram.ToString()).ToList();
                     break;
                 case 6:
                     if (sortdirection == 0)
-                        resultSet = resultSet.Cast<HookSet>().OrderBy(item => item.Word[item.Word.Length-1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderBy(item => item.Word[item.Word.Length-1].ToString()).ThenBy(item => item.Word.ToString()).ToList();
                     else
-                        resultSet = resultSet.Cast<HookSet>().OrderByDescending(item => item.Word[item.Word.Length-1].ToString()).ThenByDescending(item => item.Word.ToString()).ToList();
+                        resultSet = resultSet.OrderByDescending(item => item.Word[item.Word.Length-1].ToString()).ThenByDescending(item => item.Word.ToString()).ToList();
                     break;
             }
             return resultSet;

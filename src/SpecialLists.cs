@@ -40,7 +40,7 @@ namespace Hoot
                     results.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
 
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
@@ -87,7 +87,7 @@ namespace Hoot
                 }
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
 
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
@@ -123,7 +123,7 @@ namespace Hoot
                   || (vowelPercent > 58 && (item.Length > 7)))
                     results.Add(Conversions.DataRowToHookSet(dr, hayfield));
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
 
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
@@ -151,7 +151,7 @@ namespace Hoot
                     results.Add(Conversions.DataRowToHookSet(dr, hayfield));
                 }
             }
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
 
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
@@ -180,7 +180,7 @@ namespace Hoot
                 }
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;
@@ -221,7 +221,7 @@ namespace Hoot
 
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
+            results = results.OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;
@@ -259,7 +259,7 @@ namespace Hoot
 
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
+            results = results.OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;
@@ -297,7 +297,7 @@ namespace Hoot
                     if (hitsOnEnds > 0) results.Add(hs);
                 }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
+            results = results.OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;
@@ -335,7 +335,7 @@ namespace Hoot
                 
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
+            results = results.OrderBy(item => item.Word.ToString()).ToList();  // Sort results alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;
@@ -359,7 +359,7 @@ namespace Hoot
                     }
             }
 
-            results = results.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
+            results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically
             if (Flags.listLimited)
                 return Limits.get_LimitedResults(results);
             return results;

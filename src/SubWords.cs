@@ -34,7 +34,7 @@ namespace Hoot
             } // end foreach
 
             // sort hayfieldList alphabetically by length and name
-            hayfieldList = hayfieldList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            hayfieldList = hayfieldList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 
             // if user has selected to limit the number of outputs
             // run limitList subroutine
@@ -63,7 +63,7 @@ namespace Hoot
                         returnList.Add(item);
             } // end foreach
             // sort returnList alphabetically by length and name
-            returnList = returnList.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+            returnList = returnList.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
             // if user has selected to limit the number of outputs
             // run limitList subroutine
             if (Flags.listLimited)

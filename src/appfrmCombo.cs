@@ -270,7 +270,6 @@ namespace Hoot
                     // The filter keeps the order it meets words in, so the list is sorted again by
                     // its text after each filter.
                     resultSet = letterFilter
-                                .Cast<HookSet>()
                                 .OrderBy(Word => Word.ToString())
                                 .ToList();
 
@@ -290,7 +289,6 @@ namespace Hoot
                             letterFilter.Add(word);
 
                     resultSet = letterFilter
-                                .Cast<HookSet>()
                                 .OrderBy(Word => Word.ToString())
                                 .ToList();
 

@@ -438,7 +438,7 @@ namespace Hoot
 
             // Sort by length and then alphabetically
             if (newWords.Count > 0)
-                newWords = newWords.Cast<WordSet>().OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
+                newWords = newWords.OrderBy(item => item.Word.ToString().Length).ThenBy(item => item.Word.ToString()).ToList();
      
             // Clean house
             allWordList.Clear();

@@ -314,7 +314,7 @@ namespace Hoot
                                 letterFilter.Add(word);
                         }
                         // A prefix filter re-sorts alphabetically by word.
-                        resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.Word.ToString()).ToList();
+                        resultSet = Enumerable.OrderBy(letterFilter, (HookSet Word) => Word.Word.ToString()).ToList();
                         primaryTitle += " " + rm.GetString("Begins") + ": " + start;
                     }
                     if (cboEnd.Text != "" && cboSearchType.SelectedIndex != 6) // don't filter ends suffix results
@@ -326,7 +326,7 @@ namespace Hoot
                             if (word.Word.ToString().EndsWith(end))
                                 letterFilter.Add(word);
                         }
-                        resultSet = Enumerable.OrderBy(Enumerable.Cast<HookSet>(letterFilter), (HookSet Word) => Word.Word.ToString()).ToList();
+                        resultSet = Enumerable.OrderBy(letterFilter, (HookSet Word) => Word.Word.ToString()).ToList();
                         primaryTitle += " " + rm.GetString("Ends") + ": " + end;
                     }
 
@@ -345,7 +345,7 @@ namespace Hoot
                         if(chkIncludeSearch.Checked)
                             rackToFilter += txtSearch.Text;
                         bf = Anagrams.rackfilter(rackToFilter, resultSet);
-                        bf = Enumerable.OrderBy(Enumerable.Cast<HookSet>(bf), (HookSet Word) => Word.Word.ToString()).ToList();
+                        bf = Enumerable.OrderBy(bf, (HookSet Word) => Word.Word.ToString()).ToList();
                         this.Text = primaryTitle + " " + rm.GetString("Filter") + ": " + txtFilter.Text;
                         lstResults.DataSource = bf;
                     }

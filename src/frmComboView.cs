@@ -328,7 +328,7 @@ namespace Hoot
                     letterFilter = new List<HookSet>();
                     foreach (HookSet item in resultSet)
                         if (item.Word.ToString().StartsWith(prefix)) letterFilter.Add(item);
-                    resultSet = letterFilter.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
+                    resultSet = letterFilter.OrderBy(Word => Word.ToString()).ToList();
                     // doSearch resets primaryTitle for each mode that runs. The prefix and suffix
                     // are then appended to it.
                     primaryTitle += " " + rm.GetString("Begins") + ": " + prefix;
@@ -339,7 +339,7 @@ namespace Hoot
                     letterFilter = new List<HookSet>();
                     foreach (HookSet item in resultSet)
                         if (item.Word.ToString().EndsWith(suffix)) letterFilter.Add(item);
-                    resultSet = letterFilter.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
+                    resultSet = letterFilter.OrderBy(Word => Word.ToString()).ToList();
                     primaryTitle += " " + rm.GetString("Ends") + ": " + suffix;
                 }
                 // The length range is applied to every mode here, including those that searched
@@ -352,7 +352,7 @@ namespace Hoot
                     // letters.
                     if (chkIncludeSearch.Checked) filterRack += txtSearch.Text;
                     filterSet = Anagrams.rackfilter(filterRack, resultSet);
-                    filterSet = filterSet.Cast<HookSet>().OrderBy(Word => Word.ToString()).ToList();
+                    filterSet = filterSet.OrderBy(Word => Word.ToString()).ToList();
                     this.Text = primaryTitle + " " + rm.GetString("Filter") + ": " + txtFilter.Text;
                     lstResults.DataSource = filterSet;
                     lvSet = filterSet.ToList();

@@ -92,7 +92,7 @@ namespace Hoot
             }
             // The list is re-sorted by word and bound again, because the list box shows the
             // removals only after its DataSource is reassigned.
-            knownList = knownList.Cast<WordSet>().OrderBy(item => item.Word.ToString()).ToList();
+            knownList = knownList.OrderBy(item => item.Word.ToString()).ToList();
             lstKnownWords.DataSource = knownList;
             lstKnownWords.ClearSelected();
             lstKnownWords.DisplayMember = "Word";

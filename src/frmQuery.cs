@@ -318,7 +318,7 @@ namespace Hoot
 				}
 			}
 			// Shortest words come first, then alphabetical order: AT, ACT, CAT.
-			coll = coll.Cast<HookSet>().OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
+			coll = coll.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();
 			lstResults.DataSource = coll;
 			lblCount.Text = String.Format("{0} words", coll.Count);
 			timeElapse.Stop();

@@ -141,7 +141,7 @@ namespace Hoot
 
 				// Sorted by length, then alphabetically. For example, ZOO, BEES, ANTS becomes ZOO,
 				// ANTS, BEES.
-				resultSet = resultSet.Cast<HookSet>()
+				resultSet = resultSet
 					.OrderBy(Word => Word.Length())
 					.ThenBy(HookSet => HookSet.Word.ToString()).ToList();
 

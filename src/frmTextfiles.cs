@@ -195,7 +195,7 @@ namespace Hoot
             // lists.
             resultSet.AddRange(ExistingWords);
             resultSet = resultSet.Distinct(new HookSetComparer()).ToList();
-            resultSet = resultSet.OrderBy(WordSet => WordSet.Word.ToString().Length).ThenBy(WordSet => WordSet.Word.ToString()).Cast<HookSet>().ToList();
+            resultSet = resultSet.OrderBy(WordSet => WordSet.Word.ToString().Length).ThenBy(WordSet => WordSet.Word.ToString()).ToList();
             // Sort by length first, then alphabetically within a length, so three-letter words all
             // come before any four-letter word. Both lists use the same ordering.
             progressText = String.Format("Found {0} existing words in {1}", resultSet.Count, InFile);
@@ -203,7 +203,7 @@ namespace Hoot
             lstResults.ClearSelected();
             lstResults.Refresh();
 
-            newWords = newWords.OrderBy(WordSet => WordSet.Word.ToString().Length).ThenBy(WordSet => WordSet.Word.ToString()).Cast<HookSet>().ToList();
+            newWords = newWords.OrderBy(WordSet => WordSet.Word.ToString().Length).ThenBy(WordSet => WordSet.Word.ToString()).ToList();
             lstUnlisted.DataSource = newWords;
             lstUnlisted.ClearSelected();
             lstUnlisted.Refresh();
