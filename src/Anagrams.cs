@@ -194,7 +194,7 @@ namespace Hoot
         public static List<HookSet> get_CompoundAnagram(string word, List<HookSet> hayfield, int size)
         {
             List<HookSet> list = new List<HookSet>();
-            HookSet item = new HookSet();
+            HookSet item;
             char[] searchLetters = word.ToCharArray();
             string remainder = "";
             int position = 0;
@@ -587,7 +587,7 @@ namespace Hoot
         public static List<HookSet> get_transpositions(string word, HootDataSet hayfield)
         {
             char[] letters = word.ToCharArray();
-            HookSet item = new HookSet();
+            HookSet item;
             List<HookSet> list = new List<HookSet>();
             // Each pair of adjacent letters is swapped, looked up, and then swapped back, so only
             // one pair is ever out of place at a time. A word of length n gives n-1 swaps.
@@ -622,7 +622,7 @@ namespace Hoot
 
         public static List<HookSet> get_transpositions(string word, List<HookSet> hayfield)
         {
-            HookSet item = new HookSet();
+            HookSet item;
             char[] letters = word.ToCharArray();
             List<HookSet> list = new List<HookSet>();
             for (int i = 0; i < (letters.Length - 1); i++)

@@ -377,11 +377,10 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_Inserts(char letter, HootDataSet hayfield)
         {
-            List<HookSet> temp = new List<HookSet>();
             List<HookSet> resultList = new List<HookSet>();
             string patternText = "*???*" + letter + "*???*";
 
-            temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
+            List<HookSet> temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
 
             foreach (HookSet hs in temp)
             {
@@ -430,12 +429,11 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_Inserts(string letters, HootDataSet hayfield)
         {
-            List<HookSet> temp = new List<HookSet>();
             List<HookSet> resultList = new List<HookSet>();
 
             // asterisk must be used because there is potential for 14 letters in the center.
             string patternText = "*???*" + letters + "*???*";
-            temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
+            List<HookSet> temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
 
             foreach (HookSet hs in temp)
             {
@@ -481,12 +479,11 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_Inserts(string letters, List<HookSet> hayfield)
         {
-            List<HookSet> temp = new List<HookSet>();
             List<HookSet> resultList = new List<HookSet>();
 
             // asterisk must be used because there is potential for 14 letters in the center.
             string patternText = "*???*" + letters + "*???*";
-            temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
+            List<HookSet> temp = Pattern.get_pattern(patternText, Flags.lenLimit, hayfield);
 
             foreach (HookSet hs in temp)
             {

@@ -148,8 +148,7 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_AnagramHooks(string word, HootDataSet hayfield)
         {
-            List<HookSet> anagrams = new List<HookSet>();
-            anagrams = Anagrams.get_anagrams(word, hayfield);
+            List<HookSet> anagrams = Anagrams.get_anagrams(word, hayfield);
 
             List<HookSet> hooks = new List<HookSet>();
 
@@ -177,8 +176,7 @@ namespace Hoot
 
         public static List<HookSet> get_AnagramHooks(string word, List<HookSet> hayfield)
         {
-            List<HookSet> anagrams = new List<HookSet>();
-            anagrams = Anagrams.get_anagrams(word, hayfield);
+            List<HookSet> anagrams = Anagrams.get_anagrams(word, hayfield);
 
             List<HookSet> hooks = new List<HookSet>();
 
@@ -601,8 +599,7 @@ namespace Hoot
         /// </summary>
         public static List<HookSet> get_ListHooks(List<HookSet> inlist, HootDataSet hayfield)
         {
-            List<HookSet> hooks = new List<HookSet>();
-            hooks = inlist.ToList();
+            List<HookSet> hooks = inlist.ToList();
             string query, checkWord;
             Int32 wID;
 

@@ -13,12 +13,11 @@ namespace Hoot
         /// </summary>
         public static List<WordSet> get_Lexicon(Int32 LexID)
         {
-            List<WordSet> results = new List<WordSet>();
 
             HootDataSet ds = new HootDataSet();
             HootDataSetTableAdapters.tblLexiconWordsTableAdapter adapter = new HootDataSetTableAdapters.tblLexiconWordsTableAdapter();
             adapter.Fill(ds.tblLexiconWords, LexID);
-            results = Conversions.dataToWordSet(ds.tblLexiconWords);
+            List<WordSet> results = Conversions.dataToWordSet(ds.tblLexiconWords);
 
 
             results = results.OrderBy(item => item.Word.Length).ThenBy(item => item.Word.ToString()).ToList();  // Sort results by length, and then alphabetically

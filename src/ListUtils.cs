@@ -285,8 +285,7 @@ namespace Hoot {
               // An entry such as "WALK(S,ED)" expands into WALK, WALKS and WALKED through
               // ShortCutWords.
               if (line.Contains('(')) {
-                List<WordSet> shortCuts = new List<WordSet>();
-                shortCuts = ShortCutWords(line);
+                List<WordSet> shortCuts = ShortCutWords(line);
                 foreach (WordSet ws in shortCuts)
                   outList.Add(ws);
               }
@@ -420,8 +419,7 @@ namespace Hoot {
                 if (!(i == -1)) line = line.Substring(0, i);
                 line = line.ToUpper();
                 if (line.Contains('(')) {
-                  List<WordSet> shortCuts = new List<WordSet>();
-                  shortCuts = ShortCutWords(line);
+                  List<WordSet> shortCuts = ShortCutWords(line);
                   foreach (WordSet ws in shortCuts)
                     outList.Add(ws);
                 }
@@ -470,8 +468,7 @@ namespace Hoot {
               if (!(i == -1)) line = line.Substring(0, i);
               line = line.ToUpper();
               if (line.Contains('(')) {
-                List<HookSet> shortCuts = new List<HookSet>();
-                shortCuts = ShortCutHooks(line);
+                List<HookSet> shortCuts = ShortCutHooks(line);
                 foreach (HookSet ws in shortCuts)
                   outList.Add(ws);
               }
@@ -522,8 +519,7 @@ namespace Hoot {
           if (!(i == -1)) line = line.Substring(0, i);
           line = line.ToUpper();
           if (line.Contains('(')) {
-            List<WordSet> shortCuts = new List<WordSet>();
-            shortCuts = ShortCutWords(line);
+            List<WordSet> shortCuts = ShortCutWords(line);
             foreach (WordSet ws in shortCuts)
               outList.Add(ws);
           }
@@ -564,8 +560,7 @@ namespace Hoot {
           if (!(i == -1)) line = line.Substring(0, i);
           line = line.ToUpper();
           if (line.Contains('(')) {
-            List<HookSet> shortCuts = new List<HookSet>();
-            shortCuts = ShortCutHooks(line);
+            List<HookSet> shortCuts = ShortCutHooks(line);
             foreach (HookSet ws in shortCuts)
               outList.Add(ws);
           }
@@ -623,8 +618,7 @@ namespace Hoot {
                 if (!(i == -1)) line = line.Substring(0, i);
                 line = line.ToUpper();
                 if (line.Contains('(')) {
-                  List<HookSet> shortCuts = new List<HookSet>();
-                  shortCuts = ShortCutHooks(line);
+                  List<HookSet> shortCuts = ShortCutHooks(line);
                   foreach (HookSet ws in shortCuts)
                     outList.Add(ws);
                 }

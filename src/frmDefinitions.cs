@@ -223,12 +223,11 @@ namespace Hoot
                         conn.Close();
 
                         //strip all existing defs from the read in words.
-                        List<DefSet> output = new List<DefSet>();
                         // Enumerable.Except returns distinct items of input that have no match in
                         // exist. Every entry in exist carries the placeholder word, so an input is
                         // only dropped here if DefSetComparer's match ignores the word.
                         var query = input.Except(exist, new DefSetComparer());
-                        output = query.ToList();
+                        List<DefSet> output = query.ToList();
 
                         progressText = String.Format("Found {0} new definitions in {1}", output.Count, txtDictionary.Text);
                         progressText = "Making a list of new definitions . . .";
