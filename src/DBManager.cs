@@ -15,8 +15,6 @@ namespace Hoot
     public static int currentDB = 2; // set to version 2 for Hoot 2.
     public static void setDBVersion()
     {
-      var assembly = typeof(Utilities).Assembly;
-      var rm = new ResourceManager("Hoot.Resources.Strings", assembly);
       Utilities.BootAction("Setting Database version ");
       Utilities.BootAction("Connection String is " + Hoot.Properties.Settings.Default.HootConnectionString);
       string sqlstring;
@@ -45,8 +43,6 @@ namespace Hoot
     /// </summary>
     public static void setPatchVersion()
     {
-      var assembly = typeof(Utilities).Assembly;
-      var rm = new ResourceManager("Hoot.Resources.Strings", assembly);
       int patch = 0;
       Utilities.LogAction("Setting Patch version");
       string sqlstring = "SELECT Max(PatchNumber) from tblPatches";
