@@ -24,7 +24,7 @@ namespace Hoot
             this.btn4QZJX = new System.Windows.Forms.Button();
             this.lblTitle = new System.Windows.Forms.Label();
             this.btnQNotU = new System.Windows.Forms.Button();
-            this.btn2QZJXCV = new System.Windows.Forms.Button();
+            this.btn3QZJXCV = new System.Windows.Forms.Button();
             this.btn2Letter = new System.Windows.Forms.Button();
             this.lvResults = new System.Windows.Forms.ListView();
             this.colHidden = new System.Windows.Forms.ColumnHeader();
@@ -140,19 +140,19 @@ namespace Hoot
             this.btnQNotU.UseVisualStyleBackColor = false;
             this.btnQNotU.Click += new System.EventHandler(this.btnQNotU_Click);
             // 
-            // btn2QZJXCV
+            // btn3QZJXCV
             // 
-            this.btn2QZJXCV.AutoEllipsis = true;
-            this.btn2QZJXCV.BackColor = System.Drawing.Color.CornflowerBlue;
-            this.btn2QZJXCV.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btn2QZJXCV.ForeColor = System.Drawing.Color.White;
-            this.btn2QZJXCV.Location = new System.Drawing.Point(28, 52);
-            this.btn2QZJXCV.Name = "btn2QZJXCV";
-            this.btn2QZJXCV.Size = new System.Drawing.Size(120, 25);
-            this.btn2QZJXCV.TabIndex = 50;
-            this.btn2QZJXCV.Text = "3 Letter QZJXCV";
-            this.btn2QZJXCV.UseVisualStyleBackColor = false;
-            this.btn2QZJXCV.Click += new System.EventHandler(this.btn2QZJXCV_Click);
+            this.btn3QZJXCV.AutoEllipsis = true;
+            this.btn3QZJXCV.BackColor = System.Drawing.Color.CornflowerBlue;
+            this.btn3QZJXCV.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btn3QZJXCV.ForeColor = System.Drawing.Color.White;
+            this.btn3QZJXCV.Location = new System.Drawing.Point(28, 52);
+            this.btn3QZJXCV.Name = "btn3QZJXCV";
+            this.btn3QZJXCV.Size = new System.Drawing.Size(120, 25);
+            this.btn3QZJXCV.TabIndex = 50;
+            this.btn3QZJXCV.Text = "3 Letter QZJXCV";
+            this.btn3QZJXCV.UseVisualStyleBackColor = false;
+            this.btn3QZJXCV.Click += new System.EventHandler(this.btn3QZJXCV_Click);
             // 
             // btn2Letter
             // 
@@ -237,7 +237,7 @@ namespace Hoot
             this.Controls.Add(this.btn4QZJX);
             this.Controls.Add(this.lblTitle);
             this.Controls.Add(this.btnQNotU);
-            this.Controls.Add(this.btn2QZJXCV);
+            this.Controls.Add(this.btn3QZJXCV);
             this.Controls.Add(this.btn2Letter);
             this.Controls.Add(this.lvResults);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -249,7 +249,7 @@ namespace Hoot
             this.Controls.SetChildIndex(this.lstResults, 0);
             this.Controls.SetChildIndex(this.pnlDetail, 0);
             this.Controls.SetChildIndex(this.btn2Letter, 0);
-            this.Controls.SetChildIndex(this.btn2QZJXCV, 0);
+            this.Controls.SetChildIndex(this.btn3QZJXCV, 0);
             this.Controls.SetChildIndex(this.btnQNotU, 0);
             this.Controls.SetChildIndex(this.lblTitle, 0);
             this.Controls.SetChildIndex(this.btn4QZJX, 0);
@@ -274,7 +274,7 @@ namespace Hoot
         private System.Windows.Forms.Button btn4QZJX;
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.Button btnQNotU;
-        private System.Windows.Forms.Button btn2QZJXCV;
+        private System.Windows.Forms.Button btn3QZJXCV;
         private System.Windows.Forms.Button btn2Letter;
         private System.Windows.Forms.ListView lvResults;
         private System.Windows.Forms.Button btnListView;

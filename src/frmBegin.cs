@@ -34,7 +34,7 @@ namespace Hoot
             UpdateCounts();
         }
 
-        private void btn2QZJXCV_Click(object sender, EventArgs e)
+        private void btn3QZJXCV_Click(object sender, EventArgs e)
         {
             UpdateStatus("QZThrees");
             letterSize = 3;
@@ -125,7 +125,7 @@ namespace Hoot
             btn2Letter.Text = rm.GetString("TwoLetter");
             btn3Letter.Text = rm.GetString("ThreeLetter");
             btn4Letter.Text = rm.GetString("FourLetter");
-            btn2QZJXCV.Text = rm.GetString("QZThrees");
+            btn3QZJXCV.Text = rm.GetString("QZThrees");
             btn4QZJX.Text = rm.GetString("QZFours");
             btnQNotU.Text = rm.GetString("QNotU");
             btnVowelHeavy.Text = rm.GetString("Vowels");

@@ -99,7 +99,7 @@ namespace Hoot.Tests
 
         [Theory]
         [InlineData("btn2Letter", "QI ZA")]
-        [InlineData("btn2QZJXCV", "ZAP BOX")]
+        [InlineData("btn3QZJXCV", "ZAP BOX")]
         [InlineData("btnQNotU", "QI QAT QAID QOPH FAQIR TRANQ")]
         [InlineData("btn4QZJX", "QUIZ JINX")]
         [InlineData("btn3Letter", "CAT")]
