@@ -57,7 +57,7 @@ namespace Hoot
         private System.Windows.Forms.Button btnHookFont;
         private System.Windows.Forms.Button btnResetSettings;
         private System.Windows.Forms.Button btnBtnText;
-        private System.Windows.Forms.Button btnBtnFore;
+        private System.Windows.Forms.Button btnBtnColor;
         private System.Windows.Forms.Button btnHookPreview;
         private System.Windows.Forms.Button btnSaveDesign;
         private System.Windows.Forms.Button btnListFont;
@@ -154,7 +154,7 @@ namespace Hoot
         /// This handler sets the button background (BtnBG), which the designer labels "Button
         /// Color".
         /// </summary>
-        private void btnBtnFore_Click(object sender, EventArgs e)
+        private void btnBtnColor_Click(object sender, EventArgs e)
         {
             if (palette.ShowDialog() == DialogResult.OK)
             {
@@ -452,7 +452,7 @@ namespace Hoot
             // control text
             this.Text = rm.GetString("Display");
             btnBgColor.Text = rm.GetString("Background");
-            btnBtnFore.Text = rm.GetString("ButtonColor");
+            btnBtnColor.Text = rm.GetString("ButtonColor");
             btnBtnText.Text = rm.GetString("ButtonText");
             btnHookFont.Text = rm.GetString("HookFont");
             btnHookPreview.Text = rm.GetString("Hooks");
@@ -587,7 +587,7 @@ namespace Hoot
             this.btnHookFont = new System.Windows.Forms.Button();
             this.btnResetSettings = new System.Windows.Forms.Button();
             this.btnBtnText = new System.Windows.Forms.Button();
-            this.btnBtnFore = new System.Windows.Forms.Button();
+            this.btnBtnColor = new System.Windows.Forms.Button();
             this.btnHookPreview = new System.Windows.Forms.Button();
             this.btnSaveDesign = new System.Windows.Forms.Button();
             this.btnListFont = new System.Windows.Forms.Button();
@@ -1053,7 +1053,7 @@ namespace Hoot
             this.pnlDisplay.Controls.Add(this.btnHookFont);
             this.pnlDisplay.Controls.Add(this.btnResetSettings);
             this.pnlDisplay.Controls.Add(this.btnBtnText);
-            this.pnlDisplay.Controls.Add(this.btnBtnFore);
+            this.pnlDisplay.Controls.Add(this.btnBtnColor);
             this.pnlDisplay.Controls.Add(this.btnHookPreview);
             this.pnlDisplay.Controls.Add(this.btnSaveDesign);
             this.pnlDisplay.Controls.Add(this.btnListFont);
@@ -1165,17 +1165,17 @@ namespace Hoot
             this.btnBtnText.UseVisualStyleBackColor = true;
             this.btnBtnText.Click += new System.EventHandler(this.btnBtnText_Click);
             // 
-            // btnBtnFore
+            // btnBtnColor
             // 
-            this.btnBtnFore.AutoEllipsis = true;
-            this.btnBtnFore.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.btnBtnFore.Location = new System.Drawing.Point(18, 156);
-            this.btnBtnFore.Name = "btnBtnFore";
-            this.btnBtnFore.Size = new System.Drawing.Size(124, 24);
-            this.btnBtnFore.TabIndex = 6;
-            this.btnBtnFore.Text = "Button Color";
-            this.btnBtnFore.UseVisualStyleBackColor = true;
-            this.btnBtnFore.Click += new System.EventHandler(this.btnBtnFore_Click);
+            this.btnBtnColor.AutoEllipsis = true;
+            this.btnBtnColor.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.btnBtnColor.Location = new System.Drawing.Point(18, 156);
+            this.btnBtnColor.Name = "btnBtnColor";
+            this.btnBtnColor.Size = new System.Drawing.Size(124, 24);
+            this.btnBtnColor.TabIndex = 6;
+            this.btnBtnColor.Text = "Button Color";
+            this.btnBtnColor.UseVisualStyleBackColor = true;
+            this.btnBtnColor.Click += new System.EventHandler(this.btnBtnColor_Click);
             // 
             // btnHookPreview
             // 
