@@ -59,8 +59,8 @@ namespace Hoot
             string tempSelectStatement = String.Format("Len(Word) < {0}", Flags.lenLimit + 1);
             foreach (DataRow dr in hayfield.tblLexiconWords.Select(tempSelectStatement))
             {
-                string item1 = dr["Word"].ToString();
-                string item2 = "";
+                string word = dr["Word"].ToString();
+                string reversed = "";
 
                 //  Reverse the word
                 char[] toReverse = dr["Word"].ToString().ToCharArray();
@@ -72,15 +72,15 @@ namespace Hoot
                     toReverse[i] = toReverse[toReverse.Length - 1 - i];
                     toReverse[toReverse.Length - 1 - i] = temp;
                 }
-                item2 = new string(toReverse);
+                reversed = new string(toReverse);
 
                 //  If the reversed word is a word...
-                if (Judge.wordJudge(item2, LexWords.hootData))
+                if (Judge.wordJudge(reversed, LexWords.hootData))
                 {
                     //  Create a HookSet from the unreversed word
                     HookSet hs = new HookSet(Conversions.DataRowToHookSet(dr, hayfield));
-                    //  Name it after the word and its reverse as "item1 ⇔ item2"
-                    hs.Special = item1 + "⇔" + item2;
+                    //  Name it after the word and its reverse as "word ⇔ reversed"
+                    hs.Special = word + "⇔" + reversed;
                     // Both directions of a pair turn up, because each word is checked on its own
                     // row.
                     results.Add(hs);
